@@ -1,0 +1,12 @@
+namespace com.rational.rose.dm.core.collaboration.model.core.data.storage
+{
+	/// <summary>
+	/// Carries no data beyond its type.
+	/// </summary>
+	public class DataStorageNameConflictException:DataStorageException
+	{
+		public DataStorageNameConflictException()
+		{
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
+{
+	public interface IColumnConsumer
+	{
+		void  consumeColumn(IColumn column);
+	}
+}

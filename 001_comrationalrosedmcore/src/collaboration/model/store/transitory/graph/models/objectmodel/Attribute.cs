@@ -1,0 +1,13 @@
+namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.objectmodel
+{
+	
+	/// <summary>
+	/// It has no members.
+	/// </summary>
+	class Attribute
+	{
+		public Attribute()
+		{
+		}
+	}
+}

@@ -1,0 +1,19 @@
+namespace com.rational.rose.dm.core.feature.invocation.construction
+{
+
+	/// <summary>
+	/// This <code>RoseDataModelerEngineDogmaException</code> signifies that the Person attempted to add
+	/// a relationship between two entities that are in two distinctly different domains.
+	/// </summary>
+	public class CrossModelRelationshipException : com.rational.rose.dm.core.engine.RoseDataModelerEngineDogmaException
+	{
+
+		/// <summary>
+		/// AbstractFeatureExecutiveFactory throws this when relationship end items fail the data
+		/// model element check.
+		/// </summary>
+		public CrossModelRelationshipException() : base()
+		{
+		}
+	}
+}

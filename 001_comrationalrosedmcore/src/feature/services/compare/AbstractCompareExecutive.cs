@@ -1,0 +1,102 @@
+using System;
+namespace com.rational.rose.dm.core.feature.services.compare {
+	
+	using IFeatureExecutive = com.rational.rose.dm.core.feature.services.IFeatureExecutive;
+	
+	/*<font face="Verdana" color="#428193"><b>AbstractCompareExecutive Class</b></font>
+	<pre><font face="Verdana" color="#05057D">Abstract Executive class of Compare services </font></pre> 
+	*/
+	
+	/// <summary>A superclass of all executive classes that provide implementations of Compare services.  It defined common
+	/// fields and behavior across all operations.
+	/// </summary>
+	public abstract class AbstractCompareExecutive:IFeatureExecutive {
+		virtual public com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDataModel DataModel
+		{
+			get
+			{
+				return service.DataModel;
+			}
+			
+		}
+		virtual public com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection UserInteractionConnection
+		{
+			get
+			{
+				return service.UserInteractionConnection;
+			}
+			
+		}
+		
+		/*
+		* Constructs an AbstractCompareExecutive.
+		*
+		* |return: constructed new AbstractCompareExecutive object
+		*
+		*/
+
+		/// <summary> constructor </summary>
+        internal AbstractCompareExecutive(CompareServices service, com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback statusCallback, int featureIdentification)
+        {
+            // These resets repeat the field initializers; the assignments below then replace
+            // service and statusCallback with the constructor arguments.
+            this.service = null;
+            this.statusCallback = null;
+            this.failed = false;
+			this.service = service;
+			this.statusCallback = statusCallback;
+			this.featureIdentification = featureIdentification;
+		}
+		
+		protected internal CompareServices service = null;
+		protected internal com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback statusCallback = null;
+		private bool failed = false;
+		protected internal int featureIdentification;
+		public abstract void  execute();
+		
+		public  void  abortDataModel()
+		{
+			service.abortDataModel();
+		}
+		
+		public  void  commitDataModel()
+		{
+			service.commitDataModel();
+		}
+		
+		/// <summary>
+		/// The failed flag is one-way: once set, nothing in this class clears it for the life of
+		/// the executive.
+		/// </summary>
+		public  void  setfailed()
+		{
+			failed = true;
+		}
+		
+		public  bool getfailed()
+		{
+			return failed;
+		}
+		
+		public  void  update(int percentComplete)
+		{
+			// There is no null check, so an executive built with a null status callback throws
+			// here on any progress update.
+			statusCallback.update(percentComplete);
+		}
+		
+		public  void  updateWithMessage(int percentComplete, int statusMessageIdentity, System.String[] statusMessageParameters)
+		{
+			// A null parameter list is replaced with a one-element array holding an empty string,
+			// so the callback is never handed null parameters.
+			if (statusMessageParameters == null)
+			{
+				System.String[] dummyMessageParameters = new System.String[1];
+				dummyMessageParameters[0] = "";
+				statusCallback.updateWithMessage(percentComplete, featureIdentification, statusMessageIdentity, dummyMessageParameters);
+			}
+			else
+				statusCallback.updateWithMessage(percentComplete, featureIdentification, statusMessageIdentity, statusMessageParameters);
+		}
+	}
+}

@@ -1,0 +1,21 @@
+namespace com.rational.rose.dm.core.feature.services.engineering
+{
+	
+	using System;
+	using SupportClass = com.rational.rose.dm.core.SupportClass;
+	using AbstractHashMap = com.rational.rose.dm.util.collections.AbstractHashMap;
+	
+	/// <summary>
+	/// Maps a schema name to any object through the inherited hashtable.
+	/// </summary>
+	public class SchemaNameHashMap:AbstractHashMap
+	{
+		/// <summary>
+		/// The stored value is not checked; enumeration later expects ISchemaName values.
+		/// </summary>
+		public virtual void  put(System.String name, System.Object object_Renamed)
+		{
+			SupportClass.PutElement(hashtable, name, object_Renamed);
+		}
+	}
+}

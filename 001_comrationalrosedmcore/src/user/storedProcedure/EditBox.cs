@@ -1,0 +1,88 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using com.rational.rose.dm.core.user.foundation;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements;
+
+namespace com.rational.rose.dm.core.user.storedProcedure
+{
+    /// <summary>
+    /// Summary description for CEditBox.
+    /// </summary>
+    public class EditBox : GUIElement, LocalizedResourcesConsts
+    {
+        protected internal Control m_control;
+        protected internal Label m_label;
+        protected internal TextBox m_edit;
+        protected internal Point m_labelPosition;
+        protected internal Point m_editPosition;
+        protected internal EventHandler m_eventHandler;
+        private int m_editHeight;
+        protected internal IInteraction m_interactor;
+
+        /// <summary>
+        /// Height of the edit box; no code here assigns m_editHeight.
+        /// </summary>
+        protected internal virtual int Height
+        {
+            get
+            {
+                return m_editHeight;
+            }
+        }
+
+        /// <summary>
+        /// method for loading data
+        ///</summary>
+        ///<param name="interactor">the current parameter interactor</param>
+        public override void load(IInteraction interactor)
+        {
+        }
+
+        /// <summary>
+        /// Clears the control data
+        /// </summary>
+        public override void clearControls()
+        {
+            // clear the control
+            m_edit.Text = "";
+        }
+
+        /// <summary>
+        /// Enables the controls
+        /// </summary>
+        /// <param name="enable">true, if we should enable the components
+        /// otherwise disable the components</param>
+        public override void enableControls(bool enable, bool readOnlyModel)
+        {
+            // A read-only model disables only the edit box and leaves the label as it is.
+            if (readOnlyModel == true)
+            {
+                // disable the text field
+                m_edit.Enabled = false;
+                // set the background to disabled
+                m_edit.BackColor = System.Drawing.SystemColors.Control;
+            }
+            else
+            {
+                // the label and edit enabled stated
+                m_label.Enabled = enable;
+                m_edit.Enabled = enable;
+
+                // check if we should enable them or not
+                if (enable == true)
+                    m_edit.BackColor = System.Drawing.SystemColors.Window;
+                else
+                    m_edit.BackColor = System.Drawing.SystemColors.Control;
+            }
+        }
+
+        /// <summary>
+        /// Releases the interactor reference when the element is collected.
+        /// </summary>
+        ~EditBox()
+        {
+            m_interactor = null;
+        }
+    }
+}
