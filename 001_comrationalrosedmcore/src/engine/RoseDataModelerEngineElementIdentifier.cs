@@ -1,16 +1,10 @@
 using System;
 
-using com.rational.rose.dm.core.collaboration.approach;
-using com.rational.rose.dm.core.collaboration.approach.data;
-using com.rational.rose.dm.core.collaboration.approach.objectmodel;
-using com.rational.rose.dm.core.collaboration.approach.readonlyspec;
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.objectmodel;
-using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.readonlyspec;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.models.objectmodel;
-using com.rational.rose.dm.core.collaboration.model.store.persistent.models.readonlyspec;
 using com.rational.rose.dm.core.feature;
 using com.rational.rose.dm.core.feature.invocation.construction;
 

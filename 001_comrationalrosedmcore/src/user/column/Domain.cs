@@ -5,7 +5,6 @@ using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterator
 using com.rational.rose.dm.core.feature.invocation.construction.adapters;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.util.resources;
-using com.rational.rose.dm.core.constants;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction;
 using System.Drawing;

@@ -8,7 +8,6 @@ namespace com.rational.rose.dm.core.user.column
 	using com.rational.rose.dm.core.user.shared.elementAttributes;
 	using com.rational.rose.dm.util;
 	using com.rational.rose.dm.util.resources;
-	using Resource = com.rational.rose.dm.Resource;
 	
     /// <summary>
     /// General tab of the column property sheet: name, short name, table, source mapping and

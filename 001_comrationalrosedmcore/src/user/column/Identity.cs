@@ -8,7 +8,6 @@ namespace com.rational.rose.dm.core.user.column
 	using com.rational.rose.dm.core.user.foundation;
 	using com.rational.rose.dm.util;
 	using com.rational.rose.dm.util.resources;
-	using Resource = com.rational.rose.dm.Resource;
 	
 	/// <summary>
 	/// Identity checkbox for a column; writes go through the column interaction, and a refusal

@@ -7,7 +7,6 @@ namespace com.rational.rose.dm.core.user.column
 	using Interactor = com.rational.rose.dm.core.collaboration.interaction.modelElements.IInteraction;
 	using GUIElement = com.rational.rose.dm.core.user.foundation.GUIElement;
 	using com.rational.rose.dm.util.resources;
-	using Resource = com.rational.rose.dm.Resource;
 	
 	/// <summary>
 	/// Read-only display of where the column was mapped from; it writes nothing back.

@@ -6,7 +6,6 @@ namespace com.rational.rose.dm.core.user.column
 	using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 	using com.rational.rose.dm.core.user.foundation;
 	using com.rational.rose.dm.util.resources;
-	using Resource = com.rational.rose.dm.Resource;
 	
 	/// <summary>
 	/// Not-null checkbox; checked means the column is not nullable, the inverse of the model's

@@ -7,7 +7,6 @@ namespace com.rational.rose.dm.core.user.column
 	using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 	using com.rational.rose.dm.core.user.foundation;
 	using com.rational.rose.dm.util.resources;
-	using Resource = com.rational.rose.dm.Resource;
 	
 	/// <summary>
 	/// Scale label and edit box; the value is committed when focus leaves the box.

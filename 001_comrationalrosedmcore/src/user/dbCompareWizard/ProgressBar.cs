@@ -5,9 +5,7 @@ namespace com.rational.rose.dm.core.user.dbCompareWizard
    using System.Windows.Forms;
    using com.rational.rose.dm.core.collaboration.interaction.modelElements;
    using com.rational.rose.dm.core.user.foundation;
-   using com.rational.rose.dm.core.user.generalMessages;
    using com.rational.rose.dm.util.resources;
-   using com.rational.rose.dm.core.user.im.generalMessages;
    using Win32Api;
 
    /// <exclude/>

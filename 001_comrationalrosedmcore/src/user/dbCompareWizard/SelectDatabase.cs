@@ -4,8 +4,6 @@ namespace com.rational.rose.dm.core.user.dbCompareWizard
    using System.Windows.Forms;
    using com.rational.rose.dm.core.collaboration.interaction.modelElements;
    using com.rational.rose.dm.core.user.foundation;
-   using com.rational.rose.dm.core.user.generalMessages;
-   using com.rational.rose.dm.core.user.dmControlWindows.control;
    using com.rational.rose.dm.util.resources;
 
    /// <exclude/>

@@ -4,8 +4,6 @@ using System.IO;
 using com.rational.rose.dm.util.resources;
 using com.rational.rose.dm.util.log;
 using com.rational.rose.dm.core.user.foundation;
-using com.rational.rose.dm.core.coordinator.useCase;
-using com.rational.rose.dm.core.entity;
 using com.rational.rose.dm.core.collaboration;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 

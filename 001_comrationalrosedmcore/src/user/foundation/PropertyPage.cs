@@ -3,10 +3,7 @@ namespace com.rational.rose.dm.core.user.foundation
 	using Font = System.Drawing.Font;
 	using FontStyle = System.Drawing.FontStyle;
 
-	using ErrorMessageDlg = com.rational.rose.dm.util.ErrorMessageDlg;
-	using GUIElement = com.rational.rose.dm.core.user.foundation.GUIElement;
 	using IInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IInteraction;
-	using DisplayCallback = com.rational.rose.dm.util.InvalidOperationException.DisplayCallback;
 	
 	[System.ComponentModel.ToolboxItem(true)]
 	abstract public class PropertyPage:System.Windows.Forms.TabPage

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Resources;
 
 using com.rational.rose.dm.util.resources;
-using com.rational.rose.dm.core.element.data;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using Win32Api = com.rational.rose.dm.util.kernel.Win32Api;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 using com.rational.rose.dm.util.resources;
 using com.rational.rose.dm.core.user.foundation;
-using com.rational.rose.dm.util.kernel;
-using com.rational.rose.dm.core.collaboration.Session;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 
 namespace com.rational.rose.dm.core.user.modelCompareWizard

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.user.foundation;
-using com.rational.rose.dm.core.user.globalize;
 using com.rational.rose.dm.util.resources;
-using Messages = com.rational.rose.dm.core.user.globalize.StoredProcedureStrings;
 
 namespace com.rational.rose.dm.core.user.storedProcedure
 {

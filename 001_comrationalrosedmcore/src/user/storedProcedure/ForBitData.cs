@@ -5,7 +5,6 @@ using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.util.resources;
-using Messages = com.rational.rose.dm.core.user.globalize.StoredProcedureStrings;
 
 namespace com.rational.rose.dm.core.user.storedProcedure
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using com.rational.rose.dm.core.user.globalize;
-using com.rational.rose.dm.core.user.uiDefinitions;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 

@@ -7,18 +7,11 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 	using com.rational.rose;
 	using com.rational.rose.dm.core.user.foundation;
 	using com.rational.rose.dm.util.resources;
-	using com.rational.rose.dm.core.user.shared.modelElements;
 	using com.rational.rose.dm.core.user.shared.elementAttributes;
-	using com.rational.rose.dm.core.user.shared.elementBodyAttributes;
 	using com.rational.rose.dm.util.log;
 	using com.rational.rose.dm.util;
-	using com.rational.rose.dm.core.collaboration.data.util;
-	using com.rational.rose.dm.core.collaboration.data.modelElements;
-	using com.rational.rose.dm.core.collaboration.data;
 	using com.rational.rose.dm.core.collaboration.interaction.modelElements;
-	using com.rational.rose.dm.core.collaboration.interaction.modelElements.actions;
 	using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
-	using hook=com.rational.rose.dm.core.collaboration.interaction.hook;
 
 	/// <summary>
 	/// Property page for the general attributes of a stored procedure. Which optional controls

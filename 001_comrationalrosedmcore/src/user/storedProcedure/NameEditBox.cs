@@ -5,14 +5,8 @@ using System.Windows.Forms;
 using com.rational.rose;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.util.resources;
-using com.rational.rose.dm.core.user.shared.modelElements;
 using com.rational.rose.dm.core.user.shared.elementAttributes;
-using com.rational.rose.dm.core.collaboration.hook;
-using com.rational.rose.dm.core.collaboration.data.util;
-using com.rational.rose.dm.core.collaboration.data.modelElements;
-using com.rational.rose.dm.core.collaboration.data;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
-using com.rational.rose.dm.core.collaboration.interaction.modelElements.actions;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 
 

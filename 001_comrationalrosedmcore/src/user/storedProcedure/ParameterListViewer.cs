@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using com.rational.rose.dm.util.resources;
-using com.rational.rose.dm.core.model;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.user.foundation;
 

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using com.rational.rose.dm.util.resources;
-using com.rational.rose.dm.util.resources.constants;
-using com.rational.rose.dm.core.common;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;

@@ -11,8 +11,6 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 	using EventHandler					= System.EventHandler;
 
 	using Element						= com.rational.rose.dm.core.user.foundation.GUIElement;
-	using com.rational.rose.dm.util.resources.constants;
-	using com.rational.rose.dm.core.common;
 	using com.rational.rose.dm.util.resources;
 
 	

@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using com.rational.rose.dm.util;
 using com.rational.rose.dm.util.resources;
-using com.rational.rose.dm.core.collaboration.repository;
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
-using com.rational.rose.dm.core.user.main;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.core.user.database;
 

@@ -2,7 +2,6 @@ using System;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.core.user.shared.elementAttributes;
-using com.rational.rose.dm.core.user.shared.elementInfo;
 using com.rational.rose.dm.core.user.table;
 using com.rational.rose.dm.util.resources;
 namespace com.rational.rose.dm.core.user.table 

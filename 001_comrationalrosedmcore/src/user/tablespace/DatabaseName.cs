@@ -3,7 +3,6 @@ using System.Drawing;
 
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.user.foundation;
-using com.rational.rose.dm.core.user.foundation.util.validation;
 using com.rational.rose.dm.util.resources;
 
 namespace com.rational.rose.dm.core.user.tablespace

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.user.foundation;
-using com.rational.rose.dm.util.misc;
 using com.rational.rose.dm.util.resources;
-using ListBoxItem = com.rational.rose.dm.core.user.foundation.ListBoxItem;
 
 namespace com.rational.rose.dm.core.user.tablespace 
 {

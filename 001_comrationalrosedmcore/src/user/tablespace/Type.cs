@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
-using com.rational.rose.dm.core.user.application;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.util.resources;
 namespace com.rational.rose.dm.core.user.tablespace 

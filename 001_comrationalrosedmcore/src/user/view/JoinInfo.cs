@@ -1,4 +1,3 @@
-using com.rational.rose.dm.core.collaboration.interaction.modelElements.foundation;
 
 namespace com.rational.rose.dm.core.user.view
 {

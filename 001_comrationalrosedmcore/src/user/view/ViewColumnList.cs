@@ -6,8 +6,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ModelInterface = com.rational.rose.dm.core.collaboration.@interface;
-using Win32Api_util = com.rational.rose.dm.core.logic.win32api.util;
 using ViewColumns_iterators   = com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using ViewInteraction  = com.rational.rose.dm.core.collaboration.interaction.modelElements.IViewInteraction;
 using ViewColumnInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IViewColumnInteraction;

@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ModelInterface = com.rational.rose.dm.core.collaboration.@interface;
 using GUIElement = com.rational.rose.dm.core.user.foundation.GUIElement;
 using DataChangeEventHandler = com.rational.rose.dm.core.user.foundation.DataChangeEventHandler;
 using Interaction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IInteraction;

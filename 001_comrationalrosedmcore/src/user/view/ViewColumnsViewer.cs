@@ -4,9 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ModelInterface = com.rational.rose.dm.core.collaboration.@interface;
-using Win32Api = com.rational.rose.dm.core.logic.win32api;
-using Win32Api_util = com.rational.rose.dm.core.logic.win32api.util;
 using ViewInteraction  = com.rational.rose.dm.core.collaboration.interaction.modelElements.IViewInteraction;
 using GUIElement = com.rational.rose.dm.core.user.foundation.GUIElement;
 using Interaction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IInteraction;

@@ -1,7 +1,6 @@
 using System;
 using com.rational.rose.dm.core.collaboration.connectivity.executive.path;
 using com.rational.rose.dm.core.collaboration.connectivity.executive.path.compilation;
-using com.rational.rose.dm.util.lib;
 
 namespace com.rational.rose.dm.core.collaboration.connectivity.executive
 {

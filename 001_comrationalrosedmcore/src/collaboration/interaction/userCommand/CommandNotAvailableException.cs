@@ -1,8 +1,6 @@
 using System;
 
 using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
-using com.rational.rose.dm.core.collaboration.interaction.transaction;
-using com.rational.rose.dm.core.engine.userCommand;
 
 namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 {

@@ -1,7 +1,5 @@
 using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
-using com.rational.rose.dm.core.collaboration.interaction.transaction;
 using com.rational.rose.dm.core.engine;
-using com.rational.rose.dm.core.engine.userCommand;
 
 /// <summary>
 /// Command handler for the {@link UserCommandService#COMPARE_SCHEMA_COMMAND}

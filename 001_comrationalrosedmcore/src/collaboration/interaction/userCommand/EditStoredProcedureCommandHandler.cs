@@ -1,6 +1,5 @@
 using System.CodeDom.Compiler;
 using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
-using com.rational.rose.dm.core.data;
 namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 {
 	internal class EditStoredProcedureCommandHandler:AbstractEditCommandHandler

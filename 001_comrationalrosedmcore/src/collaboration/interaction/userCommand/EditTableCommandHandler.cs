@@ -1,5 +1,4 @@
 using System.CodeDom.Compiler;
-using com.rational.rose.util.database;
 using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
 namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 {

@@ -1,4 +1,3 @@
-using com.rational.rose.dm.core.data;
 using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
 using com.rational.rose.dm.core.collaboration.interaction.userCommand;
 namespace com.rational.rose.dm.core.collaboration.interaction.userCommand

@@ -1,8 +1,6 @@
 using IOException = System.IO.IOException;
-using com.rational.rose.util.database;
 using com.rational.rose.dm.util;
 using com.rational.rose.dm.core;
-using com.rational.rose.dm.core.data;
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
 using com.rational.rose.dm.core.collaboration.interaction.userCommand;

@@ -1,4 +1,3 @@
-using com.rational.rose.util.database;
 using com.rational.rose.dm.util;
 using com.rational.rose.dm.util.resources;
 using com.rational.rose.dm.core;

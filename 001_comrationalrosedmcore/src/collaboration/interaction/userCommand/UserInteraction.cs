@@ -3,7 +3,6 @@ using System.Collections;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using BaseResourceIDs = Resource.Framework.BaseResourceIDs_Fields;
 using AddInInfo = com.rational.rose.dm.core.collaboration.interaction.dmApplication.AddInInfo;
 using IDataModelerApplication = com.rational.rose.dm.core.collaboration.interaction.dmApplication.IDataModelerApplication;
 using IDataModelerItem = com.rational.rose.dm.core.collaboration.interaction.dmApplication.IDataModelerItem;
@@ -34,8 +33,6 @@ using ITriggerInteraction = com.rational.rose.dm.core.collaboration.interaction.
 using IViewColumnInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IViewColumnInteraction;
 using IViewInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IViewInteraction;
 using IWizardInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IWizardInteraction;
-using DataModelerException = com.rational.rose.dm.core.user.DataModelerException;
-using DataModelerWizardUserInterfaceHolder = com.rational.rose.dm.core.user.DataModelerWizardUserInterfaceHolder;
 using DBCompareUI = com.rational.rose.dm.core.user.DBCompareUI;
 using EditColumnUI = com.rational.rose.dm.core.user.EditColumnUI;
 using EditConstraintUI = com.rational.rose.dm.core.user.EditConstraintUI;

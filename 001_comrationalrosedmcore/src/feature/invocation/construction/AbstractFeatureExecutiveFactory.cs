@@ -3,19 +3,12 @@ namespace com.rational.rose.dm.core.feature.invocation.construction
 	using com.rational.rose.dm.core.collaboration.model.store.connection;
 	using com.rational.rose.dm.core.engine;
 	using com.rational.rose.dm.core.feature.invocation.construction;
-	using com.rational.rose.dm.core.feature.results.messaging;
-	using com.rational.rose.dm.core.feature.results.messaging.causal;
-	using com.rational.rose.dm.core.feature.results.messaging.impl;
-	using com.rational.rose.dm.core.feature.results.messaging.user;
-	using DatabaseEngineeringOperations = com.rational.rose.dm.core.feature.results.messaging.causal.DatabaseEngineeringOperations;
 	using com.rational.rose.dm.core.feature.services;
 	using com.rational.rose.dm.core.feature.services.compare;
 	using com.rational.rose.dm.core.feature.services.editing;
 	using com.rational.rose.dm.core.feature.services.engineering;
 	using com.rational.rose.dm.core.feature.services.traceability;
 	using com.rational.rose.dm.core.feature.services.transformation;
-	using com.rational.rose.dm.core.generated;
-	using com.rational.rose.dm.core.services.conversion;
 
     /// <summary>
     /// Base for the factories that build one feature executive per model action. Subclasses supply

@@ -4,9 +4,6 @@ using com.rational.rose.dm.core.collaboration.model.core;
 using com.rational.rose.dm.core.collaboration.model.store;
 using com.rational.rose.dm.core.collaboration.model.store.transitory;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph;
-using com.rational.rose.dm.core.collaboration.model.access;
-using com.rational.rose.apps.db.logical;
-using com.rational.rose.dm.core.utility;
 
 namespace com.rational.rose.dm.core.feature.invocation.construction
 {

@@ -1,10 +1,7 @@
 using System;
 
 namespace com.rational.rose.dm.core.feature.services.compare {
-	using CreateBatchDataGraphCommand = com.rational.rose.dm.core.collaboration.interaction.batch.CreateBatchDataGraphCommand;
-	using IDdlFeatureConsumer = com.rational.rose.dm.core.feature.services.engineering.language.consumer.datainterfaces.IDdlFeatureConsumer;
 	using ErrorHandler = com.rational.rose.dm.core.feature.services.engineering.database.ErrorHandler;
-	using DatabaseType = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.DatabaseType;
 	using DatabaseOMRegistrationService =
 		com.rational.rose.dm.core.collaboration.model.store.persistent.external.objectmodel.DatabaseOMRegistrationService;
     using ResourceLoader = com.rational.rose.dm.util.resources.ResourceLoader;

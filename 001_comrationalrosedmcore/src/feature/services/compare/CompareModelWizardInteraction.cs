@@ -5,9 +5,7 @@ using com.rational.rose.dm.core.collaboration.model.core.extension.compare;
 using com.rational.rose.dm.core.collaboration.model.store.connection;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.language;
 using com.rational.rose.dm.core.feature.invocation.construction;
-using com.rational.rose.dm.core.feature.services.engineering.language.simpleparserservice.parser;
 using com.rational.rose.dm.core.feature.services.transformation;
 using com.rational.rose.dm.core.feature.services.transformation.interaction;
 

@@ -1,6 +1,5 @@
 using System;
 using com.rational.rose.dm.core.user.messageID;
-using com.rational.rose.dm.core.collaboration.model.store.constants;
 using com.rational.rose.dm.core.collaboration.model.store.connection;
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;

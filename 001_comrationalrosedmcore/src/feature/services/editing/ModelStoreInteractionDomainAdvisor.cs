@@ -3,11 +3,9 @@ namespace com.rational.rose.dm.core.feature.services.editing
 
 	using Domain = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDomain;
 	using IModelStoreDataModelConnection = com.rational.rose.dm.core.collaboration.model.store.connection.IModelStoreDataModelConnection;
-	using ModelStoreModelType = com.rational.rose.dm.core.collaboration.model.store.connection.ModelStoreModelType;
 	using IAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IAdvisor;
 	using IModelStoreInteractionAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor;
 	using IUserInteractionConnection = com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection;
-	using ModelPackageWeb = com.rational.rose.dm.core.helpers.modelpackageweb.ModelPackageWeb;
 	/// <summary>
 	/// Editing advisor for a domain. It holds the domain and passes commit and abort on to the data
 	/// model connection.

@@ -1,14 +1,12 @@
 namespace com.rational.rose.dm.core.feature.services.editing
 {
 	using IModelStoreDataModelConnection = com.rational.rose.dm.core.collaboration.model.store.connection.IModelStoreDataModelConnection;
-	using ModelStoreModelType = com.rational.rose.dm.core.collaboration.model.store.connection.ModelStoreModelType;
 	using GraphConfigurationFactory = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration.GraphConfigurationFactory;
 	using IGraphConfiguration = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration.IGraphConfiguration;
 	using IAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IAdvisor;
 	using IModelStoreInteractionAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor;
 	using ITransitoryModelStoreSeed = com.rational.rose.dm.core.feature.invocation.construction.ITransitoryModelStoreSeed;
 	using IUserInteractionConnection = com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection;
-	using ModelPackageWeb = com.rational.rose.dm.core.helpers.modelpackageweb.ModelPackageWeb;
 	/// <summary>
 	/// Editing advisor for a schema. Besides commit and abort, it can rebuild the working
 	/// transitory model under a new graph configuration, and it exposes its connection for that

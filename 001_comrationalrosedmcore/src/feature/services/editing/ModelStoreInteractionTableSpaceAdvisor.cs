@@ -3,11 +3,9 @@ namespace com.rational.rose.dm.core.feature.services.editing
 
 	using TableSpace = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITableSpace;
 	using IModelStoreDataModelConnection = com.rational.rose.dm.core.collaboration.model.store.connection.IModelStoreDataModelConnection;
-	using ModelStoreModelType = com.rational.rose.dm.core.collaboration.model.store.connection.ModelStoreModelType;
 	using IAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IAdvisor;
 	using IModelStoreInteractionAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor;
 	using IUserInteractionConnection = com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection;
-	using ModelPackageWeb = com.rational.rose.dm.core.helpers.modelpackageweb.ModelPackageWeb;
 	/// <summary>
 	/// Editing advisor for a table space. It holds the table space and sends commit and abort to
 	/// the data model connection.

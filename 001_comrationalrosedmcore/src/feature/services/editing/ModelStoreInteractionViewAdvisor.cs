@@ -3,11 +3,9 @@ namespace com.rational.rose.dm.core.feature.services.editing
 
 	using View = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IView;
 	using IModelStoreDataModelConnection = com.rational.rose.dm.core.collaboration.model.store.connection.IModelStoreDataModelConnection;
-	using ModelStoreModelType = com.rational.rose.dm.core.collaboration.model.store.connection.ModelStoreModelType;
 	using IAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IAdvisor;
 	using IModelStoreInteractionAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor;
 	using IUserInteractionConnection = com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection;
-	using ModelPackageWeb = com.rational.rose.dm.core.helpers.modelpackageweb.ModelPackageWeb;
 	/// <summary>
 	/// Editing advisor for a view. It holds the view and sends commit and abort to the data model
 	/// connection.

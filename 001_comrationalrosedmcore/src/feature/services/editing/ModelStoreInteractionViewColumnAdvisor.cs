@@ -2,11 +2,9 @@ namespace com.rational.rose.dm.core.feature.services.editing
 {
 	using ViewColumn = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IViewColumn;
 	using IModelStoreDataModelConnection = com.rational.rose.dm.core.collaboration.model.store.connection.IModelStoreDataModelConnection;
-	using ModelStoreModelType = com.rational.rose.dm.core.collaboration.model.store.connection.ModelStoreModelType;
 	using IAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IAdvisor;
 	using IModelStoreInteractionAdvisor = com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor;
 	using IUserInteractionConnection = com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection;
-	using ModelPackageWeb = com.rational.rose.dm.core.helpers.modelpackageweb.ModelPackageWeb;
 	/// <summary>
 	/// Editing advisor for a view column. It holds the view column and sends commit and abort to
 	/// the data model connection.

@@ -1,7 +1,6 @@
 namespace com.rational.rose.dm.core.feature.services.transformation
 {
 	using System;
-	using com.rational.rose.dm.core.feature.services.common;
 	
 	internal class ObjectModelToDataModelTransformationExecutive:AbstractTransformationExecutive, IFeatureExecutive
 	{

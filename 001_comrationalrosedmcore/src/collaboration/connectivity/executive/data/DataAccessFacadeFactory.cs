@@ -2,8 +2,6 @@ using System;
 namespace com.rational.rose.dm.core.collaboration.connectivity.executive.data
 {
 	using IDataAccessFacadeFactory = com.rational.rose.dm.core.collaboration.connectivity.executive.data.IDataAccessFacadeFactory;
-	using DataAccessFacade = com.rational.rose.dm.core.collaboration.connectivity.executive.data.DataAccessFacade;
-	using DataAccessFacadeType = com.rational.rose.dm.core.collaboration.connectivity.executive.data.DataAccessFacadeType;
 	using ADODataAccessFacade = com.rational.rose.dm.core.collaboration.connectivity.executive.data.ado.ADODataAccessFacade;
 	using SimpleADODataAccessFacadeStorageStrategy = com.rational.rose.dm.core.collaboration.connectivity.executive.data.ado.strategies.SimpleADODataAccessFacadeStorageStrategy;
 	using VoidDataAccessFacade = com.rational.rose.dm.core.collaboration.connectivity.executive.data.voidx.VoidDataAccessFacade;

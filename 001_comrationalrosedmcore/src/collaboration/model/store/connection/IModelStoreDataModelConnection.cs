@@ -2,7 +2,6 @@ using com.rational.rose.dm.core.feature.invocation.construction ;
 using com.rational.rose.dm.core.collaboration.model.store.connection ;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data ;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration ;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.vertices ;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.connection
 {

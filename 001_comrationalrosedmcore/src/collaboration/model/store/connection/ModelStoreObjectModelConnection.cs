@@ -5,7 +5,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.connection
 	using ITransitoryModelStoreSeed = com.rational.rose.dm.core.feature.invocation.construction.ITransitoryModelStoreSeed;
 	using IObjectModelPersistentTransitoryMediator = com.rational.rose.dm.core.collaboration.model.store.mediation.IObjectModelPersistentTransitoryMediator;
 	using IObjectModelTransitoryPersistentMediator = com.rational.rose.dm.core.collaboration.model.store.mediation.IObjectModelTransitoryPersistentMediator;
-	using ITransitoryObjectModelStore = com.rational.rose.dm.core.collaboration.model.store.transitory.stores.objectmodel.ITransitoryObjectModelStore;
 	using IObjectModel = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.objectmodel.IObjectModel;
 	using IOMFactory = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.objectmodel.IOMFactory;
 	using OMFactory = com.rational.rose.dm.core.collaboration.model.store.persistent.models.objectmodel.OMFactory;

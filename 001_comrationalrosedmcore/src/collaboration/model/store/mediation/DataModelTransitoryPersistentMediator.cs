@@ -45,7 +45,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 	using Databases_Fields = com.rational.rose.dm.core.engine.ShortNameEngine.Databases_Fields;
 	using Tags_Fields = com.rational.rose.dm.core.engine.ShortNameEngine.Tags_Fields;
 	using UniqueIdentityFactory = com.rational.rose.dm.core.store.id.UniqueIdentityFactory;
-	using IUniqueIdentity = com.rational.rose.dm.core.store.id.IUniqueIdentity;
+	using IUniqueIdentity = com.rational.rose.dm.core.collaboration.model.store.IUniqueIdentity;
 
 	/// <summary>
 	/// This is the mediator for transitory (design principle) and

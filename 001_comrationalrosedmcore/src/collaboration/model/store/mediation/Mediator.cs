@@ -1,8 +1,6 @@
-using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.datamodel;
 using com.rational.rose.dm.core.feature.invocation.construction;
 namespace com.rational.rose.dm.core.collaboration.model.store.mediation
 {
-	using CannotExecuteException = com.rational.rose.dm.core.collaboration.model.store.mediation.exception.CannotExecuteException;
 	using IDMFactory = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.datamodel.IDMFactory;
 	using IMediator = com.rational.rose.dm.core.feature.invocation.construction.IMediator;
 	using IMediatorExecute = com.rational.rose.dm.core.feature.invocation.construction.IMediatorExecute;

@@ -1,6 +1,5 @@
 namespace com.rational.rose.dm.core.collaboration.model.store.mediation
 {
-	using com.rational.rose.dm.core.collaboration.model.store.transitory.domain.objectmodel;
 	using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.objectmodel;
 	using com.rational.rose.dm.core.feature.invocation.construction;
 

@@ -2,7 +2,6 @@ using System.Collections;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.feature.invocation.construction.iterators;
-using com.rational.rose.dm.core.feature.services.persistentstorage.iterators;
 using OMPackage = com.rational.rose.dm.core.feature.services.transformation.interaction.ObjectModelPackage;
 namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 {

@@ -2,7 +2,6 @@ using System;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.feature.invocation.construction.iterators;
-using com.rational.wolfpack.plugin.invocation.construction.collaboration.appAdapter.dmnet.guiProcessor.core.Output;
 
 namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 {

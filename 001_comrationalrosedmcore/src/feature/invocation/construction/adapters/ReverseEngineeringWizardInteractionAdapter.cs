@@ -1,13 +1,7 @@
 using com.rational.rose.dm.core.collaboration;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.initializers;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.implementations;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.collections;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.edit;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
-using com.rational.rose.dm.core.feature.invocation.wizard.reverseEngineer;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.vdm.graph.objects;
 namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 {
 	/// <summary>

@@ -6,9 +6,6 @@ using com.rational.rose.dm.core.collaboration.model.store.transitory;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.collections;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.initializers;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.graphModel;
 using com.rational.rose.dm.util;
 using com.rational.rose.dm.util.collections;
 

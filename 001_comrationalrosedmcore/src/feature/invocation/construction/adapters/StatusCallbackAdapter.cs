@@ -1,14 +1,10 @@
 using System;
 using com.rational.rose.dm.core.collaboration;
 using com.rational.rose.dm.core.collaboration.model.store.transitory;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.edit;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.initializers;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.graphModel;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
-using com.rational.rose.dm.core.feature.invocation.status;
 namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 {
 	

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using LogMessageID = com.rational.rose.dm.shared.logmessages.LogMessageID;
 using IStatus = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStatus;
 using Queue = com.rational.rose.dm.util.collections.Queue;
 

@@ -2,8 +2,6 @@ using System;
 using ISyncItem = com.rational.rose.dm.core.collaboration.model.core.extension.compare.ISyncItem;
 using IColumnIterator = com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators.IColumnIterator;
 using IColumnInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IColumnInteraction;
-using IEventInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IEventInteraction;
-using IOperationInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IOperationInteraction;
 using IStoredProcedureInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IStoredProcedureInteraction;
 using ISyncItemInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.ISyncItemInteraction;
 using ITableInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.ITableInteraction;

@@ -32,7 +32,6 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 	using IDatabase							= com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDatabase;
 	using ISchema							= com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ISchema;
 	using ITableSpace						= com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITableSpace;
-	using ITableSpaceConsumer				= com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITablespaceConsumer;
 	using ISchemaConsumer					= com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ISchemaConsumer;
 	using ITableConsumer					= com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITableConsumer;
 	using IColumnConsumer					= com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IColumnConsumer;

@@ -4,7 +4,6 @@ using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
 using com.rational.rose.dm.core.feature.invocation.construction.adapters;
-using com.rational.rose.dm.core.i18n;
 
 namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
 {

@@ -3,7 +3,6 @@ using System.Collections;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.graph.data.commands;
 using com.rational.rose.dm.core.feature;
 using com.rational.rose.dm.core.feature.invocation.construction.adapters;
 

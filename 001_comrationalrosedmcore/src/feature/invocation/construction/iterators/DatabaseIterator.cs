@@ -3,8 +3,6 @@ using System.Collections;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.mutation;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.iterators;
 using com.rational.rose.dm.core.feature.invocation.construction.adapters;
 
 namespace com.rational.rose.dm.core.feature.invocation.construction.iterators

@@ -1,5 +1,4 @@
 using System;
-using DMRecordset = com.rational.rose.dm.core.feature.services.engineering.database.util.DMRecordset;
 using Utilities = com.rational.rose.dm.core.feature.services.engineering.database.util.Utilities;
 using IDMBaseSchema = com.rational.rose.dm.core.feature.services.engineering.database.util.IDMBaseSchema;
 using IDataType = com.rational.rose.dm.core.feature.services.engineering.database.datatype.IDataType;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using ADODB;
-using reps.database;
 using com.rational.rose.dm.core.collaboration.connectivity;
 using com.rational.rose.dm.core.user.messageID;
 namespace com.rational.rose.dm.core.feature.services.engineering.database

@@ -6,7 +6,6 @@ using com.rational.rose.dm.core.feature.services.engineering.language.script;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
 using IDatabasePackage = com.rational.rose.dm.core.feature.services.engineering.database.IDatabasePackage;
-using Util = com.rational.rose.dm.util.Util;
 namespace com.rational.rose.dm.core.feature.services.engineering.database
 {
 	

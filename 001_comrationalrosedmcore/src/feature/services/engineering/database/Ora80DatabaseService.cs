@@ -1,18 +1,12 @@
 using System;
 using System.Windows.Forms;
-using com.rational.rose.dm.core.user.types;
 using ADODB;
-using com.rational.rose.dm.core.feature.util.objectStore;
-using OracleConnection = com.rational.rose.dm.core.feature.services.dbConnection.OracleConnection;
-using Connection = com.rational.rose.dm.core.feature.services.dbConnection.Connection;
 using IConnection = com.rational.rose.dm.core.feature.services.dbConnection.IConnection;
 using System.Collections;
 using System.IO;
 using SupportClass = com.rational.rose.dm.core.feature.util.SupportClass;
 using IDataType_Fields = com.rational.rose.dm.core.feature.services.engineering.database.datatype.IDataType_Fields;
 using IDataType = com.rational.rose.dm.core.feature.services.engineering.database.datatype.IDataType;
-using PropertyServices = com.rational.rose.dm.core.feature.services.PropertyServices;
-using DBImplementationFactory = com.rational.rose.dm.core.feature.services.engineering.database.DBImplementationFactory;
 using DatabaseServices = com.rational.rose.dm.core.feature.services.engineering.database.DatabaseServices;
 
 using DatabaseMessageID_Fields = com.rational.rose.dm.core.user.messageID.DatabaseMessageID_Fields;

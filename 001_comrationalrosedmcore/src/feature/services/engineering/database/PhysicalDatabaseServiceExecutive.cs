@@ -2,7 +2,6 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 {
 	
 	using REAL = System.Double;
-	using IDataModel = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDataModel;
 	using IDatabase = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDatabase;
 	using ISchema = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ISchema;
 	using ISchemaInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.ISchemaInteraction;

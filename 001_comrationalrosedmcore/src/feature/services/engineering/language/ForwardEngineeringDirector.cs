@@ -3,7 +3,6 @@ using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.model
 using com.rational.rose.dm.core.feature.services.engineering.language.builders;
 using com.rational.rose.dm.core.user.messageID;
 using ForwardEngineeringDdlScriptExecutive = com.rational.rose.dm.core.feature.services.engineering.language.ForwardEngineeringDdlScriptExecutive;
-using CommentOnSynchronizationDdlScriptVisitor = com.rational.rose.dm.core.feature.services.engineering.language.script.CommentOnSynchronizationDdlScriptVisitor;
 using IDataModelGuardianFirstVisitor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelGuardianFirstVisitor;
 using IDataModelVisitor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelVisitor;
 using IDataModelVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelVisitorAcceptor;

@@ -1,8 +1,6 @@
 using System;
 namespace com.rational.rose.dm.core.collaboration.connectivity.executive.path.blocks
 {
-	using INextExecutionResultsInstructionBlock = com.rational.rose.dm.core.collaboration.connectivity.executive.path.blocks.INextExecutionResultsInstructionBlock;
-	using IFindNamedExecutionResultsInstructionBlock = com.rational.rose.dm.core.collaboration.connectivity.executive.path.blocks.IFindNamedExecutionResultsInstructionBlock;
 	
     /// <summary>
     /// Node in a singly linked chain of result blocks. The base class claims there are always more

@@ -2,7 +2,6 @@ using System;
 namespace com.rational.rose.dm.core.collaboration.model.core.@extension.xml
 {
 	
-	using IAbstractData = com.rational.rose.dm.core.collaboration.model.core.data.IAbstractData;
 	using IStringPairConsumer = com.rational.rose.dm.core.collaboration.model.core.data.storage.IStringPairConsumer;
 	using IDirectedGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDirectedGraphVertex;
 	using IDirectedGraphVertexConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDirectedGraphVertexConsumer;
@@ -10,7 +9,6 @@ namespace com.rational.rose.dm.core.collaboration.model.core.@extension.xml
 	using IStateGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertex;
 	using IDataGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex;
 	using IDataGraphVisitor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataGraphVisitor;
-	using AbstractData = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.AbstractData;
 	using Element = System.Xml.XmlElement;
 	using Text = System.Xml.XmlText;
 	

@@ -1,5 +1,4 @@
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
-using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data.impl;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data
 {

@@ -1,4 +1,3 @@
-using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.impl;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data
 {

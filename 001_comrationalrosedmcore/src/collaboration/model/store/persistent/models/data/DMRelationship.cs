@@ -3,7 +3,6 @@ using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.
 using IUMLAssociation = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml.IUMLAssociation;
 using IUMLFactory = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml.IUMLFactory;
 using IUMLItem = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml.IUMLItem;
-using IUMLRelationship = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml.IUMLRelationship;
 using Constants_Fields = com.rational.rose.dm.util.Constants_Fields;
 using TagValue = com.rational.rose.dm.util.TagValue;
 

@@ -2,7 +2,6 @@ using System;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
 using com.rational.rose.dm.util;
-using com.rational.rose.dm.core.collaboration.model.store.persistent.models.uml.response;
 using System.Runtime.InteropServices;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.data

@@ -4,7 +4,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.d
 	using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration;
 	using IGraphVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IGraphVisitorAcceptor;
 	using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.state;
-	using StateGraph = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.state.StateGraph;
 	
 	public abstract class DataGraph : StateGraph, IDataGraph
 	{

@@ -5,7 +5,6 @@ using ArrayList = System.Collections.ArrayList;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition
 {
-	using IGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IGraphVertex;
 	
 	/// <summary>
 	/// Graph whose edges are directed from the first vertex to the second.

@@ -4,8 +4,6 @@ using GraphEdge = com.rational.rose.dm.core.collaboration.model.store.transitory
 using IGraphEdge = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IGraphEdge;
 using GraphEdgeSet = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.GraphEdgeSet;
 using IGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IGraphVertex;
-using GraphVertexList = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.GraphVertexList;
-using Graph_Mark_Checker = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.Graph_Mark_Checker;
 using IGraphVisitor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IGraphVisitor;
 using IGraphVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IGraphVisitorAcceptor;
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition

@@ -1,5 +1,4 @@
 using System;
-using com.rational.rose.dm.resources;
 using com.rational.rose.dm.util.collections;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition

@@ -1,5 +1,3 @@
-using com.rational.rose.dm.core.collaboration.model.core.data.relation;
-using com.rational.rose.dm.core.collaboration.model.core.feature.management.cachemanagement;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models
 {

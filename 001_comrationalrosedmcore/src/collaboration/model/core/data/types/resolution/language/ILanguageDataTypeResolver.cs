@@ -1,4 +1,3 @@
-using com.rational.rose.dm.core.collaboration.model.store.transitory.collections.datatypelibrary ;
 
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.language 
 {

@@ -4,8 +4,6 @@ using com.rational.rose.dm.core.collaboration.model.core.data.storage;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.state;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors;
-using Transaction = com.rational.rose.dm.core.feature.services.management.lifecycle.transaction.Transaction;
-using TransactionState = com.rational.rose.dm.core.feature.services.management.lifecycle.transaction.TransactionState;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {

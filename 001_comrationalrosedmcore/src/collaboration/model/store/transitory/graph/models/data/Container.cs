@@ -1,17 +1,13 @@
 using System;
-using IAbstractStateGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IAbstractStateGraphVertex;
 using IDataGraphVertex_Fields = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex_Fields;
 using IDataModel = com.rational.rose.dm.core.collaboration.model.store.transitory.models.IDataModel;
-using IReadableUniqueIdentity = com.rational.rose.dm.core.collaboration.model.core.data.storage.IReadableUniqueIdentity;
 using IStateGraphVertexConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertexConsumer;
-using IUniqueIdentity = com.rational.rose.dm.core.collaboration.model.core.data.storage.IUniqueIdentity;
-using IWritableGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IWritableGraphVertex;
+using IUniqueIdentity = com.rational.rose.dm.core.collaboration.model.store.IUniqueIdentity;
 using IOrderedNamedDataCollectionShape = com.rational.rose.dm.core.collaboration.model.core.data.storage.IOrderedNamedDataCollectionShape;
 using IOrderedNamedDataCollectionShapeDesigner = com.rational.rose.dm.core.collaboration.model.core.data.storage.IOrderedNamedDataCollectionShapeDesigner;
 using OrderedNamedDataCollectionShapeFactory = com.rational.rose.dm.core.collaboration.model.core.data.storage.OrderedNamedDataCollectionShapeFactory;
 using StateGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.StateGraphVertex;
 using StateGraphVertexHashMap = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.StateGraphVertexHashMap;
-using StateGraphVertexSearch_Operators = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.StateGraphVertexSearch_Operators;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {

@@ -2,7 +2,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 {
 	using System;
 	using System.Collections;
-	using IAbstractDataModelElement = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IAbstractDataModelElement;
 	using DataModelElementFindVisitor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.DataModelElementFindVisitor;
 	using DataGraph = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.DataGraph;
 	using StateGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.StateGraphVertex;
@@ -16,7 +15,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 	using IdentifierDefinitionFactory = com.rational.rose.dm.core.collaboration.model.core.identifier.IdentifierDefinitionFactory;
 	using IStateGraphVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IStateGraphVisitorAcceptor;
 	using IDataModelVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelVisitorAcceptor;
-	using IGraphFocusProvider = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IGraphFocusProvider;
 	using IGraphFocus = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration.IGraphFocus;
 	using IDataModelFocusProvider = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.focus.IDataModelFocusProvider;
 	using IGraph = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IGraph;

@@ -11,7 +11,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 	using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors;
 	
 	using com.rational.rose.dm.util; //for MutableBoolean
-	using DataModelRuntimeException = com.rational.rose.dm.core.collaboration.model.store.exception.DataModelRuntimeException;
 	
 	/// <summary>
 	/// A named group of domains (reusable column types) bound to one target DBMS; the DBMS code

@@ -128,7 +128,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		// Also associates the column with a unique identity token that will
 		// be used for the expression.
 		// The View Column does not figure into the View Constraint's validation of the view.
-		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IColumn addColumn(string columnName, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IUniqueIdentity uniqueIdentity);
+		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IColumn addColumn(string columnName, com.rational.rose.dm.core.collaboration.model.store.IUniqueIdentity uniqueIdentity);
 
 		// Creates a new View Column with an owning Column
 		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IColumn addColumn(com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IColumn owningColumn);
@@ -151,13 +151,13 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 
 		// adds an implciit view depenency - this method should be invoked when the client has the UID of the entity already in memmory.
 		// for the engines of DM the UIDs are safely the same but across seperate DMs they can be different.
-		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IImplicitViewDependency addImplicitViewDependencyTo(com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IUniqueIdentity uniqueIdentity, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IEntity supplier);
+		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IImplicitViewDependency addImplicitViewDependencyTo(com.rational.rose.dm.core.collaboration.model.store.IUniqueIdentity uniqueIdentity, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IEntity supplier);
 
 		// adds an implict view dependency with a user defined name
 		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IImplicitViewDependency addImplicitViewDependencyTo(string dependencyName, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IEntity supplier);
 
 		// adds an implict view depenedncy with a user defined name - and needs to have a unique identity on it.
-		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IImplicitViewDependency addImplicitViewDependencyTo(string dependencyName, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IUniqueIdentity uniqueIdentity, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IEntity supplier);
+		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IImplicitViewDependency addImplicitViewDependencyTo(string dependencyName, com.rational.rose.dm.core.collaboration.model.store.IUniqueIdentity uniqueIdentity, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IEntity supplier);
 
 		// Adds a new Join to the View.
 		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IJoin addJoin();
@@ -167,7 +167,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 
 		// Adds a new Join to the View with the a new joinName and a UID.
 		// If one does not exist in the hash table the join is created and added.
-		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IJoin addJoin(string joinName, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IUniqueIdentity uniqueIdentity);
+		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IJoin addJoin(string joinName, com.rational.rose.dm.core.collaboration.model.store.IUniqueIdentity uniqueIdentity);
 
 		// Creates an Implicit View Dependency Name.
 		string createImplicitViewDependencyName();

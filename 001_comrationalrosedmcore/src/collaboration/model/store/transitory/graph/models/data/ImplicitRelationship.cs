@@ -3,7 +3,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 
 	using com.rational.rose.dm.core.collaboration.model.core.data.storage;
 	using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
-	using INamedDataElement = com.rational.rose.dm.core.collaboration.model.core.data.INamedDataElement;
 	using IDataModelVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelVisitorAcceptor;
 
 	/// <summary>

@@ -1,6 +1,5 @@
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {
-	using INamedDataElement = com.rational.rose.dm.core.collaboration.model.core.data.INamedDataElement;
 	using IDataModelVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelVisitorAcceptor;
 
 	/// <summary>

@@ -1,15 +1,7 @@
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {
-	using IColumn = com.rational.rose.dm.core.definition.common.model.data.IColumn;
 	using IContainer = com.rational.rose.dm.core.definition.common.model.data.IContainer;
-	using IDBObject = com.rational.rose.dm.core.definition.common.model.data.IDBObject;
-	using IIndexConstraint = com.rational.rose.dm.core.definition.common.model.data.IIndexConstraint;
-	using IIndexProperties = com.rational.rose.dm.core.definition.common.model.data.IIndexProperties;
-	using IPartition = com.rational.rose.dm.core.definition.common.model.data.IPartition;
-	using IUsingBlock = com.rational.rose.dm.core.definition.common.model.data.IUsingBlock;
 	using ColumnList = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.constraints.ColumnList;
-	using sqlserver = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.sqlserver;
-	using DefinitionGraph = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.DefinitionGraph;
 	using IDataGraphVertex_Fields = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex_Fields;
 	using IDataGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex;
 	using IStateGraphVertexFactory = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertexFactory;

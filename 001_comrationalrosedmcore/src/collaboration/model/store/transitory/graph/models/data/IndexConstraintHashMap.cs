@@ -1,7 +1,5 @@
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {
-	using IColumn = com.rational.rose.dm.core.definition.common.model.data.IColumn;
-	using IIndexConstraint = com.rational.rose.dm.core.definition.common.model.data.IIndexConstraint;
 	using StateGraphVertexHashMap = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.StateGraphVertexHashMap;
 	using IStateGraphVertexConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertexConsumer;
 	using IStateGraphVertexFactory = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertexFactory;

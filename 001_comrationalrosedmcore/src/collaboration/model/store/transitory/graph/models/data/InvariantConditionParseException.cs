@@ -1,6 +1,5 @@
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {
-	using DataModelCheckedException = com.rational.rose.dm.core.common.DataModelCheckedException;
 	/// <summary>
 	/// Checked model exception for an invariant condition that fails to parse; it carries no
 	/// message or data of its own.

@@ -1,12 +1,7 @@
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {
 	using IDataModel = com.rational.rose.dm.core.definition.common.model.data.IDataModel;
-	using IElementDesigner = com.rational.rose.dm.core.definition.common.model.data.IElementDesigner;
-	using IJoin = com.rational.rose.dm.core.definition.common.model.data.IJoin;
-	using IView = com.rational.rose.dm.core.definition.common.model.data.IView;
-	using ValueInjector = com.rational.rose.dm.core.injector.ValueInjector;
 	using models = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models;
-	using DiagramGraphDescriptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.diagram.DiagramGraphDescriptor;
 	using DataGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.DataGraphVertex;
 	using IDataGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex;
 	using IDataGraphVertex_Fields = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex_Fields;
@@ -18,8 +13,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 	using IOrderedNamedDataCollectionShape = com.rational.rose.dm.core.collaboration.model.core.data.storage.IOrderedNamedDataCollectionShape;
 	using IOrderedNamedDataCollectionShapeDesigner = com.rational.rose.dm.core.collaboration.model.core.data.storage.IOrderedNamedDataCollectionShapeDesigner;
 	using OrderedNamedDataCollectionShapeFactory = com.rational.rose.dm.core.collaboration.model.core.data.storage.OrderedNamedDataCollectionShapeFactory;
-	using DataModelException = com.rational.rose.dm.core.common.exception.DataModelException;
-	using DefinitionGraph = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.DefinitionGraph;
 	using StateGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.StateGraphVertex;
 
 	using System.Text;

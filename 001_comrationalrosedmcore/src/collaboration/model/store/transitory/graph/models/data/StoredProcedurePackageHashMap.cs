@@ -1,7 +1,6 @@
 using StateGraphVertexHashMap = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.StateGraphVertexHashMap;
 using IStateGraphVertexConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertexConsumer;
 using IStateGraphVertexFactory = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertexFactory;
-using IStateGraphVertexMapEnumerable = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertexMapEnumerable;
 using StateGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.StateGraphVertex;
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {

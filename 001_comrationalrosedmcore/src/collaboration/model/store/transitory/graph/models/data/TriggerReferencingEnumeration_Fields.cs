@@ -1,6 +1,5 @@
 using System;
 
-using com.rational.rose.dm.core.data.behavioral;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {

@@ -1,4 +1,3 @@
-using com.rational.rose.dm.core.data.behavioral;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {

@@ -2,7 +2,6 @@ using System;
 using IAbstractDataModelElement=com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IAbstractDataModelElement;
 using IDomain=com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDomain;
 using IIndexConstraint=com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IIndexConstraint;
-using IProcedureParameter=com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IProcedureParameter;
 using IReferenceConstraint=com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IReferenceConstraint;
 using IStoredProcedure=com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedure;
 using IUniqueConstraint=com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IUniqueConstraint;

@@ -7,14 +7,11 @@ using COM=com.rational.rose.dm.core.collaboration.interaction.dmApplication;
 using Dublin=com.rational.rose.dm.platform.dublin.collaboration.interaction.dmApplication;
 using AddInInfo=com.rational.rose.dm.core.collaboration.interaction.AddInInfo;
 using UI=com.rational.rose.dm.core.collaboration.interaction.dmApplication;
-using IaddIn=com.rational.rose.dm.core.collaboration.interaction.dmApplication.IAddInHelper;
 using uiUtil=com.rational.rose.dm.util.Constants_Fields;
 using com.rational.rose.dm.util.collections;
 
 using com.rational.rose.dm.core.collaboration.interaction;
-using com.rational.rose.dm.core.exceptions;
 using com.rational.rose.dm.core.engine;
-using com.rational.rose.dm.core.collaboration.dmSchema;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
 
 

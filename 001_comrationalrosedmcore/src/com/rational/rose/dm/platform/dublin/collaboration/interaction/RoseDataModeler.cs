@@ -15,7 +15,6 @@ using com.rational.rose.dm.platform.dublin.collaboration.interaction.dmApplicati
 using com.rational.rose.dm.core.collaboration.model.store;
 using com.rational.rose.dm.core.collaboration.model.store.persistent;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
-using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.datamodeler;
 
 namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
 {

@@ -1,9 +1,6 @@
 using COM=com.rational.rose.dm.platform.dublin.collaboration.interaction.dmApplication;
-using Error=com.rational.rose.dm.core.exceptions.Error;
-using RoseConstant=com.rational.rose.dm.core.collaboration.dmSchema.RoseConstant;
 using Rose2DMCommunicator=com.rational.rose.dm.platform.dublin.collaboration.interaction.Rose2DMCommunicator;
 using UI=com.rational.rose.dm.core.collaboration.interaction.dmApplication;
-using IaddIn=com.rational.rose.dm.core.collaboration.interaction.dmApplication.IAddInHelper;
 using uiUtil=com.rational.rose.dm.util.Constants_Fields;
 using com.rational.rose.dm.util.collections ;
 
@@ -13,7 +10,6 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 	using System.Windows.Forms;
 
 	using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
-	using com.rational.rose.dm.core.exceptions;
 
 	/// <summary> 
 	/// Adapts <code>dMenu</code>,  the dMod SDK version of Rose add-in menu item, to

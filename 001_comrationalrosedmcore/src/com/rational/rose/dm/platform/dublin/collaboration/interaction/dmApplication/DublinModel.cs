@@ -2,9 +2,6 @@ using COM=com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 using UI=com.rational.rose.dm.core.collaboration.interaction.dmApplication;
 using Dublin=com.rational.rose.dm.platform.dublin.collaboration.interaction.dmApplication;
 
-using Error=com.rational.rose.dm.core.exceptions.Error;
-using ModelAccessException=com.rational.rose.dm.core.collaboration.interaction.dmApplication.ModelAccessException;
-using RoseConstant=com.rational.rose.dm.core.collaboration.dmSchema.RoseConstant;
 using uiUtil=com.rational.rose.dm.util.Constants_Fields;
 using com.rational.rose.dm.util.collections ;
 
@@ -12,7 +9,6 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 {
 	using System;
 	using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
-	using com.rational.rose.dm.core.exceptions;
     using com.rational.rose.dm.util.collections;
     using System.Collections;
 

@@ -2,7 +2,6 @@ using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.
 using com.rational.rose.dm.util.@string;
 using Interop.Rational.RationalRose;
 using StackUsingQueue = com.rational.rose.dm.util.collections.StackUsingQueue;
-using String = com.rational.rose.dm.util.@string.String;
 using System;
 namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent
 {

@@ -4,7 +4,6 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 	using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
 	using com.rational.rose.dm.core.feature.invocation.construction;
 	using com.rational.rose.dm.util;
-	using com.rational.rose.dm.util.externalized;
 	using System.Runtime.InteropServices;
 	using com.rational.rose.dm.util.collections;
 	using System.Collections;

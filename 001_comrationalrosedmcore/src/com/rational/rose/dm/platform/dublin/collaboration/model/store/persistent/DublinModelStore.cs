@@ -15,7 +15,6 @@ using com.rational.rose.dm.core.collaboration.model.store.persistent;
 
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
-using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.datamodeler;
 
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.interaction.dmApplication;

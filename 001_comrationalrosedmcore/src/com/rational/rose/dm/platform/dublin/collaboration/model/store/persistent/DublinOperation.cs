@@ -1,7 +1,6 @@
 using System;
 
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
-using com.rational.rose.dm.core.collaboration.model.store.persistent.nonuml;
 using com.rational.rose.dm.util.collections;
 
 using Interop.Rational.RationalRose;

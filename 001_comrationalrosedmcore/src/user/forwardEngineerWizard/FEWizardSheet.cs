@@ -1,10 +1,10 @@
 using System.Drawing;
 using Bitmap  = System.Drawing.Bitmap;
-using com.privaro.rose.dm.core.collaboration.interaction.modelElements;
-using com.privaro.rose.dm.core.user.foundation;
-using com.privaro.rose.dm.util.resources;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements;
+using com.rational.rose.dm.core.user.foundation;
+using com.rational.rose.dm.util.resources;
 
-namespace com.privaro.rose.dm.core.user.forwardEngineerWizard
+namespace com.rational.rose.dm.core.user.forwardEngineerWizard
 {
 	/// <summary>
 	/// Wizard sheet for forward engineer wizard

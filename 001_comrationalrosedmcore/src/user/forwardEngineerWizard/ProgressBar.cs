@@ -2,11 +2,11 @@ using System;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using com.privaro.rose.dm.core.collaboration.interaction.modelElements;
-using com.privaro.rose.dm.core.user.foundation;
-using com.privaro.rose.dm.util.resources;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements;
+using com.rational.rose.dm.core.user.foundation;
+using com.rational.rose.dm.util.resources;
 
-namespace com.privaro.rose.dm.core.user.forwardEngineerWizard
+namespace com.rational.rose.dm.core.user.forwardEngineerWizard
 {
     /// <summary>
     /// Wizard page that runs forward engineering and shows its progress

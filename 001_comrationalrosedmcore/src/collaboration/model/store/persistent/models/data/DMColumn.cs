@@ -1,12 +1,12 @@
 using System;
-using DM = com.privaro.rose.dm;
-using util = com.privaro.rose.dm.util;
-using uml = com.privaro.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
-using data = com.privaro.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
-using operation = com.privaro.rose.dm.core.collaboration.model.store.persistent.models.data;
+using DM = com.rational.rose.dm;
+using util = com.rational.rose.dm.util;
+using uml = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
+using data = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
+using operation = com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
 using pm = System.Reflection;
 
-namespace com.privaro.rose.dm.core.collaboration.model.store.persistent.models.data
+namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.data
 {
     /// <summary>
     /// A column stored as a UML attribute, with its column settings held as tagged values on that
@@ -55,7 +55,7 @@ namespace com.privaro.rose.dm.core.collaboration.model.store.persistent.models.d
         virtual public void setBaseTagValues()
         {
             Stereotype = "";
-            setTagValue ( data.Tags_Fields.dmItem, com.privaro.rose.dm.util.Constants_Fields.tv_TRUE );
+            setTagValue ( data.Tags_Fields.dmItem, com.rational.rose.dm.util.Constants_Fields.tv_TRUE );
         }
 
         virtual public uml.IUMLAttribute IUMLAttribute
@@ -193,8 +193,8 @@ namespace com.privaro.rose.dm.core.collaboration.model.store.persistent.models.d
         /// Stored as the tv_TRUE or tv_FALSE tag value and read back through TagValue.tagToBoolean.
         /// </summary>
         virtual public bool ExplicitNullable { get { return new util.TagValue().tagToBoolean(getTagValue(data.Tags_Fields.ExplicitNullable));
-                                 } set { if ( value ) setTagValue(data.Tags_Fields.ExplicitNullable, com.privaro.rose.dm.util.Constants_Fields.tv_TRUE);
-                                         else setTagValue(data.Tags_Fields.ExplicitNullable, com.privaro.rose.dm.util.Constants_Fields.tv_FALSE);
+                                 } set { if ( value ) setTagValue(data.Tags_Fields.ExplicitNullable, com.rational.rose.dm.util.Constants_Fields.tv_TRUE);
+                                         else setTagValue(data.Tags_Fields.ExplicitNullable, com.rational.rose.dm.util.Constants_Fields.tv_FALSE);
                                  }
         }
 
@@ -332,27 +332,27 @@ namespace com.privaro.rose.dm.core.collaboration.model.store.persistent.models.d
         /// </summary>
         virtual public bool hasStartWith() { return (new util.TagValue().tagToBoolean(getTagValue(data.Tags_Fields.HasStartWith)) ); }
 
-        virtual public bool setHasStartWith()  { return ( setTagValue(data.Tags_Fields.HasStartWith,com.privaro.rose.dm.util.Constants_Fields.tv_TRUE) ); }
+        virtual public bool setHasStartWith()  { return ( setTagValue(data.Tags_Fields.HasStartWith,com.rational.rose.dm.util.Constants_Fields.tv_TRUE) ); }
 
-        virtual public bool setHasNoStartWith()  { return ( setTagValue(data.Tags_Fields.HasStartWith,com.privaro.rose.dm.util.Constants_Fields.tv_FALSE) ); }
+        virtual public bool setHasNoStartWith()  { return ( setTagValue(data.Tags_Fields.HasStartWith,com.rational.rose.dm.util.Constants_Fields.tv_FALSE) ); }
 
         virtual public bool hasIncrement() { return (new util.TagValue().tagToBoolean(getTagValue(data.Tags_Fields.HasIncrement)) ); }
 
-        virtual public bool setHasIncrement() { return ( setTagValue(data.Tags_Fields.HasIncrement, com.privaro.rose.dm.util.Constants_Fields.tv_TRUE) ); }
+        virtual public bool setHasIncrement() { return ( setTagValue(data.Tags_Fields.HasIncrement, com.rational.rose.dm.util.Constants_Fields.tv_TRUE) ); }
 
-        virtual public bool setHasNoIncrement() { return ( setTagValue(data.Tags_Fields.HasIncrement, com.privaro.rose.dm.util.Constants_Fields.tv_FALSE) ); }
+        virtual public bool setHasNoIncrement() { return ( setTagValue(data.Tags_Fields.HasIncrement, com.rational.rose.dm.util.Constants_Fields.tv_FALSE) ); }
 
         virtual public bool hasMaxValue() { return (new util.TagValue().tagToBoolean(getTagValue(data.Tags_Fields.HasMaxValue)) ); }
 
         virtual public bool setHasMaxValue() { return ( setTagValue(data.Tags_Fields.HasMaxValue, util.Constants_Fields.tv_TRUE) ); }
 
-        virtual public bool setHasNoMaxValue() { return ( setTagValue(data.Tags_Fields.HasMaxValue, com.privaro.rose.dm.util.Constants_Fields.tv_FALSE) ); }
+        virtual public bool setHasNoMaxValue() { return ( setTagValue(data.Tags_Fields.HasMaxValue, com.rational.rose.dm.util.Constants_Fields.tv_FALSE) ); }
 
         virtual public bool hasMinValue() { return (new util.TagValue().tagToBoolean(getTagValue(data.Tags_Fields.HasMinValue)) ); }
 
-        virtual public bool setHasMinValue() { return ( setTagValue(data.Tags_Fields.HasMinValue, com.privaro.rose.dm.util.Constants_Fields.tv_TRUE) ); }
+        virtual public bool setHasMinValue() { return ( setTagValue(data.Tags_Fields.HasMinValue, com.rational.rose.dm.util.Constants_Fields.tv_TRUE) ); }
 
-        virtual public bool setHasNoMinValue() { return ( setTagValue(data.Tags_Fields.HasMinValue, com.privaro.rose.dm.util.Constants_Fields.tv_FALSE) ); }
+        virtual public bool setHasNoMinValue() { return ( setTagValue(data.Tags_Fields.HasMinValue, com.rational.rose.dm.util.Constants_Fields.tv_FALSE) ); }
 
     }
 }
