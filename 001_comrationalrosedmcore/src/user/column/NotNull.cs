@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 namespace com.rational.rose.dm.core.user.column
 {
 	using System;

@@ -1,5 +1,5 @@
 using GUIResources = com.rational.rose.dm.core.user.foundation.GUIResources;
-using LocalizedResourcesConsts_Fields = com.rational.rose.dm.core.user.foundation.LocalizedResourcesConsts_Fields;
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using IWizardInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IWizardInteraction;
 using WizardSheet = com.rational.rose.dm.core.user.foundation.WizardSheet;
 namespace com.rational.rose.dm.core.user.dbCompareWizard

@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using System;
 using System.Windows.Forms;
 using System.Drawing;

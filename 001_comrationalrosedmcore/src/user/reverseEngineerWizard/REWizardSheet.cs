@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using WizardSheet = com.rational.rose.dm.core.user.foundation.WizardSheet;
 using IWizardInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IWizardInteraction;
 namespace com.rational.rose.dm.core.user.reverseEngineerWizard

@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using GUIElement = com.rational.rose.dm.core.user.foundation.GUIElement;
 using ResourceLoader = com.rational.rose.dm.util.resources.ResourceLoader;
 using ITriggerInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.ITriggerInteraction;

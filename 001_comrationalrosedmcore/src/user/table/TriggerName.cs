@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using GUIElement = com.rational.rose.dm.core.user.foundation.GUIElement;
 using InputBox = com.rational.rose.dm.core.user.foundation.InputBox;
 using InvalidOperationException = com.rational.rose.dm.util.InvalidOperationException;

@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;

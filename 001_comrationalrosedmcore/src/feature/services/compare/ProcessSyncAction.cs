@@ -47,7 +47,7 @@ using UniqueConstraint = com.rational.rose.dm.core.collaboration.model.store.tra
 using IUniqueIdentity = com.rational.rose.dm.core.collaboration.model.store.IUniqueIdentity;
 using IdentityColumnAlreadyExistsException = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IdentityColumnAlreadyExistsException;
 using ClusteredIndexConstraintAlreadyExistsException = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ClusteredIndexConstraintAlreadyExistsException;
-using LocalizedResourcesConsts_Fields = com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields;
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 
 
 namespace com.rational.rose.dm.core.feature.services.compare

@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 
 namespace com.rational.rose.dm.core.user.transform.toOM;

@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using System;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
 using com.rational.rose.dm.core.feature.services.engineering.database.util;

@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using System;
 
 namespace com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl.oracle

@@ -1,0 +1,7 @@
+namespace com.rational.rose.dm.util
+{
+	/// <summary>Marks a class that reads the keys of LocalizedResourcesConsts_Fields.</summary>
+	public interface LocalizedResourcesConsts
+	{
+	}
+}
