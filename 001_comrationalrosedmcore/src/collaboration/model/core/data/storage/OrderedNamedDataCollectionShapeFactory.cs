@@ -8,7 +8,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage
 	{
 		public static IOrderedNamedDataCollectionVoidShape createOrderedNamedDataCollectionVoidShape()
 		{
-			return new strategies.demand.OrderedNamedDataCollectionVoidShape();
+			return new strategies.sparse.OrderedNamedDataCollectionVoidShape();
 		}
 		
 		/// <summary>
@@ -17,7 +17,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage
 		/// </summary>
 		public static IOrderedNamedDataCollectionShape createOrderedNamedDataCollectionShape(int shapeSurfaceSize)
 		{
-            strategies.demand.OrderedNamedDataCollectionShape retVal = new strategies.demand.OrderedNamedDataCollectionShape();
+            strategies.sparse.OrderedNamedDataCollectionShape retVal = new strategies.sparse.OrderedNamedDataCollectionShape();
 			retVal.ShapeSurfaceSize = shapeSurfaceSize;
 			return retVal;
 		}
@@ -27,7 +27,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage
 		/// </summary>
 		public static IOrderedNamedDataCollectionShape createOrderedNamedDataCollectionShape(IOrderedNamedDataCollectionShape orderedNamedDataCollectionShape)
 		{
-			return new strategies.demand.OrderedNamedDataCollectionShape(orderedNamedDataCollectionShape);
+			return new strategies.sparse.OrderedNamedDataCollectionShape(orderedNamedDataCollectionShape);
 		}
 	}
 }
