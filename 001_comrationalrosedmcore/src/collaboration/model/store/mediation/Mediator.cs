@@ -1,12 +1,9 @@
 using com.rational.rose.dm.core.feature.invocation.construction;
 namespace com.rational.rose.dm.core.collaboration.model.store.mediation
 {
-	using IDMFactory = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.datamodel.IDMFactory;
 	using IMediator = com.rational.rose.dm.core.feature.invocation.construction.IMediator;
-	using IMediatorExecute = com.rational.rose.dm.core.feature.invocation.construction.IMediatorExecute;
 	using IActionVisibility = com.rational.rose.dm.core.feature.invocation.construction.IActionVisibility;
 	using IInteractionEventController = com.rational.rose.dm.core.feature.invocation.construction.IInteractionEventController;
-	using IMediationRetrigger = com.rational.rose.dm.core.feature.invocation.construction.IMediationRetrigger;
 	using IPersistentModelStoreSeed = com.rational.rose.dm.core.feature.invocation.construction.IPersistentModelStoreSeed;
 
 	/// <summary>

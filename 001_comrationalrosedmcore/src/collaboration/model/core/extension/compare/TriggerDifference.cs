@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using ISyncItem = com.rational.diagram.manage.processes.compare.sync.ISyncItem;
-using SyncItem = com.rational.diagram.manage.processes.compare.sync.SyncItem;
 
 namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 {

@@ -1,0 +1,9 @@
+namespace com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.objectmodel
+{
+	/// <summary>
+	/// Object-model component; it offers the members of every object-model item.
+	/// </summary>
+	public interface IOMComponent : IOMItem
+	{
+	}
+}
