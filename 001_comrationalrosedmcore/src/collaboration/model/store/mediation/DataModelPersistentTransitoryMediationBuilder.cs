@@ -2,7 +2,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
     using System;
     using System.Collections;
     using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
-    using com.rational.rose.dm.core.collaboration.model.store.transitory.facade.@internal;
     using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration;
     using com.rational.rose.dm.util.collections;
 

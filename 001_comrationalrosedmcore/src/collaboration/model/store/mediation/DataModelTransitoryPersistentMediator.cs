@@ -44,7 +44,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 	using ShortNameEngine = com.rational.rose.dm.core.engine.ShortNameEngine;
 	using Databases_Fields = com.rational.rose.dm.core.engine.ShortNameEngine.Databases_Fields;
 	using Tags_Fields = com.rational.rose.dm.core.engine.ShortNameEngine.Tags_Fields;
-	using UniqueIdentityFactory = com.rational.rose.dm.core.store.id.UniqueIdentityFactory;
+	using UniqueIdentityFactory = com.rational.rose.dm.core.collaboration.model.store.UniqueIdentityFactory;
 	using IUniqueIdentity = com.rational.rose.dm.core.collaboration.model.store.IUniqueIdentity;
 
 	/// <summary>

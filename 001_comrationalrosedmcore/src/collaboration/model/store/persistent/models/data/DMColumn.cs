@@ -1,13 +1,13 @@
 using System;
 using DM = com.rational.rose.dm;
 using util = com.rational.rose.dm.util;
-using uml = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
-using data = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
 using operation = com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
 using pm = System.Reflection;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.data
 {
+    using uml = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
+    using data = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
     /// <summary>
     /// A column stored as a UML attribute, with its column settings held as tagged values on that
     /// attribute.

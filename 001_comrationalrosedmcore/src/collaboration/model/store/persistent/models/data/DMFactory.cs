@@ -7,7 +7,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 	using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
     using com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent;
 	using com.rational.rose.dm.util;
-	using com.rational.rose.dm.util.log;
 	public class DMFactory : UMLFactory, IDMFactory {
 		public virtual sbyte[] FocalEntityTypes
 		{

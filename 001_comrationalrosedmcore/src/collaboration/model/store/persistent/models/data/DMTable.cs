@@ -3,7 +3,6 @@ using System.Collections;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
 using com.rational.rose.dm.util;
-using SupportClass = com.rational.rose.dm.core.collaboration.model.store.persistent.models.data.SupportClass;
 namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.data
 {
 	

@@ -1,4 +1,3 @@
-using com.rational.rose.dm.core.collaboration.model.state;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.objectmodel;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
 

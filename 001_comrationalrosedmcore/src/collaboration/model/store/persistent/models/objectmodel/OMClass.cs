@@ -1,5 +1,4 @@
 using System;
-using com.rational.rose.dm.core.collaboration.model.state;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.objectmodel;
 using com.rational.rose.dm.util;
