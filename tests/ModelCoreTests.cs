@@ -1,6 +1,9 @@
 using com.rational.rose.dm.core.collaboration.model.core.data.storage;
 using com.rational.rose.dm.core.collaboration.model.core.identifier;
 using com.rational.rose.dm.core.collaboration.model.store;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.conversion;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution;
 using Pool = com.rational.rose.dm.core.collaboration.model.core.data.storage.strategies.pool;
 using Sparse = com.rational.rose.dm.core.collaboration.model.core.data.storage.strategies.sparse;
 using Xunit;
@@ -98,6 +101,42 @@ namespace DataModeler.Tests
             Assert.True(UniqueIdentityFactory.createUniqueIdentity("").hasNoIdentifier());
             Assert.True(UniqueIdentityFactory.createUniqueIdentity().hasNoIdentifier());
             Assert.Equal(UniqueIdentityFactory.createUniqueIdentity(), UniqueIdentityFactory.createUniqueIdentity(""));
+        }
+        [Fact]
+        public void LanguageTypesConvertToTheTypesOfTheTargetDatabase()
+        {
+            var java = DataTypeResolverFactory.createLanguageDataTypeResolver(DataTypeResolverFactory_Fields.JAVA);
+            var oracle = DataTypeResolverFactory.createDatabaseDataTypeResolver(DataTypeResolverFactory.DatabaseCategory.ORACLE);
+            var sqlServer = DataTypeResolverFactory.createDatabaseDataTypeResolver(DataTypeResolverFactory.DatabaseCategory.SQLSERVER);
+            var toOracle = NativeDataTypeConverterFactory.createNativeDataTypeConverter(oracle);
+            var toSqlServer = NativeDataTypeConverterFactory.createNativeDataTypeConverter(sqlServer);
+            Assert.Equal("NUMBER(10)", toOracle.convert(java.createNativeDataType("int")).ToString());
+            Assert.Equal("INT", toSqlServer.convert(java.createNativeDataType("int")).ToString());
+            Assert.Equal("VARCHAR2(255)", toOracle.convert(java.createNativeDataType("String")).ToString());
+            Assert.Equal("BIT", toSqlServer.convert(java.createNativeDataType("boolean")).ToString());
+            Assert.Equal("NUMBER(1)", toOracle.convert(java.createNativeDataType("boolean")).ToString());
+            // Too long for VARCHAR2 and CHAR, so the large text type.
+            Assert.Equal("CLOB", toOracle.convert(sqlServer.createNativeDataType("VARCHAR(8000)")).ToString());
+            Assert.Equal("DATETIME", toSqlServer.convert(oracle.createNativeDataType("DATE")).ToString());
+            Assert.Throws<NativeDataTypeConversionException>(() => toOracle.convert(java.createNativeDataType("MyClass")));
+        }
+
+        [Fact]
+        public void NativeTypesParseAndRenderTheirSizePrecisionAndScale()
+        {
+            var db2 = DataTypeResolverFactory.createDatabaseDataTypeResolver(DataTypeResolverFactory.DatabaseCategory.DB2);
+            var decimalType = db2.parseRenderedNativeDataType(" decimal( 10 , 2 )");
+            Assert.Equal("DECIMAL", db2.getIdentity(decimalType));
+            Assert.Equal(10, db2.getPrecision(decimalType));
+            Assert.Equal(2, db2.getScale(decimalType));
+            Assert.False(db2.hasSize(decimalType));
+            Assert.Equal("DECIMAL(10,2)", decimalType.ToString());
+            var longVarchar = db2.createNativeDataType("long   varchar");
+            Assert.Equal("LONG VARCHAR", longVarchar.ToString());
+            Assert.Equal(db2.createNativeDataType("VARCHAR(20)"), db2.createNativeDataType("varchar(20)"));
+            var generic = (IGenericNumericDataType) db2.createNativeDataType("DECIMAL(10,2)").resolve();
+            Assert.True(generic.DefinedByDigits);
+            Assert.Equal(2, generic.ScaleRepresentationSize);
         }
     }
 }
