@@ -3,10 +3,7 @@ using com.rational.rose.dm.core.collaboration.model.core;
 using com.rational.rose.dm.core.collaboration.model.core.data.storage;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.domain;
-using com.rational.rose.dm.core.feature.services.engineering.language.parser.data;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl;
-using com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl.invariant;
-using com.rational.rose.dm.core.feature.services.engineering.language.parser.tokenizer;
 using DBMS = com.rational.rose.dm.core.model.IDBMS_Fields;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data

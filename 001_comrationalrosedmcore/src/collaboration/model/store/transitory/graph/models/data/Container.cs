@@ -1,6 +1,5 @@
 using System;
 using IDataGraphVertex_Fields = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex_Fields;
-using IDataModel = com.rational.rose.dm.core.collaboration.model.store.transitory.models.IDataModel;
 using IStateGraphVertexConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertexConsumer;
 using IUniqueIdentity = com.rational.rose.dm.core.collaboration.model.store.IUniqueIdentity;
 using IOrderedNamedDataCollectionShape = com.rational.rose.dm.core.collaboration.model.core.data.storage.IOrderedNamedDataCollectionShape;

@@ -16,7 +16,6 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 	using IStateGraphVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IStateGraphVisitorAcceptor;
 	using IDataModelVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelVisitorAcceptor;
 	using IGraphFocus = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration.IGraphFocus;
-	using IDataModelFocusProvider = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.focus.IDataModelFocusProvider;
 	using IGraph = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IGraph;
 	using IStateGraph = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraph;
 	using IDataModelDependentFirstVisitor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelDependentFirstVisitor;

@@ -5,7 +5,6 @@ using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.database;
 using com.rational.rose.dm.core.collaboration.model.core.identifier;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.graphdataobjects.directory;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.state;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors;
 

@@ -16,7 +16,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDirectedGraphVertex,
 		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IGraphVertex,
 		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IGraphVisitorAcceptor,
-		com.rational.rose.dm.core.data.behavioral.IOwningPackageCreator
+		com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IOwningPackageCreator
 	{
 		/// <summary>
 		/// Each element is a column created through one of the addColumn overloads below.

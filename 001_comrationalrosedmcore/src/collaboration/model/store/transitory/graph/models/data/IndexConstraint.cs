@@ -1,7 +1,5 @@
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {
-	using IContainer = com.rational.rose.dm.core.definition.common.model.data.IContainer;
-	using ColumnList = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.constraints.ColumnList;
 	using IDataGraphVertex_Fields = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex_Fields;
 	using IDataGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex;
 	using IStateGraphVertexFactory = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IStateGraphVertexFactory;

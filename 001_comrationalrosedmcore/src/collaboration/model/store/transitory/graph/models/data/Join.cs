@@ -1,6 +1,5 @@
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {
-	using IDataModel = com.rational.rose.dm.core.definition.common.model.data.IDataModel;
 	using models = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models;
 	using DataGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.DataGraphVertex;
 	using IDataGraphVertex = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition.IDataGraphVertex;

@@ -1,17 +1,11 @@
 using System;
 using System.Data;
 using System.Xml.Serialization;
-using com.rational.rose.dm.core.collaboration.model.core.data.jdbc;
-using com.rational.rose.dm.core.collaboration.model.core.data.log;
-using com.rational.rose.dm.core.collaboration.model.core.data.resource;
 using com.rational.rose.dm.core.collaboration.model.core.data.storage;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.database;
-using com.rational.rose.dm.core.collaboration.model.core.data.xml;
-using com.rational.rose.dm.core.collaboration.model.store.nonpersistent.utilities;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.definition;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.state;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors;
 

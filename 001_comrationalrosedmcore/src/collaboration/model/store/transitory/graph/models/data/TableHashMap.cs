@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using com.rational.rose.dm.core.collaboration.model.core.data.log;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
 
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data

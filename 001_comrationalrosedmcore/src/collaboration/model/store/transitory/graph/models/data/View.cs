@@ -881,7 +881,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		/// <summary>
 		/// Names in the view statement are neither schema-qualified nor quoted.
 		/// </summary>
-		private class ViewStatementBuilderCallback : IDdlScriptBuilderCallback, com.rational.rose.dm.core.user.messageID.LanguageMessageID
+		private class ViewStatementBuilderCallback : IDdlScriptBuilderCallback
 		{
 			public virtual bool generateFullyQualifiedNames()
 			{
