@@ -108,5 +108,67 @@ namespace com.rational.rose.dm.core.engine
         public const int unknown = 61448;
 
         public const int dataModelDiagram = 61449;
+
+        /// <summary>
+        /// The names the element identifier reports its results under; each stands for the code
+        /// of the same kind above. ROOT, the answer for an element no check recognises, is the
+        /// unknown code; PRIMARY_KEY covers unique and primary-key constraints alike, and OID an
+        /// attribute marked as object identity.
+        /// </summary>
+        public const int ROOT = unknown;
+
+        public const int RELATIONSHIP = relationship;
+
+        public const int RELATIONSHIP_ROLE = relationshipRole;
+
+        public const int VIEW_DEPENDENCY = viewDependency;
+
+        public const int TABLESPACE_DEPENDENCY = tableSpaceDependency;
+
+        public const int OM_PACKAGE = objectModelPackage;
+
+        public const int ROOT_SCHEMA = schemaRoot;
+
+        public const int ROOT_DOMAIN_PACKAGE = globalTypesRoot;
+
+        public const int SCHEMA = schema;
+
+        public const int DOMAIN_PACKAGE = domainPackage;
+
+        public const int TABLE = table;
+
+        public const int TABLESPACE = tableSpace;
+
+        public const int DOMAIN = domain;
+
+        public const int DOMAIN_COLUMN = domainColumn;
+
+        public const int DOMAIN_CHECK_CONSTRAINT = domainCheckConstraint;
+
+        public const int VIEW_COLUMN = viewColumn;
+
+        public const int VIEW_TRIGGER = viewTrigger;
+
+        public const int COLUMN = column;
+
+        public const int PRIMARY_KEY = uniqueConstraint;
+
+        public const int FOREIGN_KEY = foreignKey;
+
+        public const int CHECK_CONSTRAINT = checkConstraint;
+
+        public const int TRIGGER = trigger;
+
+        public const int VIEW = view;
+
+        public const int INDEX = index;
+
+        public const int STORED_PROCEDURE_PACKAGE = storedProcedurePackage;
+
+        public const int STORED_PROCEDURE = storedProcedure;
+
+        public const int PARAMETER = parameter;
+
+        public const int OID = attributeAsObjectIdentity;
     }
 }

@@ -109,7 +109,7 @@ namespace com.rational.rose.dm.core.engine
         public virtual bool isIdentifyingRelationship(object roseElement, object roseApplication)
         {
             IPersistentModelStoreSeed persistentModelStoreSeed = createPersistentModelStoreSeed(roseApplication);
-            return isIdentifyingRelationship(roseElement, persistentModelStoreSeed);
+            return base.isIdentifyingRelationship(roseElement, persistentModelStoreSeed);
         }
 
         public virtual bool isViewDependency(object roseElement, object roseApplication)

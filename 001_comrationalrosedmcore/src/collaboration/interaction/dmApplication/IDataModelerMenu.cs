@@ -1,11 +1,21 @@
 namespace com.rational.rose.dm.core.collaboration.interaction.dmApplication
 {
 	/// <summary>
-	/// Receives the items of a menu in order; the marker items below are added like any other item.
+	/// This interface defines the capabilities for a data model menu, or a menu or submenu that can be used in context
+	/// for menu operations (popup behaviors) or from the main menu. It receives its items in order; the marker items
+	/// below are added like any other item.
 	/// </summary>
 	public interface IDataModelerMenu
 	{
-		void  addItem(IDataModelerMenuItem item);
+		/// <summary>
+		/// This property is write-only; with no getter, the enabled state cannot be read back from
+		/// the menu.
+		/// </summary>
+		bool Enabled { set; }
+		IDataModelerMenu_IMenuIdentifier MenuIdentifier { get; }
+
+		void add(IDataModelerMenuItem[] menuItems);
+		IDataModelerMenuItem[] queryMenuItems();
 	}
 	
 	/// <summary>

@@ -107,13 +107,4 @@ namespace com.rational.rose.dm.core.collaboration.interaction.modelElements
 		bool queryNameLengthValid(string viewName);
 		string getViewDepencyCodeName(string correlationName);
 	}
-
-	public struct CheckOption_Fields
-	{
-		/// <summary>
-		/// Numbering starts at 1.
-		/// </summary>
-		public const int cascaded = 1;
-		public const int local = 2;
-	}
 }

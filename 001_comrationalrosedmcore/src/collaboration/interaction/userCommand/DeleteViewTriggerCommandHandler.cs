@@ -10,7 +10,7 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 	internal class DeleteViewTriggerCommandHandler : AbstractDeleteCommandHandler
 	{
 		public DeleteViewTriggerCommandHandler()
-			: base(DataModeler.VIEW_COLUMN) 
+			: base(DataModeler.VIEW_TRIGGER) 
 		{
 		}
 	}
