@@ -3,10 +3,8 @@ using System.Collections;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using AddInInfo = com.rational.rose.dm.core.collaboration.interaction.dmApplication.AddInInfo;
 using IDataModelerApplication = com.rational.rose.dm.core.collaboration.interaction.dmApplication.IDataModelerApplication;
 using IDataModelerItem = com.rational.rose.dm.core.collaboration.interaction.dmApplication.IDataModelerItem;
-using IFeatureDescriptorEx = com.rational.rose.dm.core.collaboration.interaction.dmApplication.IFeatureDescriptorEx;
 using ICheckConstraintInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.ICheckConstraintInteraction;
 using IColumnInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IColumnInteraction;
 using ICompareAndSyncDMAndDatabaseWizardInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.ICompareAndSyncDMAndDatabaseWizardInteraction;
@@ -62,7 +60,6 @@ using ReverseEngineerUI = com.rational.rose.dm.core.user.ReverseEngineerUI;
 using TransformToDataModelUI = com.rational.rose.dm.core.user.TransformToDataModelUI;
 using TransformToObjectModelUI = com.rational.rose.dm.core.user.TransformToObjectModelUI;
 using Win32Api = com.rational.rose.dm.core.user.Win32Api;
-using ResourceIDs_Fields = com.rational.rose.dm.editors.util.ResourceIDs_Fields;
 using com.rational.rose;
 namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 {
@@ -383,7 +380,7 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 		public virtual void  writeLogMessage(System.String message)
 		{
 			IDataModelerApplication app = m_featureDescriptor.DataModelerApplication;
-            app.writeLogMessage("[" + AddInInfo.queryAddInInfo().queryResourceLoader().queryString((int)ResourceIDs_Fields.DATA_MODEL_MENU) + " - " + m_featureDescriptor + "]");
+            app.writeLogMessage("[" + AddInInfo.queryAddInInfo().queryResourceLoader().queryString(ResourceIDs_Fields.DATA_MODEL_MENU) + " - " + m_featureDescriptor + "]");
 			app.writeLogMessage("  " + message);
 		}
 		

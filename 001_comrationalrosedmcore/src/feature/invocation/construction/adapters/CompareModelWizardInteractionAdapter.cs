@@ -61,7 +61,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 			{
 				// A new wrapper is built on every read, so two reads give different adapter
 				// objects even when the underlying package is the same.
-				com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage objectModelPackage = CompareModelWizardInteraction.DestinationPackage;
+				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = CompareModelWizardInteraction.DestinationPackage;
 				return new ObjectModelPackageInteractionAdapter(objectModelPackage);
 			}
 			
@@ -70,7 +70,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				// Only the name of the given package is carried over into a fresh OMPackage; any
 				// other state on the incoming object is dropped, and a null value fails on
 				// value.Name.
-				com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage objectModelPackage = (com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage) new OMPackage(value.Name);
+				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = (com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage) new OMPackage(value.Name);
 				CompareModelWizardInteraction.DestinationPackage = objectModelPackage;
 			}
 			
@@ -109,7 +109,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 			{
 				// As with DestinationPackage, every read wraps the package in a new adapter
 				// object.
-				com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage objectModelPackage = CompareModelWizardInteraction.MappedPackage;
+				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = CompareModelWizardInteraction.MappedPackage;
 				return new ObjectModelPackageInteractionAdapter(objectModelPackage);
 			}
 			
@@ -117,7 +117,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 			{
 				// Rebuilds the package from its name alone, so the mapped package is identified by
 				// name, not by the instance passed in.
-				com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage objectModelPackage = (com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage) new OMPackage(value.Name);
+				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = (com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage) new OMPackage(value.Name);
 				CompareModelWizardInteraction.MappedPackage = objectModelPackage;
 			}
 			
@@ -185,7 +185,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				InitBlock(enclosingInstance);
 				m_packageVector = packageVector;
 			}
-			public virtual void  consumeObjectModelPackage(com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage objectModelPackage)
+			public virtual void  consumeObjectModelPackage(com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage)
 			{
 				m_packageVector.Add(objectModelPackage);
 			}
@@ -207,7 +207,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 			return new ObjectModelPackageIterator(tmpVector);
 		}
 	
-		public virtual bool commitCompare (IStatusCallback statusCallback)
+		public virtual bool commitCompare (com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback statusCallback)
 		{
             return CompareModelWizardInteraction.commitCompare(statusCallback);
 		}
@@ -216,7 +216,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
         /// Separate from commitCompare so the caller chooses whether the difference step runs as
         /// well; both pass the status callback straight through.
         /// </summary>
-        public virtual bool commitCompareAndDiff(IStatusCallback statusCallback)
+        public virtual bool commitCompareAndDiff(com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback statusCallback)
         {
             return CompareModelWizardInteraction.commitCompareAndDiff(statusCallback);
         }

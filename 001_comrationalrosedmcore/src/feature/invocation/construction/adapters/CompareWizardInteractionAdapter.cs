@@ -216,7 +216,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 			return CompareWizardInteraction.commit();
 		}
 		
-		public virtual bool commitCompare(IStatusCallback statusCallback)
+		public virtual bool commitCompare(com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback statusCallback)
 		{
 			return CompareWizardInteraction.commitCompare(statusCallback);
 		}

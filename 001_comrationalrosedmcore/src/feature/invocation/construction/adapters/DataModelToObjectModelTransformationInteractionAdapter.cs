@@ -33,7 +33,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 			{
 				// A fresh wrapper is created on every read; adapter instances are not shared
 				// between reads.
-				com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage objectModelPackage = DataModelToObjectModelTransformationInteraction.DestinationPackage;
+				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = DataModelToObjectModelTransformationInteraction.DestinationPackage;
 				return new ObjectModelPackageInteractionAdapter(objectModelPackage);
 			}
 			
@@ -41,7 +41,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 			{
 				// Only the name is kept: the advisor gets a new OMPackage built from value.Name,
 				// and a null value throws there.
-				com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage objectModelPackage = (com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage) new OMPackage(value.Name);
+				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = (com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage) new OMPackage(value.Name);
 				DataModelToObjectModelTransformationInteraction.DestinationPackage = objectModelPackage;
 			}
 			
@@ -113,7 +113,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				InitBlock(enclosingInstance);
 				m_packageVector = packageVector;
 			}
-			public virtual void  consumeObjectModelPackage(com.rational.rose.dm.core.feature.services.transformation.interaction.IObjectModelPackage objectModelPackage)
+			public virtual void  consumeObjectModelPackage(com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage)
 			{
 				m_packageVector.Add(objectModelPackage);
 			}

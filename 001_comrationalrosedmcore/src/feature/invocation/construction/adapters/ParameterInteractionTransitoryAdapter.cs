@@ -9,7 +9,6 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 	using IDirectionIterator = com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators.IDirectionIterator;
 	using INativeDataType = com.rational.rose.dm.core.collaboration.model.core.data.types.definition.INativeDataType;
 	using IDatabaseDataTypeResolver = com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.database.IDatabaseDataTypeResolver;
-	using IElement = com.rational.rose.dm.core.collaboration.model.core.elements.IElement;
 	using IStoredProcedure = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedure;
 	using IStoredProcedureParameter = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedureParameter;
 

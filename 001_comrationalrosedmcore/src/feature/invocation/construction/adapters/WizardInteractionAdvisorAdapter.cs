@@ -26,7 +26,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 		{
 		}
 		
-		public virtual bool commit(IStatusCallback statusCallback)
+		public virtual bool commit(com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback statusCallback)
 		{
 			// The callback is wrapped so the advisor reports progress through its own callback
 			// type.

@@ -11,13 +11,13 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
         /// once before each next.
         /// </summary>
         private System.Collections.IEnumerator m_entityColumnEnumeration = null;
-        private com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor m_advisor = null;
-        private com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection m_userInteractionConnection = null;
+        private com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor m_advisor = null;
+        private com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection m_userInteractionConnection = null;
         /// <summary>
         /// Sets Entity on every column the table yields, overwriting any owner the column already
         /// had.
         /// </summary>
-        public EntityColumnIterator(com.rational.rose.dm.core.collaboration.interaction.modelElements.ITableInteraction table, com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection userInteractionConnection)
+        public EntityColumnIterator(com.rational.rose.dm.core.collaboration.interaction.modelElements.ITableInteraction table, com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection userInteractionConnection)
         {
             m_advisor = advisor;
             m_userInteractionConnection = userInteractionConnection;
@@ -37,7 +37,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
         /// Same as the table form but walks ViewColumns, and each column's Entity becomes this
         /// view.
         /// </summary>
-        public EntityColumnIterator(com.rational.rose.dm.core.collaboration.interaction.modelElements.IViewInteraction view, com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection userInteractionConnection)
+        public EntityColumnIterator(com.rational.rose.dm.core.collaboration.interaction.modelElements.IViewInteraction view, com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection userInteractionConnection)
         {
             m_advisor = advisor;
             m_userInteractionConnection = userInteractionConnection;
@@ -56,7 +56,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
         /// Builds one entry per column named in the view's explicit dependencies. columnVector and
         /// dependencyVector are filled in lockstep, so index i in both refers to the same column.
         /// </summary>
-        public EntityColumnIterator(com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IView view, com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection userInteractionConnection)
+        public EntityColumnIterator(com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IView view, com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection userInteractionConnection)
         {
             m_advisor = advisor;
             m_userInteractionConnection = userInteractionConnection;

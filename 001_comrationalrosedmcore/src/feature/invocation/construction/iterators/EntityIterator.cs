@@ -9,8 +9,8 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
         private System.Collections.IEnumerator m_entityEnumeration = null;
         private System.Collections.IEnumerator m_viewDependencyEnumeration = null;
         private com.rational.rose.dm.core.feature.invocation.construction.adapters.ViewInteractionTransitoryAdapter m_associatedView = null;
-        private com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor m_advisor = null;
-        private com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection m_userInteractionConnection = null;
+        private com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor m_advisor = null;
+        private com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection m_userInteractionConnection = null;
         /// <summary>
         /// Records that MoveNext has already succeeded, so repeated hasMore calls do not skip
         /// elements.
@@ -18,7 +18,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
         private bool moved = false;
 
         // for view drilling
-        public EntityIterator(com.rational.rose.dm.core.feature.invocation.construction.adapters.ViewInteractionTransitoryAdapter view, System.Collections.ArrayList entityVector, System.Collections.ArrayList viewDependencyVector, com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection userInteractionConnection)
+        public EntityIterator(com.rational.rose.dm.core.feature.invocation.construction.adapters.ViewInteractionTransitoryAdapter view, System.Collections.ArrayList entityVector, System.Collections.ArrayList viewDependencyVector, com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection userInteractionConnection)
         {
             m_advisor = advisor;
             m_entityEnumeration = entityVector.GetEnumerator();

@@ -10,9 +10,9 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
     {
         public System.Collections.ArrayList m_indexVector = null;
         private System.Collections.IEnumerator m_indexEnumeration = null;
-        private com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor m_advisor = null;
-        private com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection m_userInteractionConnection = null;
-        public IndexIterator(com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITable table, com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection userInteractionConnection)
+        private com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor m_advisor = null;
+        private com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection m_userInteractionConnection = null;
+        public IndexIterator(com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITable table, com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection userInteractionConnection)
         {
             m_advisor = advisor;
             m_indexVector = new System.Collections.ArrayList(10);

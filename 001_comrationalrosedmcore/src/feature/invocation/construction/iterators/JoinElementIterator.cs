@@ -10,10 +10,10 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
     {
         internal System.Collections.ArrayList m_joinElementVector = null;
         internal System.Collections.IEnumerator m_joinElementEnumeration = null;
-        internal com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor m_advisor = null;
-        internal com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection m_userInteractionConnection = null;
+        internal com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor m_advisor = null;
+        internal com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection m_userInteractionConnection = null;
 
-        public JoinElementIterator(com.rational.rose.dm.core.collaboration.interaction.modelElements.IViewInteraction view, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IJoin join, com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection userInteractionConnection)
+        public JoinElementIterator(com.rational.rose.dm.core.collaboration.interaction.modelElements.IViewInteraction view, com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IJoin join, com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection userInteractionConnection)
         {
             m_advisor = advisor;
             m_userInteractionConnection = userInteractionConnection;

@@ -10,10 +10,10 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
     {
         internal System.Collections.ArrayList m_joinVector = null;
         internal System.Collections.IEnumerator m_joinEnumeration = null;
-        internal com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor m_advisor = null;
-        internal com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection m_userInteractionConnection = null;
+        internal com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor m_advisor = null;
+        internal com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection m_userInteractionConnection = null;
 
-        public JoinIterator(System.Collections.ArrayList joinVector, com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection userInteractionConnection)
+        public JoinIterator(System.Collections.ArrayList joinVector, com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection userInteractionConnection)
         {
             m_advisor = advisor;
             m_joinEnumeration = joinVector.GetEnumerator();

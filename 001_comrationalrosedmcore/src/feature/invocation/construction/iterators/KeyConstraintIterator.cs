@@ -10,10 +10,10 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
     {
         public System.Collections.ArrayList m_keyConstraintVector = null;
         private System.Collections.IEnumerator m_keyConstraintEnumeration = null;
-        private com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor m_advisor = null;
-        private com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection m_userInteractionConnection = null;
+        private com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor m_advisor = null;
+        private com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection m_userInteractionConnection = null;
 
-        public KeyConstraintIterator(com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITable table, com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection userInteractionConnection)
+        public KeyConstraintIterator(com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITable table, com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection userInteractionConnection)
         {
             m_advisor = advisor;
             m_keyConstraintVector = new System.Collections.ArrayList(10);

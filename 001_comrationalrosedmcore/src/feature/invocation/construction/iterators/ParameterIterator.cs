@@ -8,10 +8,10 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.iterators
     public class ParameterIterator : com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators.IParameterIterator, com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators.IElementIterator
     {
         internal System.Collections.IEnumerator m_parameterEnumeration = null;
-        internal com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor m_advisor = null;
-        internal com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection m_userInteractionConnection = null;
+        internal com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor m_advisor = null;
+        internal com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection m_userInteractionConnection = null;
 
-        public ParameterIterator(System.Collections.ArrayList parameterVector, com.rational.rose.dm.core.collaboration.model.store.interaction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.collaboration.model.store.interaction.IUserInteractionConnection userInteractionConnection)
+        public ParameterIterator(System.Collections.ArrayList parameterVector, com.rational.rose.dm.core.feature.invocation.construction.IModelStoreInteractionAdvisor advisor, com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection userInteractionConnection)
 		{
 			m_advisor = advisor;
 			m_parameterEnumeration = parameterVector.GetEnumerator();
