@@ -80,7 +80,7 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 			String featureDescription;
 			try 
 			{
-				ResourceLoader resourceLoader = com.rational.rose.dm.core.AddInInfo.queryAddInInfo().queryResourceLoader();
+				ResourceLoader resourceLoader = com.rational.rose.dm.core.collaboration.interaction.AddInInfo.queryAddInInfo().queryResourceLoader();
 				featureDescription = resourceLoader.queryString(opResourceID);
 				featureDescription = featureDescription + " - " + resourceLoader.queryString(entityResourceID);
 			}

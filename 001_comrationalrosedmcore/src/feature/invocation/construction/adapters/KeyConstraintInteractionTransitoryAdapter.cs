@@ -516,7 +516,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 		/// Return whether the deferrable attribute of the key is editable.
 		public virtual bool queryIsDeferrableChangeable()
 		{
-			sbyte databaseType = Constraint.OwningTable.getOwningSchema().OwningDatabase.DatabaseType;
+			sbyte databaseType = Constraint.OwningTable.getOwningSchema().OwningDatabase.DBMS;
 			// Non-index constraints are always deferrable-editable. Indexes are editable only when
 			// the database type is neither SYBASE nor MICROSOFT.
 			return ! (Constraint.isIndexConstraint()) || (databaseType != IDatabaseType_Fields.SYBASE && databaseType != IDatabaseType_Fields.MICROSOFT);
