@@ -123,8 +123,7 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 		#endregion
 
 		/// <summary>
-		/// This name sits outside the command region and is never put in initializeCommands, so
-		/// passing it to invokeCommand throws NoSuchCommandException.
+		/// This name sits outside the command region; the schema menu's name-shortening item sends it.
 		/// </summary>
 		public static System.String SHORTEN_NAME = "ShortenName";
 		
@@ -380,6 +379,7 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 				// map accepts any ICommandHandler, so only the key strings must stay unique.
 				m_commands.put(SET_ATTRIBUTE_AS_OBJECT_IDENTITY, new SetAttributeAsObjectIdentity());
 				m_commands.put(SET_ATTRIBUTE_AS_NOT_OBJECT_IDENTITY, new SetAttributeAsNotObjectIdentity());
+				m_commands.put(SHORTEN_NAME, new SetShortenNameEngineCommandHandler());
 
 				// Registration order among different names does not matter for lookup. The
 				// transform pair is listed as OM then DM, the reverse of the field order.
