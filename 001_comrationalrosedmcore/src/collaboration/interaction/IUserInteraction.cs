@@ -11,13 +11,15 @@ namespace com.rational.rose.dm.core.collaboration.interaction
 	public struct RegistryConsts_Fields
 	{
 		public static readonly Guid DATA_MODELER_CLSID;
-		public static readonly string DATA_MODELER_REG_KEY_ROOT;
-		public static readonly string DATA_MODELER_TOOL_NAME;
-		public static readonly string EVENTS_SUB_KEY;
+		public static readonly string DATA_MODELER_REG_KEY_ROOT = "Software\\Rational Software\\Rose\\AddIns\\Data Modeler";
+		public static readonly string DATA_MODELER_TOOL_NAME = "Data Modeler";
+		public static readonly string EVENTS_SUB_KEY = "Events";
 		public static readonly string GENERATED_DLL_NAME;
 		public static readonly Guid ROSE_2_DM_COMM_CLSID;
-		public static readonly string ROSE_2_DM_COMM_REG_KEY_ROOT;
-		public static readonly string ROSE_2_DM_COMM_TOOL_NAME;
+		public static readonly string ROSE_2_DM_COMM_REG_KEY_ROOT = "Software\\Rational Software\\Rose\\AddIns\\Rose2DMCommunicator";
+		public static readonly string ROSE_2_DM_COMM_TOOL_NAME = "Rose2DMCommunicator";
+		public static readonly string ROSE_KEY_ROOT = "Software\\Rational Software\\Rose";
+		public static readonly string HELP_DIR_VALUE = "HelpFileDir";
 	}
 
 	/// <summary>

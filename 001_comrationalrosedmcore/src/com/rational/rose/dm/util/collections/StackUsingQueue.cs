@@ -107,12 +107,12 @@ namespace com.rational.rose.dm.util.collections
                 {
                     try
                     {
-                        int refCount = System.Runtime.InteropServices.Marshal.ReleaseComObject(StackUsingQueue.objectArray[currentIndex]);
+                        int refCount = com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(StackUsingQueue.objectArray[currentIndex]);
                         // Repeats release until the wrapper's reference count reaches 0, releasing
                         // it fully rather than once.
                         while (refCount > 0)
                         {
-                            refCount = System.Runtime.InteropServices.Marshal.ReleaseComObject(StackUsingQueue.objectArray[currentIndex]);
+                            refCount = com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(StackUsingQueue.objectArray[currentIndex]);
                         }
                         StackUsingQueue.objectArray[currentIndex] = null;
                         currentIndex++;

@@ -95,7 +95,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
             {
                 try
                 {
-                    while (System.Runtime.InteropServices.Marshal.ReleaseComObject(roseApp) > 0) ;
+                    while (com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(roseApp) > 0) ;
                 }
                 catch (System.Exception)
                 {
@@ -406,10 +406,10 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
 
                             ConvertKeyListToDep(rclass);
 
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(rclass);
+                            com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(rclass);
                             rclass = null;
                         }
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(classCollection);
+                        com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(classCollection);
                         classCollection = null;
                     }
 
@@ -443,10 +443,10 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
                                     {
                                         rclass = classCollection.GetAt(classCounter);
                                         ConvertKeyListToDep(rclass);
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(rclass);
+                                        com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(rclass);
                                         rclass = null;
                                     }
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(classCollection);
+                                    com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(classCollection);
                                     classCollection = null;
                                 }
                             }
@@ -463,14 +463,14 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
                                 rCategory.CreateProperty(uiUtil.str_ToolName, Tags_Fields.ShortenNameEngine, "TRUE", "Boolean");
                             else
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(tagsetProperty);
+                                com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(tagsetProperty);
                                 tagsetProperty = null;
                             }
                         }
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(rCategory);
+                        com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(rCategory);
                         rCategory = null;
                     }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(rCategoryCol);
+                    com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(rCategoryCol);
                     rCategoryCol = null;
                 }
                 catch (System.Exception)
@@ -562,10 +562,10 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
                                 strAtt += ",";
                             strAtt += tokens[j];
 
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(Attribute);
+                            com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(Attribute);
                             Attribute = null;
                         }
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(AttCol);
+                        com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(AttCol);
                         AttCol = null;
                     }
 
@@ -578,10 +578,10 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
                     System.Console.Out.Write(excep.ToString());
                 }
 
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(Operation);
+                com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(Operation);
                 Operation = null;
             }
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(Operations);
+            com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(Operations);
             Operations = null;
         }
 

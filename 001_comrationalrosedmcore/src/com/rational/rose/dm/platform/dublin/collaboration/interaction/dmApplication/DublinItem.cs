@@ -3,7 +3,6 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 	
 	using System;
 	using Interop.Rational.RationalRose;
-    using Resource;
 	using System.Runtime.InteropServices;
 	
 	
@@ -261,7 +260,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 								// Each earlier collection is released before the variable is
 								// reused, so only the last one is left for the release after the
 								// category walk.
-								System.Runtime.InteropServices.Marshal.ReleaseComObject(categories);
+								com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(categories);
 								
 								name = name.Substring(0, index);
 								categories = roseModel.FindCategories(name);
@@ -293,7 +292,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 							}
 							
 							IRoseCategory parentCategory = category.ParentCategory;
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(category);
+							com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(category);
 							category = parentCategory;
 						}
 						
@@ -306,8 +305,8 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 							readOnly = model.ReadOnly;
 						
 						if(category != null)
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(category);
-						System.Runtime.InteropServices.Marshal.ReleaseComObject(categories);
+							com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(category);
+						com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(categories);
 					}
 				}
 				model.cleanUp();	
@@ -501,11 +500,11 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					}
 					// Items that do not match are released at once so their COM references are not
 					// held.
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
+					com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(item);
 					item = null;
 				}
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(items);
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(rmodel);
+				com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(items);
+				com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(rmodel);
 				items = null; rmodel = null; app = null;
 				
 				// This never returns null. When no parent is found, a DublinItem with no Rose item
@@ -645,11 +644,11 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					    parent = new DublinItem(m_dmApplication, item);
 					    break;
 				    }
-				    System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
+				    com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(item);
 				    item = null;
 			    }
-			    System.Runtime.InteropServices.Marshal.ReleaseComObject(items);
-			    System.Runtime.InteropServices.Marshal.ReleaseComObject(rmodel);
+			    com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(items);
+			    com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(rmodel);
 			    items = null; rmodel = null; app = null;
 			
 			    if (parent == null)
@@ -699,7 +698,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 		{
 			if (m_roseItem != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_roseItem);
+				com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(m_roseItem);
 				m_roseItem = null;
 			}
 			m_dmApplication = null;
@@ -1046,7 +1045,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 				result = false;
 			if (prop != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(prop);
+				com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(prop);
 				prop = null;
 			}
 			return result;
@@ -1064,7 +1063,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 				result = false;
 			if (prop != null)
 			{
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(prop);
+				com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(prop);
 				prop = null;
 			}
 			return result;
@@ -1204,8 +1203,8 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					{
 						m_itemType = com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent.interfaces.DublinTags_Renamed.COMPONENT_VIEW_PACKAGE;
 					}
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(rootPackage);
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(model);
+					com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(rootPackage);
+					com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(model);
 					rootPackage = null; model = null;
 				}
 				
@@ -1228,9 +1227,9 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					{
 						m_itemType = com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent.interfaces.DublinTags_Renamed.OMPACKAGE;
 					}
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(oView);
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(lView);
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(model);
+					com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(oView);
+					com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(lView);
+					com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(model);
 					oView = null; lView = null; model = null;
 				}
 			}

@@ -55,8 +55,8 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             Interop.Rational.RationalRose.IRoseClassDiagram addedDiagram = category.AddDataModelDiagram(null);
             addedDiagram.OverrideProperty(uiUtil.str_ToolName, uiUtil.str_dmItem, uiUtil.tv_TRUE);
             // Both wrappers are released right away and are not used after this point.
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(addedDiagram);
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(category);
+            com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(addedDiagram);
+            com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(category);
         }
 
 		/// <summary> Performs clean up.</summary>
@@ -103,7 +103,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 				for (short i = 1; i <= itemCount; i++)
 					allSelected[i - 1] = new DublinItem(this.m_dmApp, itemCollection.GetAt(i));
 			}
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(itemCollection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(itemCollection);
 			itemCollection = null;
 			
 			// Returns null, not an empty array, when nothing is selected.
@@ -170,7 +170,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					{
 						dmItem = null;
 					}
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(module);
+					com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(module);
 					module = null;
 				}
 				if (dbCount > 0)
@@ -179,7 +179,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					databases.CopyTo(selectedDatabases);
 				}
 			}
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(selectedModules);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(selectedModules);
 			selectedModules = null;
 			
 			// Null when there is no selection or no selected module is a database.
@@ -202,10 +202,10 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 			{
 				Interop.Rational.RationalRose.IRoseCategory category = categoryCol.GetAt(i);
 				packages[i - 1] = new DublinItem(this.m_dmApp, category.GetRoseItem());
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(category);
+				com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(category);
 				category = null;
 			}
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(categoryCol);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(categoryCol);
 			categoryCol = null;
 			
 			return packages;
@@ -240,7 +240,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					{
 						dmItem = null;
 					}
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(category);
+					com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(category);
 					category = null;
 				}
 				if (schemaCount > 0)
@@ -249,7 +249,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					schemaCol.CopyTo(selectedSchemas);
 				}
 			}
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(categoryCol);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(categoryCol);
 			categoryCol = null;
 			
 			return selectedSchemas;
@@ -272,10 +272,10 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
                 Interop.Rational.RationalRose.IRoseItem item = itemCol.GetAt(i);
                 attributes[i - 1] = new DublinItem(this.m_dmApp, item.GetRoseItem());
 
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
+                com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(item);
                 item = null;
             }
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(itemCol);
+            com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(itemCol);
             itemCol = null;
 
             return attributes;
@@ -319,7 +319,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					tableCol.CopyTo(selectedTables);
 				}
 			}
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(classCol);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(classCol);
 			classCol = null;
 			
 			return selectedTables;
@@ -362,7 +362,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					packageCol.CopyTo(selectedSPProcs);
 				}
 			}
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(classCol);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(classCol);
 			classCol = null;
 			
 			return selectedSPProcs;

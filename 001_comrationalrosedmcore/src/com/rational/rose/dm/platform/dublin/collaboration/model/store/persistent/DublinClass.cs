@@ -1,5 +1,4 @@
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
-using com.rational.rose.dm.util.@string;
 using Interop.Rational.RationalRose;
 using StackUsingQueue = com.rational.rose.dm.util.collections.StackUsingQueue;
 using System;
@@ -158,11 +157,11 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			{
 				RoseModule rcwModule = components.GetAt(i);
 				RoseClass.RemoveAssignedModule(rcwModule);
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(rcwModule);
+				com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(rcwModule);
 				rcwModule = null;
 			}
 			// The collection itself is released only after the loop, since the loop reads from it.
-			Marshal.ReleaseComObject(components);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(components);
 			components = null;
 		}
 		
@@ -201,7 +200,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 				RoseClass.DeleteAttribute(attribute);
 				// Released at once because the attribute no longer exists in the model once
 				// deleted.
-				Marshal.ReleaseComObject(attribute);
+				com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(attribute);
 				attribute = null;
 			}
 			return removeSuccess;

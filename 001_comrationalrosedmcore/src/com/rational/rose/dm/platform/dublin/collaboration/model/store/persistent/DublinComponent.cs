@@ -1,5 +1,4 @@
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
-using com.rational.rose.dm.util.@string;
 using Interop.Rational.RationalRose;
 using StackUsingQueue = com.rational.rose.dm.util.collections.StackUsingQueue;
 namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent

@@ -1,6 +1,5 @@
 namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent{
 	using System;
-	using Resource;
 	using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
 	using com.rational.rose.dm.core.feature.invocation.construction;
 	using com.rational.rose.dm.util;
@@ -56,7 +55,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 					}
 					// Only the collection wrapper is released; the modules taken from it were
 					// pushed onto the RCW stack and remain valid.
-					Marshal.ReleaseComObject(theIRoseModuleCollection);
+					com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(theIRoseModuleCollection);
 					theIRoseModuleCollection=null;
 					return umlComponents;
 			}
@@ -182,7 +181,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			Interop.Rational.RationalRose.RoseModule roseModule = roseModuleCollection.GetFirst(componentName);
 			StackUsingQueue.pushIntoRCWStack(roseModule);
 			roseModuleCollection.Remove(roseModule);
-			Marshal.ReleaseComObject(roseModuleCollection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(roseModuleCollection);
 			roseModuleCollection=null;
 		}
 		
@@ -270,7 +269,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 				theIUMLPackages[categoryIndex]=new DublinPackage(theRoseCategory);
 				theRoseCategory=null;
 			}
-			Marshal.ReleaseComObject(theIRoseCategoryCollection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(theIRoseCategoryCollection);
 			theIRoseCategoryCollection=null;
 			return theIUMLPackages;
 		}

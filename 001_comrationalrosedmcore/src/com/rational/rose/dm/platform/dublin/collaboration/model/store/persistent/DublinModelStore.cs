@@ -188,7 +188,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 
 					if (roseProp != null)
 					{
-						Marshal.ReleaseComObject(roseProp);
+						com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(roseProp);
 						roseProp = null;
 					}
 				}

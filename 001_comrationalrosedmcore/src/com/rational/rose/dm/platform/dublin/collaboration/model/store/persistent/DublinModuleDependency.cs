@@ -1,7 +1,6 @@
 namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent{
 	using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
 	using com.rational.rose.dm.util;
-	using Resource;
 
 	/// <summary>
 	/// Wraps a visibility relationship between two Rose modules.

@@ -209,7 +209,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			IUMLDependencyRelation relation = createDependencyRelation(RoseOperation.AddDependency(theSupplierName, depSupplierType));
 			// The attribute reference is released as soon as AddDependency returns, because the
 			// new relation is already wrapped by then.
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(depSupplierType);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(depSupplierType);
 			depSupplierType = null;
 			return relation;
 		}

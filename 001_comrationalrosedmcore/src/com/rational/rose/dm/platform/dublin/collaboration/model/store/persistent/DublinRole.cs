@@ -157,7 +157,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 				RoseRole.DeleteKey(att);
 				// Released straight away because the deleted key is never handed back to the
 				// caller.
-				System.Runtime.InteropServices.Marshal.ReleaseComObject(att);
+				com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(att);
 				att = null;
 			}
 

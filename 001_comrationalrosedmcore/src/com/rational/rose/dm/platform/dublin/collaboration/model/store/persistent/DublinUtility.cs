@@ -37,7 +37,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 				objs[index] = new DublinPackage((IRoseCategory) collection.GetAt((short)(index + 1)));
 			
 			// Only the collection RCW is released; the items stay referenced by the wrappers.
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -67,7 +67,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 				objs[index] = new DublinClass(roseClass);
 			}
 			
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -90,7 +90,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			for (short index = 0; index < length; ++index)
 				objs[index] = new DublinAttribute(collection.GetAt((short)(index + 1)));
 			
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -113,7 +113,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			for (short index = 0; index < length; ++index)
 				objs[index] = new DublinOperation(collection.GetAt((short)(index + 1)));
 			
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -136,7 +136,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			for (short index = 0; index < length; ++index)
 				objs[index] = new DublinAssociation(collection.GetAt((short)(index + 1)));
 			
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -159,7 +159,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			for (short index = 0; index < length; ++index)
 				objs[index] = new DublinGeneralization(collection.GetAt((short)(index + 1)));
 			
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -182,7 +182,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			for (short index = 0; index < length; ++index)
 				objs[index] = new DublinDependency(collection.GetAt((short)(index + 1)));
 			
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -204,7 +204,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			for (short index = 0; index < length; ++index)
 				objs[index] = new DublinRole(collection.GetAt((short)(index + 1)));
 			
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -226,7 +226,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			for (short index = 0; index < length; ++index)
 				objs[index] = new DublinParameter(collection.GetAt((short)(index + 1)));
 			
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -243,7 +243,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			for (short index = 0; index < length; ++index)
 				objs[index] = new DublinModuleDependency(collection.GetAt((short)(index + 1)));
 			
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
@@ -269,7 +269,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			for (short index = 0; index < length; ++index)
 				objs[index] = new DublinDependencyRelation(collection.GetAt((short)(index + 1)));
 
-			System.Runtime.InteropServices.Marshal.ReleaseComObject(collection);
+			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(collection);
 			collection = null;
 
 			return objs;
