@@ -350,6 +350,12 @@ namespace Interop.Rational.RationalRose
 			return AllElements().OfType<RoseClassClass>().FirstOrDefault(c => nameMatches(c, name));
 		}
 
+		/// <summary>The user deletes an element in the browser.</summary>
+		public bool DeleteElement(RoseItemBase element)
+		{
+			return delete(element);
+		}
+
 		/// <summary>
 		/// Deletes an element and everything it owns; relations that point at a deleted element
 		/// from elsewhere go with it, and the selection forgets them.
