@@ -1,7 +1,6 @@
 using System;
 namespace com.rational.rose.dm.core.collaboration.connectivity.executive.data
 {
-	using IDataAccessFacadeFactory = com.rational.rose.dm.core.collaboration.connectivity.executive.data.IDataAccessFacadeFactory;
 	using ADODataAccessFacade = com.rational.rose.dm.core.collaboration.connectivity.executive.data.ado.ADODataAccessFacade;
 	using SimpleADODataAccessFacadeStorageStrategy = com.rational.rose.dm.core.collaboration.connectivity.executive.data.ado.strategies.SimpleADODataAccessFacadeStorageStrategy;
 	using VoidDataAccessFacade = com.rational.rose.dm.core.collaboration.connectivity.executive.data.voidx.VoidDataAccessFacade;
