@@ -76,8 +76,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering
 		/// </summary>
 		public virtual void  abortDisconnectedDataModel()
 		{
-			// This calls itself with no exit and ends in a stack overflow if it is ever invoked.
-			abortDisconnectedDataModel();
+			modelStoreDataModelConnection.abortTransitoryModelStore();
 		}
 		
 		/// <summary> Commit the data model.

@@ -2,7 +2,6 @@ namespace com.rational.rose.dm.core.feature.services.engineering
 {
 	
 	using System;
-	using SupportClass = com.rational.rose.dm.core.SupportClass;
 	using AbstractHashMap = com.rational.rose.dm.util.collections.AbstractHashMap;
 	
 	/// <summary>

@@ -7,8 +7,6 @@ using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.database;
 using com.rational.rose.dm.core.feature.services.engineering.database.util;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.eld;
-using com.rational.rose.dm.core.feature.services.engineering.constraints;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl;
 
 namespace com.rational.rose.dm.core.feature.services.engineering.database

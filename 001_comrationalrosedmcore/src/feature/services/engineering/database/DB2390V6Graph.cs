@@ -8,13 +8,9 @@ using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
 using com.rational.rose.dm.core.collaboration.model.core.data.types;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.database;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser;
-using com.rational.rose.dm.core.feature.services.engineering.language.parser.utility;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
-using com.rational.rose.dm.core.collaboration.model.core.engine;
 using com.rational.rose.dm.core.engine;
 using com.rational.rose.dm.core.user.messageID;
-using com.rational.rose.dm.core.user.messageID.factory;
-using com.rational.rose.core.user.messages;
 using com.rational.rose.dm.util;
 
 namespace com.rational.rose.dm.core.feature.services.engineering.database

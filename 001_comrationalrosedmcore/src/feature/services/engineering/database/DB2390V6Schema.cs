@@ -248,7 +248,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
         //used By DB2390/390V6 DDL generation, need to filter out tables from other database
         internal string[] userTableNames = null;
 		
-		public DB2390V6Schema(string connectStr, string catName, int databaseType, com.rational.rose.dm.core.collaboration.connectivity.ErrorHandler eerHandler)
+		public DB2390V6Schema(string connectStr, string catName, int databaseType, ErrorHandler eerHandler)
 		{
 			InitBlock();
 			// The catalog name is trimmed because it is compared with catalog values and spliced

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using SupportClass = com.rational.rose.dm.util.SupportClass;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.database;

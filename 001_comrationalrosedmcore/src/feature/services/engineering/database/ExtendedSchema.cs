@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Text;
 using ADODB;
-using BaseSchema = com.rational.rose.dm.core.feature.services.engineering.database.util.BaseSchema;
 using IDataType = com.rational.rose.dm.core.feature.services.engineering.database.datatype.IDataType;
 using IDMBaseSchema = com.rational.rose.dm.core.feature.services.engineering.database.util.IDMBaseSchema;
 using IDMExtendedSchema = com.rational.rose.dm.core.feature.services.engineering.database.util.IDMExtendedSchema;

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using ADODB;
-using IConnection = com.rational.rose.dm.core.feature.services.dbConnection.IConnection;
 using System.Collections;
 using System.IO;
-using SupportClass = com.rational.rose.dm.core.feature.util.SupportClass;
 using IDataType_Fields = com.rational.rose.dm.core.feature.services.engineering.database.datatype.IDataType_Fields;
 using IDataType = com.rational.rose.dm.core.feature.services.engineering.database.datatype.IDataType;
 using DatabaseServices = com.rational.rose.dm.core.feature.services.engineering.database.DatabaseServices;

@@ -1,18 +1,10 @@
 using System;
 using System.Collections;					// needed for Stack
 
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.core;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.core.basic;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.core;
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.typesystem.resolution.database; 
-using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.typesystem.resolution.database.factory;
-using com.rational.rose.dm.core.collaboration.model.core.exceptions;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.database;
-using com.rational.rose.dm.core.collaboration.model.data.types.datatypenumeration;
-using com.rational.rose.dm.core.feature.services.engineering.database.GraphUtilities;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser; // for ParseException
 
 using com.rational.rose.dm.core.user.messageID;

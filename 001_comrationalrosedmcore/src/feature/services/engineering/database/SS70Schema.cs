@@ -5,7 +5,6 @@ using ADODB;
 
 using com.rational.rose.dm.core.collaboration.connectivity;
 
-using IErrorHandler = com.rational.rose.IErrorHandler;
 
 namespace com.rational.rose.dm.core.feature.services.engineering.database
 {

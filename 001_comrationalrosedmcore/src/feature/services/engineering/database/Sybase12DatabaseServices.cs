@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections;
 using com.rational.rose.dm.core.feature.services.engineering.database.datatype;
 using com.rational.rose.dm.core.user.messageID;
-using IReverseEngineeringFromDBCallBack = com.rational.rose.dm.core.user.dataservice.IReverseEngineeringFromDBCallBack;
 namespace com.rational.rose.dm.core.feature.services.engineering.database
 {
 	

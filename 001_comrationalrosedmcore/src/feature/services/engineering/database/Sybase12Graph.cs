@@ -5,9 +5,7 @@ using System.Collections;
 using System.Data.OleDb;
 
 using com.rational.rose.dm.core.engine;
-using com.rational.rose.dm.core.feature.services.engineering.dataMapping.index;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser;
-using com.rational.rose.dm.core.user.core;
 using com.rational.rose.dm.core.user.messageID;
 
 using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
@@ -15,11 +13,8 @@ using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.d
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.definition;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
 
-using Rational.DevStudio.Rose.Com;
-using Rational.DevStudio.Extensibility.Rose;
 using com.rational.rose.dm.util;
 
-using compat;
 
 #endregion
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Text;
 using System.Runtime.InteropServices;
 
-using dom.Util;
 using com.rational.rose.dm.core.collaboration.connectivity;
 using com.rational.rose.dm.core.feature.services.engineering.database.util;
 
