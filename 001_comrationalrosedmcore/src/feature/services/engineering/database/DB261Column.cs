@@ -2,6 +2,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 {
 	
 	using com.rational.rose.dm.core.feature.services.engineering.database.datatype;
+	using SQLTypes = com.rational.rose.dm.core.feature.services.engineering.database.datatype.IDataType_Fields;
 	using com.rational.rose.dm.core.user.messageID;
 	
 
