@@ -1,13 +1,7 @@
 using System;
 using System.Text;
 
-using com.rational.rose.dm.core.feature.services.engineering.language.semanticcontext;
-using com.rational.rose.dm.core.feature.services.engineering.language.semanticcontext.environment;
-using SymbolTable = com.rational.rose.dm.core.feature.services.engineering.language.semanticcontext.environment.SymbolTable;
-using Database = com.rational.rose.dm.core.feature.services.engineering.language.semanticcontext.environment.Symbol.Database;
-using View = com.rational.rose.dm.core.feature.services.engineering.language.semanticcontext.environment.Symbol.View;
-using Anon = com.rational.rose.dm.core.feature.services.engineering.language.semanticcontext.environment.Symbol.Anon;
-using Procedure = com.rational.rose.dm.core.feature.services.engineering.language.semanticcontext.environment.Symbol.Procedure;
+using Procedure = com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl.oracle.Symbol.Procedure;
 
 namespace com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl.oracle
 {

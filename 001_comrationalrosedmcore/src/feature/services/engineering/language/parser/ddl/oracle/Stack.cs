@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 
-using com.rational.rose.dm.core.feature.services.engineering.language.semanticcontext.environment;
 
 namespace com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl.oracle
 {
