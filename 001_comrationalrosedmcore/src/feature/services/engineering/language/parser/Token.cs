@@ -1,7 +1,7 @@
 namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 {
 	/// <summary>
-	/// A token of the DDL parsers: its text and where it starts (zero-based line, column).
+	/// A token of the DDL parsers: its text and the line and column (from 1) where it starts.
 	/// </summary>
 	public class Token
 	{
@@ -16,6 +16,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		public Token(string image)
 		{
 			this.image = image;
+		}
+
+		public override string ToString()
+		{
+			return image;
 		}
 	}
 }

@@ -1,0 +1,1046 @@
+using System;
+using System.Collections;
+using System.IO;
+using IDatabase = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDatabase;
+using ISchema = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ISchema;
+using ITable = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITable;
+using IView = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IView;
+using IDomain = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDomain;
+using IColumn = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IColumn;
+using ITrigger = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITrigger;
+using IStoredProcedure = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedure;
+using IStoredProcedurePackage = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedurePackage;
+using INativeDataType = com.rational.rose.dm.core.collaboration.model.core.data.types.definition.INativeDataType;
+using LanguageMessageID_Fields = com.rational.rose.dm.core.user.messageID.LanguageMessageID_Fields;
+
+namespace com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl.oracle
+{
+	/// <summary>
+	/// The Oracle DDL parser. A script's CREATE TABLE, ALTER TABLE ... ADD constraint and COMMENT
+	/// ON statements are read into the symbol tables; the tables with their columns, keys and
+	/// checks are then posted to a new database of the data model, and the foreign keys last, so
+	/// a key may name a table declared further down. Other statements are skipped. A syntax error
+	/// goes to DdlParserInteraction.parseError; if that returns true the parser goes on with the
+	/// next statement, otherwise the error is thrown.
+	/// </summary>
+	internal class DdlParser : IDdlParserOracle
+	{
+		private const int EOF = 0;
+		private const int IDENTIFIER = 1;
+		private const int QUOTED_IDENTIFIER = 2;
+		private const int NUMBER = 3;
+		private const int STRING = 4;
+		private const int SYMBOL = 5;
+
+		/// <summary> A token of the script with its kind and its place in the text. </summary>
+		private class ScriptToken
+		{
+			internal Token token;
+			internal int kind;
+			internal int start;
+			internal int end;
+		}
+
+		private IDdlParserInteraction ddlParserInteraction;
+		private IDatabase database;
+		private string text;
+		private ArrayList tokens;
+		private int pos;
+		private ArrayList tables;
+
+		internal DdlParser()
+		{
+		}
+
+		/// <summary> A parser for the statements stored with an existing database. </summary>
+		internal DdlParser(IDatabase database)
+		{
+			this.database = database;
+		}
+
+		public virtual IDdlParserInteraction DdlParserInteraction
+		{
+			get
+			{
+				return ddlParserInteraction;
+			}
+			set
+			{
+				ddlParserInteraction = value;
+			}
+		}
+
+		public virtual IDatabase parseDdlScriptFile(string fileName)
+		{
+			StreamReader reader = new StreamReader(fileName);
+			string script = reader.ReadToEnd();
+			reader.Close();
+
+			IDatabase iDatabase = DdlParserInteraction.DataModel.addDatabase();
+			iDatabase.DatabaseType = DdlParserInteraction.DatabaseType;
+			Errors.DdlParserInteraction = DdlParserInteraction;
+			Errors.IdentifyingString = fileName;
+			Errors.clearNumOfParseErrorMessage();
+			ParserInfo.setParser(this, new Stack(), true);
+			try
+			{
+				ParserInfo.makeDefaultDb(iDatabase.getName(), ParserInfo.tempString());
+				ParserInfo.DefaultDb.IDatabase = iDatabase;
+				tables = new ArrayList(10);
+				tokenize(script);
+				while (peek().kind != EOF)
+				{
+					int statementStart = pos;
+					try
+					{
+						parseStatement();
+					}
+					catch (ParseException exception)
+					{
+						if (!DdlParserInteraction.parseError(exception))
+							throw;
+						pos = statementStart;
+						skipStatement();
+					}
+					DdlParserInteraction.updateStatus(pos * 100 / tokens.Count);
+				}
+				postToModel(iDatabase);
+			}
+			finally
+			{
+				ParserInfo.removeParser();
+			}
+			return iDatabase;
+		}
+
+		/// <summary>
+		/// Posts every table, then every table's foreign keys. Tables of the default schema go
+		/// into a new schema of the database, made only if there are such tables.
+		/// </summary>
+		private void postToModel(IDatabase iDatabase)
+		{
+			for (int i = 0; i < tables.Count; i++)
+			{
+				Symbol.Table table = (Symbol.Table) tables[i];
+				if (table.OwningSchema.ISchema == null)
+					table.OwningSchema.ISchema = iDatabase.addSchema();
+				table.postToModel();
+			}
+			for (int i = 0; i < tables.Count; i++)
+				((Symbol.Table) tables[i]).postTableForeignKeyConstraintToModel();
+		}
+
+		private void parseStatement()
+		{
+			if (isKeyword("CREATE") && isKeyword("TABLE", 1))
+			{
+				pos += 2;
+				parseCreateTable();
+			}
+			else if (isKeyword("ALTER") && isKeyword("TABLE", 1))
+			{
+				pos += 2;
+				parseAlterTable();
+			}
+			else if (isKeyword("COMMENT") && isKeyword("ON", 1))
+			{
+				pos += 2;
+				parseCommentOn();
+			}
+			else if (isSymbol(";") || isSymbol("/"))
+				pos++;
+			else
+				skipStatement();
+		}
+
+		/// <summary>
+		/// CREATE TABLE name ( column or table constraint, ... ) [options] ;
+		/// </summary>
+		private void parseCreateTable()
+		{
+			int stmtStart = peek().start;
+			QualifiedIdentifier.SingleOrTwins tableQid = parseQualifiedIdentifier();
+			if (tableQid.findSymbolTable() != null)
+			{
+				Errors.symbolHasBeenDefinedNLine(tableQid);
+				skipStatement();
+				return;
+			}
+			expectSymbol("(");
+			int end = findStatementEnd();
+			Symbol.Table table = tableQid.createSymbolTable(text.Substring(stmtStart, end - stmtStart));
+			do
+			{
+				if (isKeyword("CONSTRAINT") || isKeyword("PRIMARY") || isKeyword("UNIQUE") || isKeyword("FOREIGN") || isKeyword("CHECK"))
+					parseTableConstraint(table);
+				else
+					parseColumn(table);
+			}
+			while (acceptSymbol(","));
+			expectSymbol(")");
+			parseTableOptions(table);
+			tables.Add(table);
+		}
+
+		/// <summary>
+		/// name datatype [DEFAULT expr] [column constraints]
+		/// </summary>
+		private void parseColumn(Symbol.Table table)
+		{
+			QualifiedIdentifier.Single columnQid = new QualifiedIdentifier.Single(parseIdentifier());
+			if (table.SymbolTable.containsKey(columnQid.get1stIdentifier()))
+				throw new ParseException(columnQid.get1stIdentifier().getIdentifier(), LanguageMessageID_Fields.LTS_COLUMN_ALREADY_EXISTS, new string[]{columnQid.get1stIdentifier().IdentifierImage, table.Identifier.IdentifierImage});
+			Symbol.TableColumn column = columnQid.createSymbolTableColumn(table);
+			column.DataType = parseDataType();
+			while (true)
+			{
+				if (acceptKeyword("DEFAULT"))
+					column.DefaultExprString = parseExpressionText();
+				else if (isKeyword("CONSTRAINT") || isKeyword("NOT") || isKeyword("NULL") || isKeyword("PRIMARY") || isKeyword("UNIQUE") || isKeyword("REFERENCES") || isKeyword("CHECK"))
+					parseColumnConstraint(table, column);
+				else
+					break;
+			}
+		}
+
+		private void parseColumnConstraint(Symbol.Table table, Symbol.TableColumn column)
+		{
+			Identifier id = parseConstraintName();
+			ArrayList columns = new ArrayList();
+			columns.Add(column);
+			Constraint_ constraint;
+			if (acceptKeyword("NOT"))
+			{
+				expectKeyword("NULL");
+				constraint = new Constraint_.TableColumn.Nullable(id, column, false);
+				table.ConstraintTableColumnNullables.Add(constraint);
+			}
+			else if (acceptKeyword("NULL"))
+			{
+				constraint = new Constraint_.TableColumn.Nullable(id, column, true);
+				table.ConstraintTableColumnNullables.Add(constraint);
+			}
+			else if (acceptKeyword("PRIMARY"))
+			{
+				expectKeyword("KEY");
+				constraint = new Constraint_.Table.PrimaryKey(id, columns);
+				table.ConstraintPrimaryKey = (Constraint_.Table.PrimaryKey) constraint;
+			}
+			else if (acceptKeyword("UNIQUE"))
+			{
+				constraint = new Constraint_.Table.Unique(id, columns);
+				table.ConstraintUniqueKeys.Add(constraint);
+			}
+			else if (isKeyword("REFERENCES"))
+			{
+				constraint = parseReferences(id, columns);
+				table.ConstraintForeignKeys.Add(constraint);
+			}
+			else
+			{
+				expectKeyword("CHECK");
+				constraint = new Constraint_.Table.Check.Column(id, column, parseParenthesizedText());
+				table.ConstraintCheckConditions.Add(constraint);
+			}
+			parseConstraintState(constraint);
+		}
+
+		/// <summary>
+		/// [CONSTRAINT name] PRIMARY KEY (cols) | UNIQUE (cols) | FOREIGN KEY (cols) REFERENCES ...
+		/// | CHECK (condition)
+		/// </summary>
+		private void parseTableConstraint(Symbol.Table table)
+		{
+			Identifier id = parseConstraintName();
+			Constraint_ constraint;
+			if (acceptKeyword("PRIMARY"))
+			{
+				expectKeyword("KEY");
+				constraint = new Constraint_.Table.PrimaryKey(id, parseColumnList(table));
+				table.ConstraintPrimaryKey = (Constraint_.Table.PrimaryKey) constraint;
+			}
+			else if (acceptKeyword("UNIQUE"))
+			{
+				constraint = new Constraint_.Table.Unique(id, parseColumnList(table));
+				table.ConstraintUniqueKeys.Add(constraint);
+			}
+			else if (acceptKeyword("FOREIGN"))
+			{
+				expectKeyword("KEY");
+				constraint = parseReferences(id, parseColumnList(table));
+				table.ConstraintForeignKeys.Add(constraint);
+			}
+			else
+			{
+				expectKeyword("CHECK");
+				constraint = new Constraint_.Table.Check(id, parseParenthesizedText());
+				table.ConstraintCheckConditions.Add(constraint);
+			}
+			parseConstraintState(constraint);
+		}
+
+		/// <summary>
+		/// REFERENCES table [(cols)] [ON DELETE CASCADE | ON DELETE SET NULL]; without a column
+		/// list the key refers to the primary key of the parent table.
+		/// </summary>
+		private Constraint_.Table.ForeignKey parseReferences(Identifier id, ArrayList columns)
+		{
+			expectKeyword("REFERENCES");
+			QualifiedIdentifier.SingleOrTwins refdTableQid = parseQualifiedIdentifier();
+			ArrayList refdColumnIds = new ArrayList();
+			if (acceptSymbol("("))
+			{
+				do
+					refdColumnIds.Add(new QualifiedIdentifier.Single(parseIdentifier()));
+				while (acceptSymbol(","));
+				expectSymbol(")");
+			}
+			else
+			{
+				Symbol.Table refdTable = refdTableQid.findSymbolTable();
+				if (refdTable != null && refdTable.ConstraintPrimaryKey != null)
+					for (int i = 0; i < refdTable.ConstraintPrimaryKey.Columns.Count; i++)
+						refdColumnIds.Add(new QualifiedIdentifier.Single(((Symbol.TableColumn) refdTable.ConstraintPrimaryKey.Columns[i]).Identifier));
+			}
+			bool onDeleteCascade = false;
+			if (acceptKeyword("ON"))
+			{
+				expectKeyword("DELETE");
+				if (acceptKeyword("SET"))
+					expectKeyword("NULL");
+				else
+				{
+					expectKeyword("CASCADE");
+					onDeleteCascade = true;
+				}
+			}
+			return new Constraint_.Table.ForeignKey(id, columns, refdTableQid, refdColumnIds, onDeleteCascade);
+		}
+
+		/// <summary>
+		/// [NOT] DEFERRABLE, INITIALLY IMMEDIATE|DEFERRED, and the states the model keeps no trace
+		/// of (ENABLE, DISABLE, VALIDATE, NOVALIDATE, RELY, NORELY, USING INDEX ...).
+		/// </summary>
+		private void parseConstraintState(Constraint_ constraint)
+		{
+			while (true)
+			{
+				if (isKeyword("NOT") && isKeyword("DEFERRABLE", 1))
+				{
+					pos += 2;
+					constraint.Deferrable = false;
+				}
+				else if (acceptKeyword("DEFERRABLE"))
+					constraint.Deferrable = true;
+				else if (acceptKeyword("INITIALLY"))
+				{
+					if (acceptKeyword("DEFERRED"))
+						constraint.InitiallyImmediate = false;
+					else
+					{
+						expectKeyword("IMMEDIATE");
+						constraint.InitiallyImmediate = true;
+					}
+				}
+				else if (acceptKeyword("ENABLE") || acceptKeyword("DISABLE") || acceptKeyword("VALIDATE") || acceptKeyword("NOVALIDATE") || acceptKeyword("RELY") || acceptKeyword("NORELY"))
+				{
+				}
+				else if (acceptKeyword("USING"))
+				{
+					expectKeyword("INDEX");
+					skipClause();
+				}
+				else
+					break;
+			}
+		}
+
+		private Identifier parseConstraintName()
+		{
+			if (acceptKeyword("CONSTRAINT"))
+				return parseIdentifier();
+			return new Identifier(ParserInfo.makeToken(ParserInfo.generateSysCnQid()));
+		}
+
+		private ArrayList parseColumnList(Symbol.Table table)
+		{
+			ArrayList columns = new ArrayList();
+			expectSymbol("(");
+			do
+			{
+				Identifier id = parseIdentifier();
+				Symbol.TableColumn column = table.SymbolTable.get_Renamed(id) as Symbol.TableColumn;
+				if (column == null)
+					throw new ParseException(id.getIdentifier(), LanguageMessageID_Fields.LTS_RE_INVALID_COLUMNS_INDEX, new string[]{id.IdentifierImage, table.Identifier.IdentifierImage});
+				columns.Add(column);
+			}
+			while (acceptSymbol(","));
+			expectSymbol(")");
+			return columns;
+		}
+
+		/// <summary>
+		/// TABLESPACE name is kept; other physical attributes are passed over.
+		/// </summary>
+		private void parseTableOptions(Symbol.Table table)
+		{
+			while (peek().kind != EOF && !isSymbol(";") && !isSymbol("/"))
+			{
+				if (acceptKeyword("TABLESPACE"))
+					table.TableSpaceQid = new QualifiedIdentifier.Single(parseIdentifier());
+				else if (isSymbol("("))
+					parseParenthesizedText();
+				else
+					pos++;
+			}
+		}
+
+		/// <summary>
+		/// ALTER TABLE name ADD [(] constraint [, constraint ...] [)] ; other alterations are
+		/// skipped.
+		/// </summary>
+		private void parseAlterTable()
+		{
+			QualifiedIdentifier.SingleOrTwins tableQid = parseQualifiedIdentifier();
+			if (!isKeyword("ADD"))
+			{
+				skipStatement();
+				return;
+			}
+			Symbol.Table table = tableQid.findSymbolTable();
+			if (table == null)
+				throw new UnresolvedTableReferenceException(tableQid.get1stIdentifier().getIdentifier(), tableQid.ToString());
+			pos++;
+			bool parenthesized = acceptSymbol("(");
+			do
+			{
+				if (isKeyword("CONSTRAINT") || isKeyword("PRIMARY") || isKeyword("UNIQUE") || isKeyword("FOREIGN") || isKeyword("CHECK"))
+					parseTableConstraint(table);
+				else
+					parseColumn(table);
+			}
+			while (parenthesized && acceptSymbol(","));
+			if (parenthesized)
+				expectSymbol(")");
+			skipStatement();
+		}
+
+		/// <summary>
+		/// COMMENT ON TABLE name IS 'text' | COMMENT ON COLUMN table.column IS 'text'
+		/// </summary>
+		private void parseCommentOn()
+		{
+			if (acceptKeyword("TABLE"))
+			{
+				QualifiedIdentifier.SingleOrTwins tableQid = parseQualifiedIdentifier();
+				expectKeyword("IS");
+				Token comment = expect(STRING);
+				Symbol.Table table = tableQid.findSymbolTable();
+				if (table == null)
+					throw new UnresolvedTableReferenceException(tableQid.get1stIdentifier().getIdentifier(), tableQid.ToString());
+				table.Comment = comment.image;
+			}
+			else if (acceptKeyword("COLUMN"))
+			{
+				Identifier id0 = parseIdentifier();
+				expectSymbol(".");
+				Identifier id1 = parseIdentifier();
+				QualifiedIdentifier.SingleOrTwins tableQid = new QualifiedIdentifier.Single(id0);
+				Identifier columnId = id1;
+				if (acceptSymbol("."))
+				{
+					tableQid = new QualifiedIdentifier.Twins(id0, id1);
+					columnId = parseIdentifier();
+				}
+				expectKeyword("IS");
+				Token comment = expect(STRING);
+				Symbol.Table table = tableQid.findSymbolTable();
+				if (table == null)
+					throw new UnresolvedTableReferenceException(tableQid.get1stIdentifier().getIdentifier(), tableQid.ToString());
+				Symbol.TableColumn column = table.SymbolTable.get_Renamed(columnId) as Symbol.TableColumn;
+				if (column == null)
+					throw new ParseException(columnId.getIdentifier(), LanguageMessageID_Fields.LTS_RE_INVALID_COLUMNS_INDEX, new string[]{columnId.IdentifierImage, table.Identifier.IdentifierImage});
+				column.Comment = comment.image;
+			}
+			else
+				skipStatement();
+		}
+
+		/// <summary>
+		/// An Oracle data type; a name that is not one is a user-defined type.
+		/// </summary>
+		private SqlDataType parseDataType()
+		{
+			ScriptToken first = peek();
+			if (first.kind != IDENTIFIER && first.kind != QUOTED_IDENTIFIER)
+				throw syntaxError(first);
+			string name = first.kind == IDENTIFIER ? first.token.image.ToUpper() : "";
+			InternalDataType type = null;
+			switch (name)
+			{
+				case "CHAR":
+				case "CHARACTER":
+					pos++;
+					if (isKeyword("VARYING"))
+					{
+						pos++;
+						type = new InternalDataType.VarCharExpliciteSized(parseSize());
+					}
+					else
+						type = isSymbol("(") ? (InternalDataType) new InternalDataType.CharExplicitSized(parseSize()) : new InternalDataType.xChar();
+					break;
+				case "NCHAR":
+					pos++;
+					type = isSymbol("(") ? (InternalDataType) new InternalDataType.NCharExplicitSized(parseSize()) : new InternalDataType.NChar();
+					break;
+				case "VARCHAR":
+					pos++;
+					type = isSymbol("(") ? (InternalDataType) new InternalDataType.VarCharExpliciteSized(parseSize()) : new InternalDataType.VarChar();
+					break;
+				case "NVARCHAR":
+					pos++;
+					type = isSymbol("(") ? (InternalDataType) new InternalDataType.NVarCharExplicitSized(parseSize()) : new InternalDataType.NVarChar();
+					break;
+				case "VARCHAR2":
+					pos++;
+					type = isSymbol("(") ? (InternalDataType) new InternalDataType.VarChar2ExplicitSized(parseSize()) : new InternalDataType.VarChar2();
+					break;
+				case "NVARCHAR2":
+					pos++;
+					type = isSymbol("(") ? (InternalDataType) new InternalDataType.NVarChar2ExplicitSized(parseSize()) : new InternalDataType.NVarChar2();
+					break;
+				case "NUMBER":
+				case "NUMERIC":
+				case "DECIMAL":
+				case "DEC":
+					pos++;
+					if (acceptSymbol("("))
+					{
+						LiteralNumber precision = new LiteralNumber(expect(NUMBER));
+						if (acceptSymbol(","))
+						{
+							bool negative = acceptSymbol("-");
+							LiteralNumber scale = new LiteralNumber(expect(NUMBER));
+							if (negative)
+								scale.setAsNegative();
+							type = new InternalDataType.NumberExplicitPrecisionedAndScaled(precision, scale);
+						}
+						else
+							type = new InternalDataType.NumberExplicitPrecisioned(precision);
+						expectSymbol(")");
+					}
+					else
+						type = new InternalDataType.Number();
+					break;
+				case "INTEGER":
+				case "INT":
+					pos++;
+					type = new InternalDataType.xInteger();
+					break;
+				case "SMALLINT":
+					pos++;
+					type = new InternalDataType.SmallInt();
+					break;
+				case "FLOAT":
+					pos++;
+					type = isSymbol("(") ? (InternalDataType) new InternalDataType.FloatExplicitSized(parseSize()) : new InternalDataType.xFloat();
+					break;
+				case "REAL":
+					pos++;
+					type = new InternalDataType.xReal();
+					break;
+				case "DOUBLE":
+					pos++;
+					expectKeyword("PRECISION");
+					type = new InternalDataType.DoublePrecision();
+					break;
+				case "LONG":
+					pos++;
+					if (acceptKeyword("RAW"))
+						type = new InternalDataType.LongRaw();
+					else if (acceptKeyword("VARCHAR"))
+						type = isSymbol("(") ? (InternalDataType) new InternalDataType.LongVarCharExplicitSized(parseSize()) : new InternalDataType.LongVarChar();
+					else
+						type = new InternalDataType.xLong();
+					break;
+				case "DATE":
+					pos++;
+					type = new InternalDataType.xDate();
+					break;
+				case "RAW":
+					pos++;
+					type = isSymbol("(") ? (InternalDataType) new InternalDataType.RawExplicitSized(parseSize()) : new InternalDataType.Raw();
+					break;
+				case "BLOB":
+					pos++;
+					type = new InternalDataType.Blob();
+					break;
+				case "CLOB":
+					pos++;
+					type = new InternalDataType.Clob();
+					break;
+				case "NCLOB":
+					pos++;
+					type = new InternalDataType.Nclob();
+					break;
+				case "BFILE":
+					pos++;
+					type = new InternalDataType.Bfile();
+					break;
+				case "ROWID":
+					pos++;
+					type = new InternalDataType.RowId();
+					break;
+				case "MLSLABEL":
+					pos++;
+					type = new InternalDataType.MlsLabel();
+					break;
+			}
+			if (type != null)
+				return new SqlDataType.LanguageDefined(type);
+			return new SqlDataType.UserDefined(parseQualifiedIdentifier());
+		}
+
+		/// <summary>
+		/// ( n [BYTE | CHAR] )
+		/// </summary>
+		private LiteralNumber parseSize()
+		{
+			expectSymbol("(");
+			LiteralNumber size = new LiteralNumber(expect(NUMBER));
+			if (!acceptKeyword("BYTE"))
+				acceptKeyword("CHAR");
+			expectSymbol(")");
+			return size;
+		}
+
+		/// <summary>
+		/// The text of an expression, up to the next comma, closing parenthesis or column
+		/// constraint at the same nesting depth.
+		/// </summary>
+		private string parseExpressionText()
+		{
+			int start = peek().start;
+			int end = start;
+			int depth = 0;
+			while (peek().kind != EOF)
+			{
+				if (depth == 0 && (isSymbol(",") || isSymbol(")") || isSymbol(";") || isKeyword("CONSTRAINT") || isKeyword("NOT") || isKeyword("NULL") && end > start || isKeyword("PRIMARY") || isKeyword("UNIQUE") || isKeyword("REFERENCES") || isKeyword("CHECK")))
+					break;
+				if (isSymbol("("))
+					depth++;
+				else if (isSymbol(")"))
+					depth--;
+				end = peek().end;
+				pos++;
+			}
+			if (end == start)
+				throw syntaxError(peek());
+			return text.Substring(start, end - start);
+		}
+
+		/// <summary>
+		/// The text inside a pair of parentheses.
+		/// </summary>
+		private string parseParenthesizedText()
+		{
+			expectSymbol("(");
+			int start = peek().start;
+			int depth = 1;
+			while (true)
+			{
+				ScriptToken t = peek();
+				if (t.kind == EOF)
+					throw new UnexpectedEOFException(t.token);
+				if (isSymbol("("))
+					depth++;
+				else if (isSymbol(")") && --depth == 0)
+				{
+					pos++;
+					return text.Substring(start, t.start - start).Trim();
+				}
+				pos++;
+			}
+		}
+
+		private void skipClause()
+		{
+			if (isSymbol("("))
+				parseParenthesizedText();
+			else if (peek().kind == IDENTIFIER || peek().kind == QUOTED_IDENTIFIER)
+				parseQualifiedIdentifier();
+		}
+
+		private QualifiedIdentifier.SingleOrTwins parseQualifiedIdentifier()
+		{
+			Identifier id0 = parseIdentifier();
+			if (acceptSymbol("."))
+				return new QualifiedIdentifier.Twins(id0, parseIdentifier());
+			return new QualifiedIdentifier.Single(id0);
+		}
+
+		private Identifier parseIdentifier()
+		{
+			ScriptToken t = peek();
+			if (t.kind == IDENTIFIER)
+			{
+				pos++;
+				return new Identifier(t.token);
+			}
+			if (t.kind == QUOTED_IDENTIFIER)
+			{
+				pos++;
+				return new Identifier.Quoted(t.token);
+			}
+			throw syntaxError(t);
+		}
+
+		/// <summary>
+		/// The index of the end of the current statement in the text.
+		/// </summary>
+		private int findStatementEnd()
+		{
+			for (int i = pos; i < tokens.Count; i++)
+			{
+				ScriptToken t = (ScriptToken) tokens[i];
+				if (t.kind == EOF || t.kind == SYMBOL && (t.token.image == ";" || isSlashLine(t)))
+					return t.start;
+			}
+			return text.Length;
+		}
+
+		/// <summary>
+		/// Skips to the token after the end of the statement: a semicolon, or for a PL/SQL unit
+		/// (procedure, function, package, trigger, type) a line holding only a slash.
+		/// </summary>
+		private void skipStatement()
+		{
+			int i = pos;
+			if (isKeyword("OR", 1) && isKeyword("REPLACE", 2))
+				i += 2;
+			bool plsql = isKeyword("CREATE") && (isKeywordAt(i + 1, "PROCEDURE") || isKeywordAt(i + 1, "FUNCTION") || isKeywordAt(i + 1, "PACKAGE") || isKeywordAt(i + 1, "TRIGGER") || isKeywordAt(i + 1, "TYPE"));
+			while (peek().kind != EOF)
+			{
+				ScriptToken t = peek();
+				pos++;
+				if (isSlashLine(t) || !plsql && t.kind == SYMBOL && t.token.image == ";")
+					return;
+			}
+		}
+
+		private bool isSlashLine(ScriptToken t)
+		{
+			if (t.kind != SYMBOL || t.token.image != "/")
+				return false;
+			int lineStart = text.LastIndexOf('\n', Math.Max(t.start - 1, 0)) + 1;
+			int lineEnd = text.IndexOf('\n', t.end);
+			if (lineEnd < 0)
+				lineEnd = text.Length;
+			return text.Substring(lineStart, lineEnd - lineStart).Trim() == "/";
+		}
+
+		private ScriptToken peek()
+		{
+			return (ScriptToken) tokens[Math.Min(pos, tokens.Count - 1)];
+		}
+
+		private bool isKeywordAt(int i, string keyword)
+		{
+			if (i >= tokens.Count)
+				return false;
+			ScriptToken t = (ScriptToken) tokens[i];
+			return t.kind == IDENTIFIER && String.Compare(t.token.image, keyword, true) == 0;
+		}
+
+		private bool isKeyword(string keyword)
+		{
+			return isKeywordAt(pos, keyword);
+		}
+
+		private bool isKeyword(string keyword, int ahead)
+		{
+			return isKeywordAt(pos + ahead, keyword);
+		}
+
+		private bool isSymbol(string symbol)
+		{
+			ScriptToken t = peek();
+			return t.kind == SYMBOL && t.token.image == symbol;
+		}
+
+		private bool acceptKeyword(string keyword)
+		{
+			if (!isKeyword(keyword))
+				return false;
+			pos++;
+			return true;
+		}
+
+		private bool acceptSymbol(string symbol)
+		{
+			if (!isSymbol(symbol))
+				return false;
+			pos++;
+			return true;
+		}
+
+		private void expectKeyword(string keyword)
+		{
+			if (!acceptKeyword(keyword))
+				throw syntaxError(peek());
+		}
+
+		private void expectSymbol(string symbol)
+		{
+			if (!acceptSymbol(symbol))
+				throw syntaxError(peek());
+		}
+
+		private Token expect(int kind)
+		{
+			ScriptToken t = peek();
+			if (t.kind != kind)
+				throw syntaxError(t);
+			pos++;
+			return t.token;
+		}
+
+		private ParseException syntaxError(ScriptToken t)
+		{
+			if (t.kind == EOF)
+				return new UnexpectedEOFException(t.token);
+			return new ParseException(t.token, LanguageMessageID_Fields.LTS_RE_SYNTAX_ERROR, new string[]{t.token.image, t.token.beginLine.ToString(), t.token.beginColumn.ToString()});
+		}
+
+		/// <summary>
+		/// Splits the script into identifiers (plain or "quoted"), numbers, 'strings' (kept with
+		/// their quotes) and symbols; comments (-- and /* */) and white space are dropped. Lines
+		/// and columns count from 1.
+		/// </summary>
+		private void tokenize(string script)
+		{
+			text = script;
+			tokens = new ArrayList();
+			pos = 0;
+			int i = 0;
+			int line = 1;
+			int lineStart = 0;
+			while (true)
+			{
+				while (i < text.Length)
+				{
+					if (text[i] == '\n')
+					{
+						line++;
+						lineStart = i + 1;
+						i++;
+					}
+					else if (Char.IsWhiteSpace(text[i]))
+						i++;
+					else if (text[i] == '-' && i + 1 < text.Length && text[i + 1] == '-')
+					{
+						while (i < text.Length && text[i] != '\n')
+							i++;
+					}
+					else if (text[i] == '/' && i + 1 < text.Length && text[i + 1] == '*')
+					{
+						int close = text.IndexOf("*/", i + 2);
+						int stop = close < 0 ? text.Length : close + 2;
+						for (; i < stop; i++)
+							if (text[i] == '\n')
+							{
+								line++;
+								lineStart = i + 1;
+							}
+					}
+					else
+						break;
+				}
+				ScriptToken t = new ScriptToken();
+				t.start = i;
+				t.token = new Token();
+				t.token.beginLine = line;
+				t.token.beginColumn = i - lineStart + 1;
+				if (i >= text.Length)
+				{
+					t.kind = EOF;
+					t.end = i;
+					t.token.image = "";
+					tokens.Add(t);
+					return;
+				}
+				char c = text[i];
+				if (Char.IsLetter(c) || c == '_')
+				{
+					while (i < text.Length && (Char.IsLetterOrDigit(text[i]) || text[i] == '_' || text[i] == '$' || text[i] == '#'))
+						i++;
+					t.kind = IDENTIFIER;
+					t.token.image = text.Substring(t.start, i - t.start);
+				}
+				else if (c == '"')
+				{
+					int close = text.IndexOf('"', i + 1);
+					i = close < 0 ? text.Length : close + 1;
+					t.kind = QUOTED_IDENTIFIER;
+					t.token.image = text.Substring(t.start + 1, Math.Max(i - t.start - 2, 0));
+				}
+				else if (Char.IsDigit(c) || c == '.' && i + 1 < text.Length && Char.IsDigit(text[i + 1]))
+				{
+					while (i < text.Length && (Char.IsDigit(text[i]) || text[i] == '.'))
+						i++;
+					if (i < text.Length && (text[i] == 'E' || text[i] == 'e'))
+					{
+						i++;
+						if (i < text.Length && (text[i] == '+' || text[i] == '-'))
+							i++;
+						while (i < text.Length && Char.IsDigit(text[i]))
+							i++;
+					}
+					t.kind = NUMBER;
+					t.token.image = text.Substring(t.start, i - t.start);
+				}
+				else if (c == '\'')
+				{
+					i++;
+					while (i < text.Length)
+					{
+						if (text[i] == '\'' && i + 1 < text.Length && text[i + 1] == '\'')
+							i += 2;
+						else if (text[i] == '\'')
+						{
+							i++;
+							break;
+						}
+						else
+						{
+							if (text[i] == '\n')
+							{
+								line++;
+								lineStart = i + 1;
+							}
+							i++;
+						}
+					}
+					t.kind = STRING;
+					t.token.image = text.Substring(t.start, i - t.start);
+				}
+				else
+				{
+					string two = i + 1 < text.Length ? text.Substring(i, 2) : "";
+					i += (two == "||" || two == "<=" || two == ">=" || two == "<>" || two == "!=" || two == ":=" || two == "=>") ? 2 : 1;
+					t.kind = SYMBOL;
+					t.token.image = text.Substring(t.start, i - t.start);
+				}
+				t.end = i;
+				tokens.Add(t);
+			}
+		}
+
+		/// <summary>
+		/// A native data type of the given database from its Oracle text, such as "NUMBER(10,2)".
+		/// </summary>
+		public virtual INativeDataType parseNativeDataType(string type, IDatabase database)
+		{
+			tokenize(type);
+			return parseDataType().getINativeDataType(database);
+		}
+
+		/// <summary>
+		/// The columns of the table the predicate names; a predicate "column IN (values)" also
+		/// gives its values.
+		/// </summary>
+		public virtual IInvariantCondition parseInvariantConditionForTable(ITable table, string predicate)
+		{
+			InvariantCondition condition = parseInPredicate(predicate);
+			for (int i = 0; i < tokens.Count; i++)
+			{
+				ScriptToken t = (ScriptToken) tokens[i];
+				if (t.kind == IDENTIFIER || t.kind == QUOTED_IDENTIFIER)
+				{
+					IColumn column = table.getColumn(t.token.image);
+					if (column != null)
+						condition.addColumn(column);
+				}
+			}
+			return condition;
+		}
+
+		public virtual IInvariantCondition parseInvariantConditionForDomain(IDomain domain, string predicate)
+		{
+			return parseInPredicate(predicate);
+		}
+
+		private InvariantCondition parseInPredicate(string predicate)
+		{
+			tokenize(predicate);
+			if ((peek().kind == IDENTIFIER || peek().kind == QUOTED_IDENTIFIER) && isKeyword("IN", 1) && ((ScriptToken) tokens[2]).token.image == "(")
+			{
+				InPredicate inPredicate = new InPredicate();
+				pos = 3;
+				do
+				{
+					ScriptToken t = peek();
+					if (t.kind == EOF)
+						throw new UnexpectedEOFException(t.token);
+					inPredicate.addValue(t.token.image);
+					pos++;
+				}
+				while (acceptSymbol(","));
+				expectSymbol(")");
+				if (peek().kind == EOF)
+					return inPredicate;
+			}
+			return new InvariantCondition();
+		}
+
+		/// <summary>
+		/// Views, triggers, stored procedures and packages are not read by this parser; asking for
+		/// one raises a parse error.
+		/// </summary>
+		private ParseException notRead(string text)
+		{
+			tokenize(text == null ? "" : text);
+			return new ParseException(peek().token, LanguageMessageID_Fields.LTS_PARSE_ERROR, new string[]{peek().token.image, peek().token.beginLine.ToString(), peek().token.beginColumn.ToString()});
+		}
+
+		public virtual string getQuery(IView view)
+		{
+			throw notRead(view.SQLStatement);
+		}
+
+		public virtual void loadView(IView view, string sql)
+		{
+			throw notRead(sql);
+		}
+
+		public virtual IView parseView(string viewText, ISchema schema)
+		{
+			throw notRead(viewText);
+		}
+
+		public virtual ITrigger parseTrigger(string triggerText, ISchema schema)
+		{
+			throw notRead(triggerText);
+		}
+
+		public virtual IStoredProcedure parseStoredProcedure(string storedProcedureText, IStoredProcedurePackage storedProcedurePackage)
+		{
+			throw notRead(storedProcedureText);
+		}
+
+		public virtual IStoredProcedurePackage parsePackage(string pkgDdlText, IStoredProcedurePackage storedProcedurePackage)
+		{
+			throw notRead(pkgDdlText);
+		}
+
+		public virtual void cleanUpParser()
+		{
+			ParserInfo.removeParser();
+		}
+
+		public virtual void removeParser()
+		{
+			ParserInfo.removeParser();
+		}
+	}
+}
