@@ -2,8 +2,6 @@ using System;
 
 namespace com.rational.rose.dm.core.feature.services.compare {
 	using ErrorHandler = com.rational.rose.dm.core.feature.services.engineering.database.ErrorHandler;
-	using DatabaseOMRegistrationService =
-		com.rational.rose.dm.core.collaboration.model.store.persistent.external.objectmodel.DatabaseOMRegistrationService;
     using ResourceLoader = com.rational.rose.dm.util.resources.ResourceLoader;
     using MessageID = com.rational.rose.dm.core.user.messageID;
 

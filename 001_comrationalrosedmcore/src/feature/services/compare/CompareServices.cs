@@ -1,7 +1,6 @@
 using com.rational.rose.dm.core.collaboration.connectivity;
 using com.rational.rose.dm.core.collaboration.model.store.connection;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
-using com.rational.rose.dm.core.collaboration.resource.actionDictionary;
 using com.rational.rose.dm.core.engine;
 using com.rational.rose.dm.core.feature.invocation.construction;
 

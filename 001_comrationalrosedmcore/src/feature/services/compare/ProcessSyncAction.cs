@@ -1,13 +1,11 @@
 using System;
-using ADODB;
 using Microsoft.Win32;
-using SupportClass = com.rational.rose.dm.core.feature.services.compare.SupportClass;
 using ConnectivityFacade = com.rational.rose.dm.core.collaboration.connectivity.ConnectivityFacade;
 using IErrorHandler = com.rational.rose.dm.core.feature.services.engineering.database.IErrorHandler;
 using IDDLScript = com.rational.rose.dm.core.feature.services.engineering.language.script.IDdlScript;
 using DDLScriptReader = com.rational.rose.dm.core.feature.services.engineering.language.script.DdlScriptReader;
 using IDDLScriptBuilder = com.rational.rose.dm.core.feature.services.engineering.language.builders.IDdlScriptBuilder;
-using IDataModel = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.IDataModel;
+using IDataModel = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDataModel;
 using IDataModelVisitorAcceptor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelVisitorAcceptor;
 using IDataModelGuardianFirstVisitor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelGuardianFirstVisitor;
 using IDataModelVisitor = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelVisitor;
@@ -35,9 +33,7 @@ using IStoredProcedurePackage = com.rational.rose.dm.core.collaboration.model.st
 using IStoredProcedurePackageConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedurePackageConsumer;
 using IStoredProcedureConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedureConsumer;
 using IStoredProcedureParameterConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedureParameterConsumer;
-using Schema = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.Schema;
 using ElementNamespaceConflictException = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ElementNamespaceConflictException;
-using ShortenNameMap = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ShortenNameMap;
 using InvariantConditionParseException = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.InvariantConditionParseException;
 using Table = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.Table;
 using Column = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.Column;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using com.rational.lang;
 
 namespace com.rational.rose.dm.core.feature.services.transformation
 {

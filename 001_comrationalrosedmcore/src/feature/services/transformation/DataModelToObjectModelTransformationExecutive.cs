@@ -1,6 +1,6 @@
 namespace com.rational.rose.dm.core.feature.services.transformation
 {
-	using DataModelFactory = com.rational.rose.dm.core.collaboration.model.store.transitory.factories.interfaces.DataModelFactory;
+	using DataModelFactory = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.DataModelFactory;
 	using IDataModel = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDataModel;
 	using ISchema = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ISchema;
 	using IUserInteractionConnection = com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionConnection;

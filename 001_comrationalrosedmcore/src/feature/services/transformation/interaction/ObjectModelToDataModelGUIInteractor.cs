@@ -1,6 +1,5 @@
 using System;
 
-using com.rational.lang;
 
 using com.rational.rose.dm.core.collaboration.model.store;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.objectmodel;
