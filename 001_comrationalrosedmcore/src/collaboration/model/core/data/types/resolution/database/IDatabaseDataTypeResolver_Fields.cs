@@ -1,0 +1,14 @@
+namespace com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.database
+{
+	/// <summary>
+	/// The identifier positions of a database native data type: its name, its size (length), and
+	/// its precision and scale.
+	/// </summary>
+	public struct IDatabaseDataTypeResolver_Fields
+	{
+		public const int IDENTITY = 0;
+		public const int SIZE = 1;
+		public const int PRECISION = 2;
+		public const int SCALE = 3;
+	}
+}
