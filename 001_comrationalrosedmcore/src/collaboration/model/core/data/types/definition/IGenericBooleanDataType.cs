@@ -1,7 +1,7 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definition
 {
 	/// <summary>
-	/// A true/false value; it has no size.
+	/// A generic type that holds true or false.
 	/// </summary>
 	public interface IGenericBooleanDataType : IGenericDataType, IDataTypeResolverAcceptor
 	{

@@ -1,8 +1,7 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.database
 {
 	/// <summary>
-	/// The identifier positions of a database native data type: its name, its size (length), and
-	/// its precision and scale.
+	/// Positions of a database native data type: its name, size, precision and scale.
 	/// </summary>
 	public struct IDatabaseDataTypeResolver_Fields
 	{
