@@ -1,7 +1,7 @@
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using System;
 using com.rational.rose.dm.util.resources;
-using Win32Api;
+using static com.rational.rose.dm.core.user.Win32Api;
 
 namespace com.rational.rose.dm.core.user
 {

@@ -7,7 +7,7 @@ namespace com.rational.rose.dm.core.user.dbCompareWizard
    using com.rational.rose.dm.core.collaboration.interaction.modelElements;
    using com.rational.rose.dm.core.user.foundation;
    using com.rational.rose.dm.util.resources;
-   using Win32Api;
+   using static com.rational.rose.dm.core.user.Win32Api;
 
    /// <exclude/>
    public class ProgressBar : IWizardPage, IStatusCallback

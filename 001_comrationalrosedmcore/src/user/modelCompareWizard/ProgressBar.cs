@@ -7,7 +7,7 @@ using System.Resources;
 using com.rational.rose.dm.util.resources;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
-using Win32Api = com.rational.rose.dm.util.kernel.Win32Api;
+using Win32Api = com.rational.rose.dm.core.user.Win32Api;
 
 namespace com.rational.rose.dm.core.user.modelCompareWizard
 {

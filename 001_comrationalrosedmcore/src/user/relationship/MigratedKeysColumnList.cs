@@ -10,7 +10,7 @@ namespace com.rational.rose.dm.core.user.relationship
 	using com.rational.rose.dm.core.user.foundation;
 	using com.rational.rose.dm.util;
 	using com.rational.rose.dm.util.resources;
-	using Win32Api;
+	using static com.rational.rose.dm.core.user.Win32Api;
 	
 	/// <summary>
 	/// Visual element for viewing and editing the list of column names.

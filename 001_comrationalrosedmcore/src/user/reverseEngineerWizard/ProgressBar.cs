@@ -1,6 +1,6 @@
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using System;
-using Win32Api = com.rational.rose.dm.util.win32Api.Win32Api;
+using Win32Api = com.rational.rose.dm.core.user.Win32Api;
 using IWizardPage = com.rational.rose.dm.core.user.foundation.IWizardPage;
 using IStatusCallback = com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback;
 using IWizardInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IWizardInteraction;

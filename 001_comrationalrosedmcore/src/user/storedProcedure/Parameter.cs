@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.util;
-using Win32Api;
+using static com.rational.rose.dm.core.user.Win32Api;
 
 namespace com.rational.rose.dm.core.user.storedProcedure
 {

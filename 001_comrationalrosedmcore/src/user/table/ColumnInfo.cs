@@ -12,8 +12,8 @@ namespace com.rational.rose.dm.core.user.table
 	using IDomainInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IDomainInteraction;
 	using IDomainIterator = com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators.IDomainIterator;
 	using PotentiallyDestabilizingDataChangeEvent = com.rational.rose.dm.core.user.shared.PotentiallyDestabilizingDataChangeEvent;
-	using User32 = Win32Api.User32;
-	using windynamic_Fields = Win32Api.windynamic_Fields;
+	using User32 = com.rational.rose.dm.core.user.Win32Api.User32;
+	using windynamic_Fields = com.rational.rose.dm.core.user.Win32Api.windynamic_Fields;
 	
 	/// <summary> Knows how to manage itself, such as refreshing itself based on model changes.
 	/// This knowledge isn't baked specifically into the UI though, so this could

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using com.rational.rose.dm.util.resources;
-using Win32Api;
+using static com.rational.rose.dm.core.user.Win32Api;
 
 namespace com.rational.rose.dm.core.user.view
 {
