@@ -110,11 +110,11 @@ namespace DataModeler.Tests
             var sqlServer = DataTypeResolverFactory.createDatabaseDataTypeResolver(DataTypeResolverFactory.DatabaseCategory.SQLSERVER);
             var toOracle = NativeDataTypeConverterFactory.createNativeDataTypeConverter(oracle);
             var toSqlServer = NativeDataTypeConverterFactory.createNativeDataTypeConverter(sqlServer);
-            Assert.Equal("NUMBER(10)", toOracle.convert(java.createNativeDataType("int")).ToString());
+            Assert.Equal("NUMBER(10,0)", toOracle.convert(java.createNativeDataType("int")).ToString());
             Assert.Equal("INT", toSqlServer.convert(java.createNativeDataType("int")).ToString());
             Assert.Equal("VARCHAR2(255)", toOracle.convert(java.createNativeDataType("String")).ToString());
             Assert.Equal("BIT", toSqlServer.convert(java.createNativeDataType("boolean")).ToString());
-            Assert.Equal("NUMBER(1)", toOracle.convert(java.createNativeDataType("boolean")).ToString());
+            Assert.Equal("NUMBER(1,0)", toOracle.convert(java.createNativeDataType("boolean")).ToString());
             // Too long for VARCHAR2 and CHAR, so the large text type.
             Assert.Equal("CLOB", toOracle.convert(sqlServer.createNativeDataType("VARCHAR(8000)")).ToString());
             Assert.Equal("DATETIME", toSqlServer.convert(oracle.createNativeDataType("DATE")).ToString());

@@ -23,6 +23,14 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definiti
 		{
 			return new GenericStringDataType(false, 0, false);
 		}
+		public static IGenericStringDataType createGenericVariableSizeStringDataType(int representationSize)
+		{
+			return new GenericStringDataType(false, representationSize, false);
+		}
+		public static IGenericStringDataType createGenericFixedSizeStringDataType(int representationSize)
+		{
+			return new GenericStringDataType(false, representationSize, true);
+		}
 		public static IGenericStringDataType createGenericStringDataType(bool unicode, int representationSize, bool representationSizeConstant)
 		{
 			return new GenericStringDataType(unicode, representationSize, representationSizeConstant);

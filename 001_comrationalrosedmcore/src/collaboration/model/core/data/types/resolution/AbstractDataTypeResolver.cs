@@ -235,7 +235,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.resoluti
 				if (definition != null)
 					return createNativeDataType(definition, 0, 0, 0);
 				if (!numericDataType.FloatingPoint && findFirst(NativeDataTypeDefinition.DECIMAL) != null)
-					return resolveDecimal((int) System.Math.Ceiling((numericDataType.BitRepresentationSize - 1) * System.Math.Log10(2)), 0);
+					return resolveDecimal((int) System.Math.Ceiling(numericDataType.BitRepresentationSize * System.Math.Log10(2)), 0);
 				definition = findLargest(kind);
 				return definition != null ? createNativeDataType(definition, 0, 0, 0) : null;
 			}
@@ -395,8 +395,8 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.resoluti
 			return null;
 		}
 		
-		/// <summary> Sets only the parameters the definition takes; zeros leave them empty, so a
-		/// whole number renders as DECIMAL(10).
+		/// <summary> Sets only the parameters the definition takes; a zero size or precision leaves
+		/// them empty.
 		/// </summary>
 		private INativeDataType createNativeDataType(NativeDataTypeDefinition definition, int size, int precision, int scale)
 		{
@@ -409,8 +409,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.resoluti
 			else if (definition.parameterKind == NativeDataTypeDefinition.PRECISION_SCALE && precision > 0)
 			{
 				nativeDataType.setInteger(PRECISION, precision);
-				if (scale > 0)
-					nativeDataType.setInteger(SCALE, scale);
+				nativeDataType.setInteger(SCALE, scale);
 			}
 			return nativeDataType;
 		}
