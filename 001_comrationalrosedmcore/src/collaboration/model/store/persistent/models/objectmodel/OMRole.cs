@@ -3,6 +3,7 @@ using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.util;
+using Containment_Fields = com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.objectmodel.Containment_Fields;
 namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.objectmodel
 {
 	/// <summary>

@@ -1,0 +1,13 @@
+namespace com.rational.rose.dm.core.collaboration.model.store.mediation
+{
+	/// <summary>
+	/// The codes of the encoding of a tablespace (ITableSpace_EncodingEnumeration), as the mediators read them from the
+	/// transitory model.
+	/// </summary>
+	public struct TableSpaceEncoding
+	{
+		public const sbyte ASCII = 1;
+		public const sbyte EBCDIC = 2;
+		public const sbyte UNICODE = 3;
+	}
+}
