@@ -76,6 +76,34 @@ namespace DataModeler.Tests
         }
 
         [Fact]
+        public void NamedShapesPlaceNamesCombineAndRefuseWhenFullOrVoid()
+        {
+            // As a graph vertex builds its data: a shape from the factory, then a collection of it.
+            IOrderedNamedDataCollectionShape shape = OrderedNamedDataCollectionShapeFactory.createOrderedNamedDataCollectionShape(2);
+            shape.defineShape("name", IOrderedDataCollection_Fields.STRING_DATA_TYPE);
+            shape.defineShape("size", IOrderedDataCollection_Fields.INTEGER_DATA_TYPE);
+            Assert.Throws<DataStorageShapeFullException>(() => shape.defineShape("scale", IOrderedDataCollection_Fields.INTEGER_DATA_TYPE));
+            IOrderedNamedDataCollection data = new ShapedOrderedNamedDataCollectionFactory(shape).createShapedOrderedNamedDataCollection();
+            data.setString("name", "ORDERS");
+            data.setInteger("size", 20);
+            Assert.Equal("ORDERS", data.getString(shape.getPosition("name")));
+            Assert.True(data.hasValueChanged("size"));
+            Assert.Throws<DataStorageInvalidPositionNameException>(() => data.getInteger("scale"));
+
+            var other = OrderedNamedDataCollectionShapeFactory.createOrderedNamedDataCollectionShape(2);
+            other.defineShape("size", IOrderedDataCollection_Fields.INTEGER_DATA_TYPE);
+            other.defineShape("scale", IOrderedDataCollection_Fields.INTEGER_DATA_TYPE);
+            var combined = shape.getCombinedShape(other);
+            Assert.Equal(IOrderedDataCollection_Fields.STRING_DATA_TYPE, combined.queryShape("name"));
+            Assert.Equal(IOrderedDataCollection_Fields.INTEGER_DATA_TYPE, combined.queryShape("scale"));
+
+            IOrderedNamedDataCollectionVoidShape voidShape = OrderedNamedDataCollectionShapeFactory.createOrderedNamedDataCollectionVoidShape();
+            Assert.Throws<DataStorageShapeFullException>(() => voidShape.defineShape("name", IOrderedDataCollection_Fields.STRING_DATA_TYPE));
+            Assert.Equal(0, new ShapedOrderedNamedDataCollectionFactory(voidShape).createShapedOrderedNamedDataCollection().ShapeSurfaceSize);
+            Assert.Equal(IOrderedDataCollection_Fields.STRING_DATA_TYPE, voidShape.getCombinedShape(shape).queryShape("name"));
+        }
+
+        [Fact]
         public void IdentifiersFollowTheTargetDatabaseLengthAndShareTheCounter()
         {
             var counter = new IdentifierCounter();
