@@ -36,13 +36,20 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 			this.storageSize = storageSize;
 		}
 		
+		/// <summary>
+		/// Locked, because stores give their indices back from their finalizers, on another
+		/// thread.
+		/// </summary>
 		public virtual int requestIndice()
 		{
-			if (releasedIndices.Count > 0)
-				return (int) releasedIndices.Pop();
-			if (nextIndice == storageSize)
-				growStorage();
-			return nextIndice++;
+			lock (this)
+			{
+				if (releasedIndices.Count > 0)
+					return (int) releasedIndices.Pop();
+				if (nextIndice == storageSize)
+					growStorage();
+				return nextIndice++;
+			}
 		}
 		
 		/// <summary>
@@ -50,8 +57,11 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 		/// </summary>
 		public virtual void  releaseIndice(int storageIndice)
 		{
-			setValue(storageIndice, defaultValue());
-			releasedIndices.Push(storageIndice);
+			lock (this)
+			{
+				setValue(storageIndice, defaultValue());
+				releasedIndices.Push(storageIndice);
+			}
 		}
 		
 		private void  growStorage()
