@@ -26,6 +26,8 @@ namespace com.rational.rose.dm.core.user
 		public abstract class WNDENUMPROC_Class
 		{
 			public abstract bool wndenumproc(int hWnd, int lParam);
+
+			protected abstract bool callback(int hWnd, int lParam);
 		}
 
 		[StructLayout(LayoutKind.Sequential)]

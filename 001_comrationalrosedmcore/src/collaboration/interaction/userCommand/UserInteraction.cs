@@ -695,7 +695,7 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 				// false and EnumWindows stops.
 				return (0 == UserInteraction.s_roseWindowHandle);
 			}
-			protected internal override bool callback(int hWnd, int lParam)
+			protected override bool callback(int hWnd, int lParam)
 			{
 				return wndenumproc(hWnd, lParam);
 			}
