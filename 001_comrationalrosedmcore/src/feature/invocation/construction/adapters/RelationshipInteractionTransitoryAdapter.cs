@@ -42,11 +42,11 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				switch (riMethod)
 				{
 					
-					case IRelationship.RI_METHOD_EXTERNAL: 
+					case ReferentialIntegrityEnforcementMethodEnumeration_Fields.THROUGH_DRI: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_METHOD_EXTERNAL;
 						break;
 					
-					case IRelationship.RI_METHOD_TRIGGER: 
+					case ReferentialIntegrityEnforcementMethodEnumeration_Fields.THROUGH_TRIGGER: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_METHOD_TRIGGER;
 						break;
 					}
@@ -64,11 +64,11 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				{
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_METHOD_EXTERNAL: 
-						rimethod = IRelationship.RI_METHOD_EXTERNAL;
+						rimethod = ReferentialIntegrityEnforcementMethodEnumeration_Fields.THROUGH_DRI;
 						break;
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_METHOD_TRIGGER: 
-						rimethod = IRelationship.RI_METHOD_TRIGGER;
+						rimethod = ReferentialIntegrityEnforcementMethodEnumeration_Fields.THROUGH_TRIGGER;
 						break;
 					}
 				
@@ -87,23 +87,23 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				switch (updateRule)
 				{
 					
-					case IRelationship.RI_NO_ACTION: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.NO_ACTION: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_NO_ACTION;
 						break;
 					
-					case IRelationship.RI_CASCADE: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.CASCADE: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_CASCADE;
 						break;
 					
-					case IRelationship.RI_SET_DEFAULT: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.SET_DEFAULT: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_SET_DEFAULT;
 						break;
 					
-					case IRelationship.RI_SET_NULL: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.SET_NULL: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_SET_NULL;
 						break;
 					
-					case IRelationship.RI_RESTRICTED: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.RESTRICT: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_RESTRICT;
 						break;
 					}
@@ -122,23 +122,23 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				{
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_NO_ACTION: 
-						updateRule = IRelationship.RI_NO_ACTION;
+						updateRule = ReferentialIntegrityRuleTypeEnumeration_Fields.NO_ACTION;
 						break;
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_CASCADE: 
-						updateRule = IRelationship.RI_CASCADE;
+						updateRule = ReferentialIntegrityRuleTypeEnumeration_Fields.CASCADE;
 						break;
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_SET_DEFAULT: 
-						updateRule = IRelationship.RI_SET_DEFAULT;
+						updateRule = ReferentialIntegrityRuleTypeEnumeration_Fields.SET_DEFAULT;
 						break;
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_SET_NULL: 
-						updateRule = IRelationship.RI_SET_NULL;
+						updateRule = ReferentialIntegrityRuleTypeEnumeration_Fields.SET_NULL;
 						break;
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_RESTRICT: 
-						updateRule = IRelationship.RI_RESTRICTED;
+						updateRule = ReferentialIntegrityRuleTypeEnumeration_Fields.RESTRICT;
 						break;
 					}
 				
@@ -156,23 +156,23 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				switch (deleteRule)
 				{
 					
-					case IRelationship.RI_NO_ACTION: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.NO_ACTION: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_NO_ACTION;
 						break;
 					
-					case IRelationship.RI_CASCADE: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.CASCADE: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_CASCADE;
 						break;
 					
-					case IRelationship.RI_SET_DEFAULT: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.SET_DEFAULT: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_SET_DEFAULT;
 						break;
 					
-					case IRelationship.RI_SET_NULL: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.SET_NULL: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_SET_NULL;
 						break;
 					
-					case IRelationship.RI_RESTRICTED: 
+					case ReferentialIntegrityRuleTypeEnumeration_Fields.RESTRICT: 
 						answer = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_RESTRICT;
 						break;
 					}
@@ -191,23 +191,23 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				{
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_NO_ACTION: 
-						deleteRule = IRelationship.RI_NO_ACTION;
+						deleteRule = ReferentialIntegrityRuleTypeEnumeration_Fields.NO_ACTION;
 						break;
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_CASCADE: 
-						deleteRule = IRelationship.RI_CASCADE;
+						deleteRule = ReferentialIntegrityRuleTypeEnumeration_Fields.CASCADE;
 						break;
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_SET_DEFAULT: 
-						deleteRule = IRelationship.RI_SET_DEFAULT;
+						deleteRule = ReferentialIntegrityRuleTypeEnumeration_Fields.SET_DEFAULT;
 						break;
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_SET_NULL: 
-						deleteRule = IRelationship.RI_SET_NULL;
+						deleteRule = ReferentialIntegrityRuleTypeEnumeration_Fields.SET_NULL;
 						break;
 					
 					case com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields.RI_RESTRICT: 
-						deleteRule = IRelationship.RI_RESTRICTED;
+						deleteRule = ReferentialIntegrityRuleTypeEnumeration_Fields.RESTRICT;
 						break;
 					}
 				
