@@ -12,6 +12,12 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 	
 	public class SSConstraint:BaseConstraint
 	{
+		/// <summary> Constraint type codes: check 0, primary key 1, foreign key 2, unique 3 (index
+		/// constraints are 4).</summary>
+		public const int CHECK_COLUMN_CONS = 0;
+		public const int PRIMARY_COLUMN_CONS = 1;
+		public const int FOREIGN_COLUMN_CONS = 2;
+		public const int UNIQUE_COLUMN_CONS = 3;
 		
 		/// <summary> Constructor creates an object of type SSConstraint that takes a
 		/// contsraint name, a expressionOrColumnName and an type.
