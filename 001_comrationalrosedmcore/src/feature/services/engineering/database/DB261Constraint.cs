@@ -7,6 +7,16 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 	/// </summary>
 	public class DB261Constraint:BaseConstraint
 	{
+		/// <summary> Constraint type codes: check 0, primary key 1, referential 2, unique 3, index 4.</summary>
+		public struct IConstraintTypeEnum_Fields
+		{
+			public const int CHECK_TYPE_CONSTRAINT = 0;
+			public const int PRIMARY_TYPE_CONSTRAINT = 1;
+			public const int REFERENTIAL_CONSTRAINT = 2;
+			public const int UNIQUE_TYPE_CONSTRAINT = 3;
+			public const int INDEX_TYPE = 4;
+		}
+
 		public DB261Constraint(string name, string expressionOrColumnName, int type):base(name)
 		{
 			// For CHECK the string is the check expression; for every other type it is taken as a

@@ -11,6 +11,7 @@ using com.rational.rose.dm.core.user.messageID;
 using System.Data;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser;
+using RIType = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ReferentialIntegrityRuleTypeEnumeration_Fields;
 
 namespace com.rational.rose.dm.core.feature.services.engineering.database
 {
