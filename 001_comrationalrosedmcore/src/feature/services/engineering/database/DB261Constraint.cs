@@ -16,6 +16,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			public const int UNIQUE_TYPE_CONSTRAINT = 3;
 			public const int INDEX_TYPE = 4;
 		}
+		private const int CHECK = IConstraintTypeEnum_Fields.CHECK_TYPE_CONSTRAINT;
 
 		public DB261Constraint(string name, string expressionOrColumnName, int type):base(name)
 		{
