@@ -1,0 +1,21 @@
+using System;
+using System.Collections;
+using com.rational.rose.dm.core.user.messageID;
+using com.rational.rose.dm.core.feature.services.engineering.language.builders;
+using com.rational.rose.dm.core.feature.services.engineering.language.script;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
+namespace com.rational.rose.dm.core.feature.services.engineering.database
+{
+	
+	public interface IGetReverseEngineerInfo
+	{
+		System.String[] AllCatalogs
+		{
+			get;
+			
+		}
+		System.Object[] getTables(System.String schemaName);
+		System.Object[] getSchema(System.String catalogName);
+	}
+}

@@ -1,0 +1,26 @@
+using System;
+using System.Collections;
+using com.rational.rose.dm.core.user.messageID;
+using com.rational.rose.dm.core.feature.services.engineering.language.builders;
+using com.rational.rose.dm.core.feature.services.engineering.language.script;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
+namespace com.rational.rose.dm.core.feature.services.engineering.database.util
+{
+	
+	public interface ITableMap
+	{
+		bool Empty
+		{
+			get;
+			
+		}
+		void  clear();
+		System.Boolean contains(System.Object value_Renamed);
+		System.Boolean containsKey(System.Object key);
+		System.Collections.IEnumerator elements();
+		System.Collections.IEnumerator keys();
+		int size();
+		
+	}
+}

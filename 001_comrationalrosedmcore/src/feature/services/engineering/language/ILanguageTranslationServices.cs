@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using com.rational.rose.dm.core.user.messageID;
+using com.rational.rose.dm.core.feature.services.engineering.language.builders;
+using com.rational.rose.dm.core.feature.services.engineering.language.script;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
+namespace com.rational.rose.dm.core.feature.services.engineering.language
+{
+	using IReverseEngineeringWizardInteraction = com.rational.rose.dm.core.feature.invocation.construction.IReverseEngineeringWizardInteraction;
+	using IForwardEngineeringWizardInteraction = com.rational.rose.dm.core.feature.invocation.construction.IForwardEngineeringWizardInteraction;
+	using IDatabase = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDatabase;
+	
+	public interface ILanguageTranslationServices
+	{
+		IFeatureExecutive createDdlReverseEngineeringExecutive(IReverseEngineeringWizardInteraction reverseEngineeringWizardInteraction);
+		IFeatureExecutive createForwardEngineeringExecutive(IForwardEngineeringWizardInteraction forwardEngineeringWizardInteraction, IDatabase database);
+	}
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+using com.rational.rose.dm.core.user.messageID;
+using com.rational.rose.dm.core.feature.services.engineering.language.builders;
+using com.rational.rose.dm.core.feature.services.engineering.language.script;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
+namespace com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl
+{
+	
+	public interface ITableExpressionConsumer
+	{
+		void  consume(TableExpression tableExpression);
+	}
+}

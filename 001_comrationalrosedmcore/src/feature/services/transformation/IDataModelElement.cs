@@ -1,0 +1,24 @@
+using System;
+using System.Collections;
+using com.rational.rose.dm.core.user.messageID;
+using com.rational.rose.dm.core.feature.services.engineering.language.builders;
+using com.rational.rose.dm.core.feature.services.engineering.language.script;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
+namespace com.rational.rose.dm.core.feature.services.transformation
+{
+	
+	public interface IDataModelElement
+	{
+		int ElementType
+		{
+			get;
+			
+		}
+		System.String ParentUid
+		{
+			get;
+			
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections;
+using com.rational.rose.dm.core.user.messageID;
+using com.rational.rose.dm.core.feature.services.engineering.language.builders;
+using com.rational.rose.dm.core.feature.services.engineering.language.script;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
+namespace com.rational.rose.dm.core.user
+{
+	
+	/// <summary>
+	/// Everything except parameters is passed as an int: message type, feature id, message id and
+	/// parent window handle.
+	/// </summary>
+	public interface IDataModelerMessage
+	{
+		int display(int MessageType, int FeatureID, int messageID, System.Object parameters, int parentWindowHandle);
+	}
+}

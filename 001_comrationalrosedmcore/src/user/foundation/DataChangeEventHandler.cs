@@ -1,0 +1,15 @@
+using System;
+using System.Collections;
+using com.rational.rose.dm.core.user.messageID;
+using com.rational.rose.dm.core.feature.services.engineering.language.builders;
+using com.rational.rose.dm.core.feature.services.engineering.language.script;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
+namespace com.rational.rose.dm.core.user.foundation
+{
+	
+	/// <summary>
+	/// Same shape as the standard System.EventHandler: a sender and EventArgs.
+	/// </summary>
+	public delegate void DataChangeEventHandler(System.Object sender, System.EventArgs event_Renamed);
+}

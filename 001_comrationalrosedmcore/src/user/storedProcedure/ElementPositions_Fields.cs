@@ -1,0 +1,44 @@
+using System;
+using System.Collections;
+using com.rational.rose.dm.core.user.messageID;
+using com.rational.rose.dm.core.feature.services.engineering.language.builders;
+using com.rational.rose.dm.core.feature.services.engineering.language.script;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
+namespace com.rational.rose.dm.core.user.storedProcedure
+{
+	using System.Drawing;
+	
+	/// <summary>
+	/// Point is a struct, so these are static readonly rather than const. Reading a field hands
+	/// back a copy, so changing X or Y on that copy leaves the shared layout value unchanged.
+	/// </summary>
+	public struct ElementPositions_Fields
+	{
+		// Stored Procedure: General Tab Positions
+		public static readonly Point GENERAL_NAME_POSITION = new Point(55, 20);
+		public static readonly Point GENERAL_LANGUAGE_POSITION = new Point(90, 43);
+		public static readonly Point GENERAL_EXTERNAL_NAME_POSITION = new Point(90, 73);
+		public static readonly Point GENERAL_TYPE_POSITION = new Point(290, 145);
+		public static readonly Point GENERAL_RETURN_TYPE_POSITION = new Point(295, 169);
+		public static readonly Point GENERAL_NULL_INPUT_ACTION_POSITION = new Point(410, 190);
+		public static readonly Point GENERAL_PARAMETER_STYLE_POSITION = new Point(225, 213);
+		public static readonly Point GENERAL_NOT_DETERMINISTIC_POSITION = new Point(295, 235);
+		public static readonly Point GENERAL_COMMENT_POSITION = new Point(330, 257);
+		public static readonly Point GENERAL_DATA_TYPE_POSITION = new Point(340, 22);
+		public static readonly Point GENERAL_FOR_BIT_DATA_POSITION = new Point(105, 290);
+		public static readonly Point GENERAL_PRECISION_POSITION = new Point(340, 46);
+		public static readonly Point GENERAL_LENGTH_POSITION = new Point(340, 70);
+		public static readonly Point GENERAL_SCALE_POSITION = new Point(340, 94);
+		
+		// Stored Procedure: Parameter Tab Positions
+		public static readonly Point PARAMETERS_VIEWER_POSITION = new Point(0, 40);
+		public static readonly Point PARAMETERS_DATA_TYPE_POSITION = new Point(270, 22);
+		public static readonly Point PARAMETERS_PRECISION_POSITION = new Point(270, 46);
+		public static readonly Point PARAMETERS_SCALE_POSITION = new Point(270, 70);
+		public static readonly Point PARAMETERS_LENGTH_POSITION = new Point(270, 94);
+		public static readonly Point PARAMETERS_FOR_BIT_DATA_POSITION = new Point(105, 118);
+		public static readonly Point PARAMETER_DIRECTION_POSITION = new Point(270, 142);
+		public static readonly Point PARAMETERS_DEFAULT_VALUE_POSITION = new Point(270, 165);
+	}
+}
