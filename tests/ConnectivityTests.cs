@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using com.rational.rose.dm.core.collaboration.connectivity;
+using com.rational.rose.dm.core.feature.services.engineering.database;
+using Xunit;
+
+namespace DataModeler.Tests
+{
+    /// <summary>
+    /// Connectivity and the database readers against the PostgreSQL stand-in (README: "ADODB
+    /// replacement and the PostgreSQL stand-in"). The schema DMCT holds two tables with keys.
+    /// </summary>
+    public class ConnectivityTests : IDisposable
+    {
+        private const string OWNER = "DMCT";
+        private const string ORACLE = "Provider=MSDAORA.1;User ID=" + OWNER + ";Password=dm;Data Source=dm";
+        private const string SQLSERVER = "Provider=SQLOLEDB.1;User ID=dm;Password=dm;Data Source=127.0.0.1;Database=dm;Schema=dmct";
+
+        static ConnectivityTests()
+        {
+            if (Environment.GetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE) == null)
+                Environment.SetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE, "Host=127.0.0.1;Port=5432;Database=dm;Username=dm;Password=dm");
+        }
+
+        public ConnectivityTests()
+        {
+            var con = new ConnectivityFacade(ORACLE, null, ADOConnection.ORA80);
+            foreach (var ddl in new[] {
+                "DROP SCHEMA IF EXISTS dmct CASCADE",
+                "CREATE SCHEMA dmct",
+                "CREATE TABLE dmct.dept (deptno INTEGER CONSTRAINT dept_pk PRIMARY KEY, dname VARCHAR(30) NOT NULL)",
+                "CREATE TABLE dmct.emp (empno INTEGER CONSTRAINT emp_pk PRIMARY KEY, ename VARCHAR(40), sal NUMERIC(8,2) CONSTRAINT emp_sal_ck CHECK (sal > 0), deptno INTEGER CONSTRAINT emp_dept_fk REFERENCES dmct.dept (deptno) ON DELETE CASCADE)" })
+                Assert.NotNull(con.executeSQL(ddl));
+        }
+
+        public void Dispose()
+        {
+            new ConnectivityFacade(ORACLE, null, ADOConnection.ORA80).executeSQL("DROP SCHEMA IF EXISTS dmct CASCADE");
+        }
+
+        private static List<string> column(ADODB.Recordset rs, string name)
+        {
+            var values = new List<string>();
+            rs.MoveFirst();
+            while (!rs.EOF)
+            {
+                values.Add(rs.Fields[name].Value.ToString());
+                rs.MoveNext();
+            }
+            return values;
+        }
+
+        [Fact]
+        public void ReverseEngineeringReadsTablesColumnsAndKeysOfAnOracleOwner()
+        {
+            var con = new ConnectivityFacade(ORACLE, OWNER, ADOConnection.ORA80);
+            Assert.True(con.executeBatchSchema());
+            var schema = new BaseSchema(ADOConnection.ORA80);
+            schema.schemaRecordset = con.SchemaRecordset;
+
+            Assert.Equal(new[] { "DEPT", "EMP" }, schema.TableNames);
+            Assert.Equal(new[] { "EMPNO" }, schema.getPrimaryKeyColumns("EMP"));
+            var foreignKeys = con.SchemaRecordset[4];
+            Assert.Equal(new List<string> { "EMP_DEPT_FK" }, column(foreignKeys, "FK_NAME"));
+            Assert.Equal(new List<string> { "DEPT" }, column(foreignKeys, "PK_TABLE_NAME"));
+            Assert.Equal(new List<string> { "CASCADE" }, column(foreignKeys, "DELETE_RULE"));
+
+            var columns = (ADODB.Recordset) con.executeSQL("SELECT OWNER, TABLE_NAME,COLUMN_NAME,DATA_TYPE,DATA_LENGTH,DATA_PRECISION,DATA_SCALE,NULLABLE,COLUMN_ID,DEFAULT_LENGTH,DATA_DEFAULT FROM ALL_TAB_COLUMNS where OWNER='" + OWNER + "' AND TABLE_NAME='EMP' ORDER BY COLUMN_ID");
+            Assert.Equal(new List<string> { "EMPNO", "ENAME", "SAL", "DEPTNO" }, column(columns, "COLUMN_NAME"));
+            Assert.Equal(new List<string> { "NUMBER", "VARCHAR2", "NUMBER", "NUMBER" }, column(columns, "DATA_TYPE"));
+            columns.MoveFirst();
+            columns.MoveNext();
+            Assert.Equal(0, columns.Fields["DATA_PRECISION"].ActualSize);
+        }
+
+        [Fact]
+        public void OracleOwnersAreListedForTheWizard()
+        {
+            var names = new ConnectivityFacade(ORACLE, null, ADOConnection.ORA80).enumerateDatabaseNames();
+            Assert.Contains(OWNER, names);
+        }
+
+        [Fact]
+        public void DdlRunsStatementByStatementAndAFailingOneThrows()
+        {
+            var con = new ConnectivityFacade(ORACLE, null, ADOConnection.ORA80);
+            var rs = (ADODB.Recordset) con.executeSQL("CREATE TABLE dmct.bonus (empno INTEGER REFERENCES dmct.emp (empno), amount NUMERIC(8,2))");
+            Assert.NotNull(rs);
+            Assert.Throws<COMException>(() => con.executeSQL("CREATE TABLE dmct.bonus (empno INTEGER)"));
+            var tables = (ADODB.Recordset) con.executeSQL("SELECT TABLE_NAME FROM ALL_TABLES WHERE OWNER='" + OWNER + "' ORDER BY TABLE_NAME");
+            Assert.Equal(new List<string> { "BONUS", "DEPT", "EMP" }, column(tables, "TABLE_NAME"));
+        }
+
+        [Fact]
+        public void SqlServerSchemaKeyIsCutOffAndItsConstraintsAreRead()
+        {
+            var con = new ConnectivityFacade(SQLSERVER, null, ADOConnection.SS70);
+            Assert.Equal("dmct", con.getSchemaName());
+            Assert.True(con.IsInitializedDataServiceConsumer);
+            Assert.True(con.executeBatchSchema());
+            var schema = new BaseSchema(ADOConnection.SS70);
+            schema.schemaRecordset = con.SchemaRecordset;
+
+            var constraints = schema.buildConstraintListForTable("dept");
+            Assert.Equal(new[] { "dept_pk" }, sorted(constraints.Keys));
+            constraints = schema.buildConstraintListForTable("emp");
+            Assert.IsType<SSConstraint>(constraints["emp_pk"]);
+            Assert.IsType<SSConstraint>(constraints["emp_dept_fk"]);
+            Assert.IsType<SSConstraint>(constraints["emp_sal_ck"]);
+        }
+
+        private static string[] sorted(System.Collections.ICollection keys)
+        {
+            var list = new List<string>();
+            foreach (object key in keys)
+                list.Add((string) key);
+            list.Sort(StringComparer.Ordinal);
+            return list.ToArray();
+        }
+    }
+}
