@@ -7,6 +7,7 @@
 -- row is computed from PostgreSQL's own catalogue: each PostgreSQL schema that holds the user's
 -- objects is an Oracle owner, and names show in upper case, as Oracle keeps unquoted names.
 
+set client_min_messages = warning;
 create schema if not exists dm_oracle;
 set search_path = dm_oracle, pg_catalog;
 
