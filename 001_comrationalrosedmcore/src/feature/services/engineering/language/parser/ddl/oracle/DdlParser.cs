@@ -16,8 +16,8 @@ using LanguageMessageID_Fields = com.rational.rose.dm.core.user.messageID.Langua
 namespace com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl.oracle
 {
 	/// <summary>
-	/// The Oracle DDL parser. A script's CREATE TABLE, ALTER TABLE ... ADD constraint and COMMENT
-	/// ON statements are read into the symbol tables; the tables with their columns, keys and
+	/// The Oracle DDL parser. A script's CREATE TABLE, CREATE INDEX, ALTER TABLE ... ADD and
+	/// COMMENT ON statements are read into the symbol tables; the tables with their columns, keys and
 	/// checks are then posted to a new database of the data model, and the foreign keys last, so
 	/// a key may name a table declared further down. Other statements are skipped. A syntax error
 	/// goes to DdlParserInteraction.parseError; if that returns true the parser goes on with the
@@ -136,6 +136,15 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			{
 				pos += 2;
 				parseCreateTable();
+			}
+			else if (isKeyword("CREATE") && (isKeyword("INDEX", 1) || (isKeyword("UNIQUE", 1) || isKeyword("BITMAP", 1)) && isKeyword("INDEX", 2)))
+			{
+				pos++;
+				bool unique = acceptKeyword("UNIQUE");
+				if (!unique)
+					acceptKeyword("BITMAP");
+				expectKeyword("INDEX");
+				parseCreateIndex(unique);
 			}
 			else if (isKeyword("ALTER") && isKeyword("TABLE", 1))
 			{
@@ -393,6 +402,48 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				else
 					pos++;
 			}
+		}
+
+		/// <summary>
+		/// CREATE [UNIQUE | BITMAP] INDEX name ON table (column [ASC | DESC], ...) [options] ; the
+		/// index is handed to its table, which posts it with itself.
+		/// </summary>
+		private void parseCreateIndex(bool unique)
+		{
+			int stmtStart = ((ScriptToken) tokens[pos - 2]).start;
+			QualifiedIdentifier.SingleOrTwins indexQid = parseQualifiedIdentifier();
+			if (indexQid.findSymbolIndex() != null)
+			{
+				Errors.symbolHasBeenDefinedNLine(indexQid);
+				skipStatement();
+				return;
+			}
+			expectKeyword("ON");
+			QualifiedIdentifier.SingleOrTwins tableQid = parseQualifiedIdentifier();
+			if (tableQid.findSymbolTable() == null)
+				throw new UnresolvedTableReferenceException(tableQid.get1stIdentifier().getIdentifier(), tableQid.ToString());
+			Symbol.Index index = indexQid.createSymbolIndex(text.Substring(stmtStart, findStatementEnd() - stmtStart));
+			index.Uniqueness = unique;
+			index.IndexTable = tableQid;
+			expectSymbol("(");
+			do
+			{
+				index.addIndexColumn(new QualifiedIdentifier.Single(parseIdentifier()));
+				if (!acceptKeyword("ASC"))
+					acceptKeyword("DESC");
+			}
+			while (acceptSymbol(","));
+			expectSymbol(")");
+			while (peek().kind != EOF && !isSymbol(";") && !isSymbol("/"))
+			{
+				if (acceptKeyword("TABLESPACE"))
+					index.IndexTableSpace = new QualifiedIdentifier.Single(parseIdentifier());
+				else if (isSymbol("("))
+					parseParenthesizedText();
+				else
+					pos++;
+			}
+			index.postToModel();
 		}
 
 		/// <summary>
