@@ -3,8 +3,8 @@ using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.model
 namespace com.rational.rose.dm.core.feature.services.engineering.language.builders
 {
 	/// <summary>
-	/// Picks the script builder for a target database type (DatabaseTypeEnumeration_Fields); a
-	/// type without a builder (ANSI SQL-92) gives null.
+	/// Picks the script builder for a target database type (DatabaseTypeEnumeration_Fields); an
+	/// unknown type gives null.
 	/// </summary>
 	public class DdlScriptBuilderFactory
 	{
@@ -13,6 +13,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			IForwardEngineeringCallback forwardEngineeringCallback = (IForwardEngineeringCallback) callback;
 			switch (databaseType)
 			{
+				case DatabaseTypeEnumeration_Fields.ANSI_SQL_92:
+					return new AnsiSqlDdlScriptBuilder(forwardEngineeringCallback);
 				case DatabaseTypeEnumeration_Fields.IBM_DB2_5x:
 				case DatabaseTypeEnumeration_Fields.IBM_DB2_6x:
 				case DatabaseTypeEnumeration_Fields.IBM_DB2_7x:
