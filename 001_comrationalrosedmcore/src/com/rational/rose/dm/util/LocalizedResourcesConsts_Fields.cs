@@ -1830,5 +1830,20 @@ namespace com.rational.rose.dm.util
 		public static readonly System.String WIZARD_FORM_ICON = "WIZARD_FORM_ICON";
 		public static readonly System.String WIZARD_TITLE_FONT_SIZE = "WIZARD_TITLE_FONT_SIZE";
 		public static readonly System.String ZERO_TO_ONE = "ZERO_TO_ONE";
+		// Keys of the texts of the specification sheets and pages written with the user interface.
+		public static readonly System.String CHECK_CONSTRAINTS_TAB_TEXT = "CHECK_CONSTRAINTS_TAB_TEXT";
+		public static readonly System.String TRIGGERS_TAB_TEXT = "TRIGGERS_TAB_TEXT";
+		public static readonly System.String SHORTEN_NAME_LABEL_TEXT = "SHORTEN_NAME_LABEL_TEXT";
+		public static readonly System.String PARENT_TABLE_LABEL_TEXT = "PARENT_TABLE_LABEL_TEXT";
+		public static readonly System.String PARENT_CONSTRAINT_LABEL_TEXT = "PARENT_CONSTRAINT_LABEL_TEXT";
+		public static readonly System.String TABLE_SPECIFICATION_TITLEBAR_TEXT = "TABLE_SPECIFICATION_TITLEBAR_TEXT";
+		public static readonly System.String COLUMN_SPECIFICATION_TITLEBAR_TEXT = "COLUMN_SPECIFICATION_TITLEBAR_TEXT";
+		public static readonly System.String DATABASE_SPECIFICATION_TITLEBAR_TEXT = "DATABASE_SPECIFICATION_TITLEBAR_TEXT";
+		public static readonly System.String SCHEMA_SPECIFICATION_TITLEBAR_TEXT = "SCHEMA_SPECIFICATION_TITLEBAR_TEXT";
+		public static readonly System.String DOMAIN_SPECIFICATION_TITLEBAR_TEXT = "DOMAIN_SPECIFICATION_TITLEBAR_TEXT";
+		public static readonly System.String DOMAIN_PACKAGE_SPECIFICATION_TITLEBAR_TEXT = "DOMAIN_PACKAGE_SPECIFICATION_TITLEBAR_TEXT";
+		public static readonly System.String PACKAGE_SPECIFICATION_TITLEBAR_TEXT = "PACKAGE_SPECIFICATION_TITLEBAR_TEXT";
+		public static readonly System.String RELATIONSHIP_SPECIFICATION_TITLEBAR_TEXT = "RELATIONSHIP_SPECIFICATION_TITLEBAR_TEXT";
+		public static readonly System.String STORED_PROCEDURE_CONTAINER_SPECIFICATION_TITLEBAR_TEXT = "STORED_PROCEDURE_CONTAINER_SPECIFICATION_TITLEBAR_TEXT";
 	}
 }
