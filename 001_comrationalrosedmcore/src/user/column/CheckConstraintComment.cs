@@ -1,3 +1,4 @@
+using CheckConstraintsPage = com.rational.rose.dm.core.user.table.CheckConstraintsPage;
 using System.Drawing;
 using System.Windows.Forms;
 namespace com.rational.rose.dm.core.user.column

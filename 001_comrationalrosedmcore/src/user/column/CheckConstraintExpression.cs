@@ -1,4 +1,6 @@
+using CheckConstraintsPage = com.rational.rose.dm.core.user.table.CheckConstraintsPage;
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
+using LocalizedResourcesConsts = com.rational.rose.dm.util.LocalizedResourcesConsts;
 using System.Windows.Forms;
 using System.Drawing;
 namespace com.rational.rose.dm.core.user.column

@@ -1,9 +1,10 @@
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
+using LocalizedResourcesConsts = com.rational.rose.dm.util.LocalizedResourcesConsts;
 namespace com.rational.rose.dm.core.user.column
 {
     using CheckConstraintsPage = com.rational.rose.dm.core.user.table.CheckConstraintsPage;
 	using GUIElement = com.rational.rose.dm.core.user.foundation.GUIElement;
-	using GUIResources = com.rational.rose.dm.core.user.foundation.GUIResources;
+	using GUIResources = com.rational.rose.dm.core.user.GUIResources;
 	using InputBox = com.rational.rose.dm.core.user.foundation.InputBox;
 	using IDomainInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IDomainInteraction;
 	using IColumnInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IColumnInteraction;

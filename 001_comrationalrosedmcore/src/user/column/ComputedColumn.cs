@@ -1,4 +1,5 @@
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
+using LocalizedResourcesConsts = com.rational.rose.dm.util.LocalizedResourcesConsts;
 namespace com.rational.rose.dm.core.user.column
 {
 	using System;

@@ -1,3 +1,4 @@
+using CheckConstraintsPage = com.rational.rose.dm.core.user.table.CheckConstraintsPage;
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using System;
 using System.Drawing;

@@ -3,7 +3,6 @@ namespace com.rational.rose.dm.core.user.column
 	using System.Drawing;
 	
 	using System.Windows.Forms;
-	using com.rational.rose.dm.core.shared.modelElements;
 	using com.rational.rose.dm.core.user.foundation;
 	using com.rational.rose.dm.core.user.shared.elementAttributes;
 	using com.rational.rose.dm.util;

@@ -1,4 +1,4 @@
-using GUIResources = com.rational.rose.dm.core.user.foundation.GUIResources;
+using GUIResources = com.rational.rose.dm.core.user.GUIResources;
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using IWizardInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IWizardInteraction;
 using WizardSheet = com.rational.rose.dm.core.user.foundation.WizardSheet;

@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using com.rational.rose.dm.util.log;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 
 namespace com.rational.rose.dm.core.user.dbCompareWizard

@@ -3,7 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using com.rational.rose.dm.util.resources;
-using com.rational.rose.dm.util.log;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.core.collaboration;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 
-using GUIResources = com.rational.rose.dm.core.user.foundation.GUIResources;
+using GUIResources = com.rational.rose.dm.core.user.GUIResources;
 using GUIElement = com.rational.rose.dm.core.user.foundation.GUIElement;
 using LocalizedResourcesConsts = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using ResourceLoader = com.rational.rose.dm.util.resources.ResourceLoader;

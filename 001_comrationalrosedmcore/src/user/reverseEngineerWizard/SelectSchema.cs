@@ -1,19 +1,10 @@
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
 using System.Drawing;
 using System.Windows.Forms;
-using com.rational.rose.dm.core.user.exception;
-using com.rational.rose.dm.core.user.exception.initialize;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
-using com.rational.rose.dm.util.data;
 using com.rational.rose.dm.util.resources;
-using com.rational.rose.dm.util.verify;
-using com.rational.rose.dm.util.trace;
-using com.rational.rose.dm.core.collaboration.interaction.@base.actors;
-using com.rational.rose.dm.core.collaboration.interaction.@base.user;
-using com.rational.rose.dm.core.collaboration.interaction.@base;
-using com.rational.rose.dm.core.collaboration.interaction.@base.steps;
 
 namespace com.rational.rose.dm.core.user.reverseEngineerWizard
 {

@@ -2,10 +2,8 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
-using Resource;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
-using com.rational.rose.dm.core.coordinator;
 using com.rational.rose.dm.util;
 using com.rational.rose.dm.util.resources;
 namespace com.rational.rose.dm.core.user.schema

@@ -1,3 +1,4 @@
+using LocalizedResourcesConsts = com.rational.rose.dm.util.LocalizedResourcesConsts;
 using System;
 using System.Windows.Forms;
 using System.Drawing;

@@ -8,7 +8,6 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 	using com.rational.rose.dm.core.user.foundation;
 	using com.rational.rose.dm.util.resources;
 	using com.rational.rose.dm.core.user.shared.elementAttributes;
-	using com.rational.rose.dm.util.log;
 	using com.rational.rose.dm.util;
 	using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 	using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;

@@ -1,10 +1,11 @@
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
+using LocalizedResourcesConsts = com.rational.rose.dm.util.LocalizedResourcesConsts;
 using System.Windows.Forms;
 using com.rational.rose.dm.util.resources;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
-using Parameter = com.rational.rose.dm.core.collaboration.interaction.modelElements.Parameter;
+using Parameter = com.rational.rose.dm.core.user.storedProcedure.Parameter;
 
 namespace com.rational.rose.dm.core.user.storedProcedure
 {

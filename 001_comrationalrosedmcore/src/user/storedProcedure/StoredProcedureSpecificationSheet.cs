@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using com.rational.rose.dm.util;
 using com.rational.rose.dm.core.user.foundation;
-using com.rational.rose.dm.core.foundation;
 using com.rational.rose.dm.core.user.table;
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;

@@ -2,7 +2,6 @@ using System;
 using com.rational.rose.dm.util.collections ;
 using com.rational.rose.dm.util;
 using com.rational.rose.dm.util.resources ;
-using com.rational.rose.dm.core.foundation;
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.user.foundation;

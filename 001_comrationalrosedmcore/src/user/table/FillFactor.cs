@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
-using com.rational.rose.dm.core.foundation;
 using com.rational.rose.dm.core.user.foundation;
 
 namespace com.rational.rose.dm.core.user.table{

@@ -1,4 +1,5 @@
 using com.rational.rose.dm.core.collaboration.interaction.modelElements ;
+using com.rational.rose.dm.core.user.foundation;
 
 
 namespace com.rational.rose.dm.core.user.transform

@@ -1,4 +1,5 @@
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
+using LocalizedResourcesConsts = com.rational.rose.dm.util.LocalizedResourcesConsts;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.user.foundation;
+using ShortenName = com.rational.rose.dm.core.user.shared.elementAttributes.ShortenName;
 using com.rational.rose.dm.util.resources;
 
 namespace com.rational.rose.dm.core.user.view

@@ -1845,5 +1845,13 @@ namespace com.rational.rose.dm.util
 		public static readonly System.String PACKAGE_SPECIFICATION_TITLEBAR_TEXT = "PACKAGE_SPECIFICATION_TITLEBAR_TEXT";
 		public static readonly System.String RELATIONSHIP_SPECIFICATION_TITLEBAR_TEXT = "RELATIONSHIP_SPECIFICATION_TITLEBAR_TEXT";
 		public static readonly System.String STORED_PROCEDURE_CONTAINER_SPECIFICATION_TITLEBAR_TEXT = "STORED_PROCEDURE_CONTAINER_SPECIFICATION_TITLEBAR_TEXT";
+		public static readonly System.String TABLE_LABEL_TEXT = "TABLE_LABEL_TEXT";
+		public static readonly System.String TABLESPACE_LABEL_TEXT = "TABLESPACE_LABEL_TEXT";
+		public static readonly System.String STORED_PROCEDURES_LABEL_TEXT = "STORED_PROCEDURES_LABEL_TEXT";
+		public static readonly System.String BUFFER_POOL_LABEL_TEXT = "BUFFER_POOL_LABEL_TEXT";
+		public static readonly System.String SQL_TAB_TEXT = "SQL_TAB_TEXT";
+		public static readonly System.String SQL_LABEL_TEXT = "SQL_LABEL_TEXT";
+		public static readonly System.String ACTION_BODY_TAB_TEXT = "ACTION_BODY_TAB_TEXT";
+		public static readonly System.String DBMS_LABEL_TEXT = "DBMS_LABEL_TEXT";
 	}
 }
