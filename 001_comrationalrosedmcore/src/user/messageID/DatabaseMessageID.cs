@@ -1,8 +1,8 @@
 namespace com.rational.rose.dm.core.user.messageID
 {
 	/// <summary>
-	/// Marker that classes reporting database messages list in their base lists; the message
-	/// identifiers themselves are read through DatabaseMessageID_Fields.
+	/// Marks the classes that report with the database feature's messages; the message numbers are in
+	/// DatabaseMessageID_Fields.
 	/// </summary>
 	public interface DatabaseMessageID
 	{

@@ -1,8 +1,8 @@
 namespace com.rational.rose.dm.core.user.messageID
 {
 	/// <summary>
-	/// Marker that classes reporting language (DDL) messages list in their base lists; the message
-	/// identifiers themselves are read through LanguageMessageID_Fields.
+	/// Marks the classes that report with the language feature's messages; the message numbers are in
+	/// LanguageMessageID_Fields.
 	/// </summary>
 	public interface LanguageMessageID
 	{
