@@ -444,7 +444,7 @@ namespace com.rational.rose.dm.core.user.column
 			
 			// Listeners are told of every selection change, including null when the list is empty
 			// or the owner cannot hold constraints.
-			m_nameChangedHandler(this, new com.rational.rose.dm.core.user.foundation.CheckConstraintChangeEvent(interactor));
+			m_nameChangedHandler(this, new com.rational.rose.dm.core.user.column.CheckConstraintChangeEvent(interactor));
 			
 			// Re-attach must stay the last step; an exception before this point leaves the combo
 			// box without its selection handler.

@@ -57,14 +57,14 @@ namespace com.rational.rose.dm.core.user.dbCompareWizard
       
     }
     private Label m_label;
-    private ProgressBar m_progressBar;
+    private System.Windows.Forms.ProgressBar m_progressBar;
     private PictureBox m_warningPictureBox;
     private Label m_warning;
     
     public SyncProgressBar(Control control)
     {
       m_label = new Label();
-      m_progressBar = new ProgressBar();
+      m_progressBar = new System.Windows.Forms.ProgressBar();
       // The picture box keeps a reference to this page; its dispose also destroys the native
       // handle.
       m_warningPictureBox = new DisposableIconPictureBox(this);

@@ -8,6 +8,7 @@ namespace com.rational.rose.dm.core.user.relationship {
     using com.rational.rose.dm.core.user.foundation;
     using com.rational.rose.dm.core.collaboration.interaction.modelElements;
     using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
+    using ModelElementConsts_Fields = com.rational.rose.dm.core.collaboration.interaction.modelElements.IRelationshipInteraction_Fields;
     
     /// <summary>
     /// Panel for declarative referential integrity: the actions applied to children when the parent

@@ -22,7 +22,7 @@ namespace com.rational.rose.dm.core.user.storedProcedure
         protected internal IInteraction m_interactor;
 
         /// <summary>
-        /// Height of the edit box; no code here assigns m_editHeight.
+        /// Height of the edit box as the constructor sized it.
         /// </summary>
         protected internal virtual int Height
         {
@@ -32,6 +32,30 @@ namespace com.rational.rose.dm.core.user.storedProcedure
             }
         }
 
+        /// <summary>
+        /// Builds the label and the edit box beside it, labelEditSpace pixels to the right of the
+        /// label; the subclasses add both to the control.
+        /// </summary>
+        public EditBox(Control theControl, Point elementPosition, int labelWidth, int labelHeight, int labelTabIndex, System.String labelText, bool islabelAutoSized, int editWidth, int editHeight, int editTabIndex, int labelEditSpace, bool isTabStop)
+        {
+            m_control = theControl;
+            m_label = new Label();
+            m_edit = new TextBox();
+            m_editHeight = editHeight;
+
+            m_labelPosition = elementPosition;
+            m_label.Location = m_labelPosition;
+            m_label.Size = new System.Drawing.Size(labelWidth, labelHeight);
+            m_label.Text = labelText;
+            m_label.TabStop = isTabStop;
+            m_label.TabIndex = labelTabIndex;
+            m_label.AutoSize = islabelAutoSized;
+
+            m_editPosition = new Point(elementPosition.X + labelWidth + labelEditSpace, elementPosition.Y);
+            m_edit.Location = m_editPosition;
+            m_edit.Size = new System.Drawing.Size(editWidth, editHeight);
+            m_edit.TabIndex = editTabIndex;
+        }
         /// <summary>
         /// method for loading data
         ///</summary>

@@ -1,4 +1,5 @@
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
+using ResourceLoader = com.rational.rose.dm.util.resources.ResourceLoader;
 namespace com.rational.rose.dm.core.user.storedProcedure
 {
 

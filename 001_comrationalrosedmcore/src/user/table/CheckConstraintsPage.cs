@@ -46,7 +46,7 @@ namespace com.rational.rose.dm.core.user.table
 			m_dependentElements = new GUIElement[3];
 			addGUIElement(m_dependentElements[0] = new CheckConstraintExpression(this));
 			addGUIElement(m_dependentElements[1] = new CheckConstraintComment(this, new Point(PageConsts_Fields.COMMENT_LOC_X, PageConsts_Fields.COMMENT_LOC_Y)));
-			addGUIElement(m_dependentElements[2] = new Deferrable(this));
+			addGUIElement(m_dependentElements[2] = new com.rational.rose.dm.core.user.column.Deferrable(this));
 			
 			this.TabIndex = 0;
 			this.Text = res.queryString(LocalizedResourcesConsts_Fields.CHECK_CONSTRAINTS_TAB_TEXT);

@@ -326,6 +326,28 @@ namespace com.rational.rose.dm.core.user.table
 				base.WndProc(ref message);
 		}
 
+		/// <summary>
+		/// Tells every row where the columns now are, so that each row can place its check boxes:
+		/// the header item rectangles, shifted left by the horizontal scroll position.
+		/// </summary>
+		private void fireColumnsResized()
+		{
+			int header = Win32Api.User32.SendMessage(Handle.ToInt32(), LVM_GETHEADER, 0, 0);
+			Win32Api.SCROLLINFO si = new Win32Api.SCROLLINFO();
+			si.cbSize = Marshal.SizeOf(si);
+			si.fMask = SIF_POS;
+			Win32Api.User32.GetScrollInfo(Handle.ToInt32(), SB_HORZ, si);
+			Rectangle[] columnBounds = new Rectangle[Columns.Count];
+			for (int i = 0; i < Columns.Count; i++)
+			{
+				Win32Api.RECT rect = new Win32Api.RECT();
+				Win32Api.User32.SendMessage((uint) header, HDM_GETITEMRECT, i, ref rect);
+				columnBounds[i] = new Rectangle(rect.left - si.nPos, rect.top, rect.right - rect.left, rect.bottom - rect.top);
+			}
+			for (int i = 0, count = m_columnInfos.NumColumnInfos; i < count; i++)
+				m_columnInfos.getColumnInfoByIndex(i).columnResized(columnBounds);
+		}
+
 		private void fireStateChanged(int whichColumnInfo)
 		{
 			ColumnInfo columnInfo = ((ColumnInfo)m_columnInfos.getColumnInfoByIndex(whichColumnInfo));

@@ -34,6 +34,7 @@ namespace com.rational.rose.dm.core.user.table
 			public const int ELEMENT_SPACING = 5;
 			public const int FIRST_ELEMENT_Y = 90;
 			public const int GRANULARITY_OFFSET_FROM_RIGHT = 142;
+			public const int GRANULARITY_HEIGHT = 66;
 		}
 		
 		public TriggersPage(TabControl theTabControl, IEntityInteraction interactor):base()
@@ -52,7 +53,7 @@ namespace com.rational.rose.dm.core.user.table
 			Granularity granularity = new Granularity(this, new Point(Width - PageConsts_Fields.GRANULARITY_OFFSET_FROM_RIGHT, position.Y));
 			addGUIElement(m_dependentElements[0] = triggerEvent);
 			addGUIElement(m_dependentElements[1] = granularity);
-			position.Y += Math.Max(triggerEvent.Height, granularity.Height) + spacing;
+			position.Y += Math.Max(triggerEvent.Height, PageConsts_Fields.GRANULARITY_HEIGHT) + spacing;
 			
 			Referencing referencing = new Referencing(this, position, interactor);
 			addGUIElement(m_dependentElements[2] = referencing);

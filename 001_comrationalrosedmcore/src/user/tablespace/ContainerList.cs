@@ -67,12 +67,12 @@ namespace com.rational.rose.dm.core.user.tablespace
 			this.Anchor = anchorLeftAndTop;		
 	
 			this.Location    = new System.Drawing.Point(elementPosition.X,
-														elementPosition.Y + resourceLoader.queryInteger((int) LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_LABEL_OFFSET_Y, 33));
+														elementPosition.Y + resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_LABEL_OFFSET_Y, 33));
 	      	
 			// Fills the parent below the element position. With the default deltas, a 400x300
 			// parent and an element at Y=50 give a size of 390 by 217.
-			this.Size        = new System.Drawing.Size(theControl.Width - resourceLoader.queryInteger((int) LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_LABEL_WIDTH_DELTA, 10),
-													   theControl.Height - elementPosition.Y - resourceLoader.queryInteger((int) LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_LABEL_HEIGHT_DELTA, 33));
+			this.Size        = new System.Drawing.Size(theControl.Width - resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_LABEL_WIDTH_DELTA, 10),
+													   theControl.Height - elementPosition.Y - resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_LABEL_HEIGHT_DELTA, 33));
 	
 			this.TabStop     = true;
 			this.TabIndex    = 38;
@@ -95,17 +95,17 @@ namespace com.rational.rose.dm.core.user.tablespace
 			// support for size columns
 			int fileNameWidth = 300;
 			if (interactor.Database.querySupportsContainerExtentSize())
-				fileNameWidth -= resourceLoader.queryInteger((int) LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_EXTENT_COL_WIDTH, 70);
+				fileNameWidth -= resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_EXTENT_COL_WIDTH, 70);
 
 			if (interactor.Database.querySupportsContainerMaxSize())
-				fileNameWidth -= resourceLoader.queryInteger((int) LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_MAX_COL_WIDTH, 75);
+				fileNameWidth -= resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_MAX_COL_WIDTH, 75);
 	                
 			if (interactor.Database.querySupportsContainerInitSize())
-				fileNameWidth -= resourceLoader.queryInteger((int) LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_INITIAL_COL_WIDTH, 60);
+				fileNameWidth -= resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_CONTLIST_INITIAL_COL_WIDTH, 60);
 		
 			// With all three size columns supported at the default widths, 300 - 70 - 75 - 60
 			// leaves 95 for the file name.
-			Columns.Add(resourceLoader.queryString((int) LocalizedResourcesConsts_Fields.FILE_NAME_COLUMN_TEXT),
+			Columns.Add(resourceLoader.queryString(LocalizedResourcesConsts_Fields.FILE_NAME_COLUMN_TEXT),
 							fileNameWidth, HorizontalAlignment.Left);
 		
 			// Counts only the size columns, starting at 0. The file name column is not counted,
@@ -114,7 +114,7 @@ namespace com.rational.rose.dm.core.user.tablespace
 			
 			if (interactor.Database.querySupportsContainerInitSize())
 			{
-				Columns.Add(resourceLoader.queryString((int) LocalizedResourcesConsts_Fields.INITIAL_SIZE_COLUMN_TEXT),
+				Columns.Add(resourceLoader.queryString(LocalizedResourcesConsts_Fields.INITIAL_SIZE_COLUMN_TEXT),
 					   				ControlPropertyConsts_Fields.INITIAL_SIZE_COLUMN_WIDTH, HorizontalAlignment.Left);
 	    			
 				m_hasInitialSizeColumn   = true;
@@ -125,7 +125,7 @@ namespace com.rational.rose.dm.core.user.tablespace
 	            
 			if (interactor.Database.querySupportsContainerMaxSize())
 			{
-				Columns.Add(resourceLoader.queryString((int) LocalizedResourcesConsts_Fields.MAXIMUM_SIZE_COLUMN_TEXT),
+				Columns.Add(resourceLoader.queryString(LocalizedResourcesConsts_Fields.MAXIMUM_SIZE_COLUMN_TEXT),
 					   				ControlPropertyConsts_Fields.MAX_SIZE_COLUMN_WIDTH, HorizontalAlignment.Left);
 	    			
 				m_hasMaxSizeColumn   = true;
@@ -139,10 +139,10 @@ namespace com.rational.rose.dm.core.user.tablespace
 			System.Text.StringBuilder text             = new System.Text.StringBuilder();
 			if (1 == interactor.Database.queryExtentSizeTerminology())
 				// Use the terminology "Extent Size"
-				text.Append(resourceLoader.queryString((int) LocalizedResourcesConsts_Fields.EXTENT_SIZE_COLUMN_TEXT));
+				text.Append(resourceLoader.queryString(LocalizedResourcesConsts_Fields.EXTENT_SIZE_COLUMN_TEXT));
 			else
 				// Use the terminology "File Growth"
-				text.Append(resourceLoader.queryString((int) LocalizedResourcesConsts_Fields.FILE_GROWTH_COLUMN_TEXT));
+				text.Append(resourceLoader.queryString(LocalizedResourcesConsts_Fields.FILE_GROWTH_COLUMN_TEXT));
 
 				Columns.Add(text.ToString(), ControlPropertyConsts_Fields.EXTENT_SIZE_COLUMN_WIDTH,
 									HorizontalAlignment.Left);
@@ -204,7 +204,7 @@ namespace com.rational.rose.dm.core.user.tablespace
 					if (UNLIMITED == size)
 					{
 						item.SubItems.Insert(m_maxSizeColumnIndex+1, new System.Windows.Forms.ListViewItem.ListViewSubItem());
-						item.SubItems[m_maxSizeColumnIndex+1].Text = resourceLoader.queryString((int) LocalizedResourcesConsts_Fields.UNLIMITED_MAXIMUM_SIZE_TEXT);
+						item.SubItems[m_maxSizeColumnIndex+1].Text = resourceLoader.queryString(LocalizedResourcesConsts_Fields.UNLIMITED_MAXIMUM_SIZE_TEXT);
 					}
 					else
 					{
@@ -407,7 +407,7 @@ namespace com.rational.rose.dm.core.user.tablespace
 			
 			m_comboBox = new System.Windows.Forms.ComboBox();
 			m_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
-			m_comboBox.Items.Add(resourceLoader.queryString((int) LocalizedResourcesConsts_Fields.UNLIMITED_MAXIMUM_SIZE_TEXT));
+			m_comboBox.Items.Add(resourceLoader.queryString(LocalizedResourcesConsts_Fields.UNLIMITED_MAXIMUM_SIZE_TEXT));
 			m_comboBox.Leave    += m_onLeaveMaxSizeEditHandler;
 			m_comboBox.Bounds    = bounds;
 			Controls.Add(m_comboBox);
@@ -560,7 +560,7 @@ namespace com.rational.rose.dm.core.user.tablespace
 				{
 					int size = (m_containerInfos.getContainerInfoByIndex(i)).Container.MaxSize;
 					if (UNLIMITED == size)
-						item.SubItems[m_maxSizeColumnIndex+1].Text = resourceLoader.queryString((int) LocalizedResourcesConsts_Fields.UNLIMITED_MAXIMUM_SIZE_TEXT);
+						item.SubItems[m_maxSizeColumnIndex+1].Text = resourceLoader.queryString(LocalizedResourcesConsts_Fields.UNLIMITED_MAXIMUM_SIZE_TEXT);
 					else
 						item.SubItems[m_maxSizeColumnIndex+1].Text = System.Convert.ToString(size);
 				}

@@ -25,7 +25,7 @@ public class DeleteExtraElements : com.rational.rose.dm.core.user.foundation.GUI
 	
 	public DeleteExtraElements(com.rational.rose.dm.core.user.foundation.PropertyPage containingPage, System.Drawing.Rectangle startingPosition)
 	{
-		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.foundation.GUIResources.queryGUIResources().queryResourceLoader();
+		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader();
 
 		m_deleteExtraElements = new System.Windows.Forms.CheckBox();
 		m_deleteExtraElements.Text = resLoader.queryString(LocalizedResourcesConsts_Fields.DELETE_EXTRA_ELEMENTS_LABEL_TEXT);

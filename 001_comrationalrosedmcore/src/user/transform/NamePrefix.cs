@@ -32,7 +32,7 @@ public class NamePrefix : com.rational.rose.dm.core.user.foundation.GUIElement
 	
 	public NamePrefix(com.rational.rose.dm.core.user.foundation.PropertyPage containingPage, System.Drawing.Rectangle startingPosition)
 	{
-		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.foundation.GUIResources.queryGUIResources().queryResourceLoader();
+		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader();
 		
 		m_prefixLabel = new System.Windows.Forms.Label();
 		m_prefixLabel.Text = resLoader.queryString(LocalizedResourcesConsts_Fields.PREFIX_TEXT);

@@ -24,7 +24,7 @@ public class Alias : com.rational.rose.dm.core.user.foundation.GUIElement
 		m_label = new System.Windows.Forms.Label();
 		m_edit = new System.Windows.Forms.TextBox();
 		
-		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.foundation.GUIResources.queryGUIResources().queryResourceLoader();
+		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader();
 		
 		m_label.Location = elementPosition;
 		m_label.Size = new System.Drawing.Size(resLoader.queryInteger(LocalizedResourcesConsts_Fields.VIEW_ALIAS_LABEL_SIZE_X, 200), resLoader.queryInteger(LocalizedResourcesConsts_Fields.VIEW_ALIAS_LABEL_SIZE_Y, 13));

@@ -20,7 +20,7 @@ public class AvailableColumns : com.rational.rose.dm.core.user.foundation.GUIEle
 		m_listBox = new System.Windows.Forms.ListBox();
 		m_addButton = new System.Windows.Forms.Button();
 
-		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.foundation.GUIResources.queryGUIResources().queryResourceLoader();
+		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader();
 		
 		m_label.Location = new System.Drawing.Point(resLoader.queryInteger(LocalizedResourcesConsts_Fields.VIEW_AVAILCOLS_LABEL_LOC_X, 10), resLoader.queryInteger(LocalizedResourcesConsts_Fields.VIEW_AVAILCOLS_LABEL_LOC_Y, 19));
 		m_label.Size = new System.Drawing.Size(resLoader.queryInteger(LocalizedResourcesConsts_Fields.VIEW_AVAILCOLS_LABEL_SIZE_X, 100), resLoader.queryInteger(LocalizedResourcesConsts_Fields.VIEW_AVAILCOLS_LABEL_SIZE_Y, 13));

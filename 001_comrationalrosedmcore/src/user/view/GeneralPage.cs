@@ -21,7 +21,7 @@ namespace com.rational.rose.dm.core.user.view
 
 		public GeneralPage(TabControl theTabControl, IViewInteraction interactor)
 		{
-			ResourceLoader resourceLoader = com.rational.rose.dm.core.user.foundation.GUIResources.queryGUIResources().queryResourceLoader();
+			ResourceLoader resourceLoader = com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader();
 			// The page fills the tab control less a delta for the tab strip, e.g. 300 - 24 gives
 			// 276. It reuses the table page's resource key.
 			this.Height = theTabControl.Height - resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TABLE_GENLPAGE_HEIGHT_DELTA, 24);

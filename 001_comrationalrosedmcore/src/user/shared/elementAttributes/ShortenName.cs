@@ -66,9 +66,9 @@ namespace com.rational.rose.dm.core.user.shared.elementAttributes
 			theControl.Controls.Add(m_edit);
 		}
 		
-		public ShortenName(Control theControl, Point elementPosition, int labelWidth, int editWidth, DataChangeEventHandler dataChangeEventHandler) : this(theControl, elementPosition, labelWidth, editWidth)
+		public ShortenName(Control theControl, Point elementPosition, int labelWidth, int editWidth, EventHandler dataChangeEventHandler) : this(theControl, elementPosition, labelWidth, editWidth)
 		{
-			DataChangeEvent += dataChangeEventHandler;
+			DataChangeEvent += new DataChangeEventHandler(dataChangeEventHandler);
 		}
 		
 		public override void  clearControls()

@@ -24,7 +24,7 @@ internal class IncludePrimaryKeys : com.rational.rose.dm.core.user.foundation.GU
 	
 	public IncludePrimaryKeys(com.rational.rose.dm.core.user.foundation.PropertyPage containingPage, System.Drawing.Rectangle startingPosition)
 	{
-		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.foundation.GUIResources.queryGUIResources().queryResourceLoader();
+		com.rational.rose.dm.util.resources.ResourceLoader resLoader = com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader();
 		
 		m_includePK = new System.Windows.Forms.CheckBox();
 		m_includePK.Text = resLoader.queryString(LocalizedResourcesConsts_Fields.INCLUDE_PRIMARY_KEYS_LABEL_TEXT);
