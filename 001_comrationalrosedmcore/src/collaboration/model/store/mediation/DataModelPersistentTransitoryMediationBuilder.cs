@@ -829,7 +829,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
             IDMDomain dmOwningDomain = column.Domain;
             // Changes the focus in the stored model. focalItems is then re-read so that it
             // matches.
-            persistentDataModel.resetFocalObjectsTo(dmOwningDomain);
+            persistentDataModel.resetFocalObjectsTo(new IDMItem[]{dmOwningDomain});
 
             focalItems = persistentDataModel.getFocalObjects();
         }
