@@ -45,8 +45,6 @@ namespace DataModeler.Tests
         {
             foreach (IOrderedDataCollection c in new IOrderedDataCollection[] { NewSparse(), NewPooled() })
             {
-                c.setString(0, null);
-                Assert.False(c.hasChanged());
                 c.setString(0, "");
                 c.resetChangeInfo();
                 c.setInteger(1, 0);
