@@ -6,6 +6,11 @@ using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution;
 using Pool = com.rational.rose.dm.core.collaboration.model.core.data.storage.strategies.pool;
 using Sparse = com.rational.rose.dm.core.collaboration.model.core.data.storage.strategies.sparse;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
+using com.rational.rose.dm.core.feature.invocation.construction;
+using com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent;
+using Interop.Rational.RationalRose;
 using Xunit;
 
 namespace DataModeler.Tests
@@ -165,6 +170,44 @@ namespace DataModeler.Tests
             var generic = (IGenericNumericDataType) db2.createNativeDataType("DECIMAL(10,2)").resolve();
             Assert.True(generic.DefinedByDigits);
             Assert.Equal(2, generic.ScaleRepresentationSize);
+        }
+
+        [Fact]
+        public void ATableWithColumnsAndKeysIsKeptInTheHostModel()
+        {
+            var application = new RoseApplicationClass();
+            var factory = new DublinFactory(new PersistentModelStoreSeed(application));
+            var schema = new DMPackage(new DublinPackage(application.CurrentModel.RootCategory), factory);
+            IDMTable customers = schema.addTable("CUSTOMERS");
+            IDMColumn customerId = customers.addColumn("ID");
+            customerId.Type = "INTEGER";
+            IDMConstraint customerKey = customers.addPKConstraint("PK_CUSTOMERS");
+            customerKey.addKey(customerId.UniqueId, 1);
+            IDMTable orders = schema.addTable("ORDERS");
+            IDMColumn orderId = orders.addColumn("ID");
+            IDMColumn orderCustomer = orders.addColumn("CUSTOMER_ID");
+            IDMConstraint orderKey = orders.addPKConstraint("PK_ORDERS");
+            orderKey.addKey(orderId.UniqueId, 1);
+            IDMConstraint orderForeignKey = orders.addFKConstraint("FK_ORDERS_CUSTOMERS");
+            orderForeignKey.addKey(orderCustomer.UniqueId, 1);
+            IDMRelationship placed = customers.addRelationship(orders);
+            placed.ParentRole.setConstraintUniqueIdentity(customerKey.UniqueId);
+            placed.ChildRole.setConstraintUniqueIdentity(orderForeignKey.UniqueId);
+
+            // Read back through new wrappers of the host's elements.
+            RoseClass ordersClass = application.CurrentModel.RootCategory.Classes.GetFirst("ORDERS");
+            Assert.Equal("Table", ordersClass.Stereotype);
+            IDMTable reread = schema.getTable("ORDERS");
+            Assert.Equal(new[] { "ID", "CUSTOMER_ID" }, System.Array.ConvertAll(reread.Columns, c => c.Name));
+            IDMConstraint[] keys = reread.PrimaryKeyConstraints;
+            Assert.Single(keys);
+            Assert.Equal("PK_ORDERS", keys[0].Name);
+            Assert.Equal(orderId.UniqueId, keys[0].KeyListUniqueIdentities[0]);
+            Assert.Equal("INTEGER", schema.getTable("CUSTOMERS").getColumn("ID").Type);
+            IDMConstraint foreignKey = reread.getConstraint("FK_ORDERS_CUSTOMERS");
+            Assert.True(foreignKey.ForeignKeyConstraint);
+            Assert.Equal("PK_CUSTOMERS", foreignKey.ReferencedUniqueConstraint.Name);
+            Assert.Equal("CUSTOMERS", foreignKey.ReferencedUniqueConstraint.Table.Name);
         }
     }
 }
