@@ -67,10 +67,12 @@ namespace ADODB
             }
         }
 
+        /// <summary>Closes the connection; a closed one stays closed (ConnectivityFacade's finalizer
+        /// closes whatever it holds).</summary>
         public virtual void Close()
         {
             if (connection == null)
-                throw new COMException("Operation is not allowed when the object is closed.");
+                return;
             connection.Dispose();
             connection = null;
         }
