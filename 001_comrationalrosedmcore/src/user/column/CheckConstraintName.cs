@@ -1,9 +1,10 @@
 using LocalizedResourcesConsts_Fields = com.rational.rose.dm.util.LocalizedResourcesConsts_Fields;
+using LocalizedResourcesConsts = com.rational.rose.dm.util.LocalizedResourcesConsts;
 namespace com.rational.rose.dm.core.user.column
 {
     using CheckConstraintsPage = com.rational.rose.dm.core.user.table.CheckConstraintsPage;
 	using GUIElement = com.rational.rose.dm.core.user.foundation.GUIElement;
-	using GUIResources = com.rational.rose.dm.core.user.foundation.GUIResources;
+	using GUIResources = com.rational.rose.dm.core.user.GUIResources;
 	using InputBox = com.rational.rose.dm.core.user.foundation.InputBox;
 	using IDomainInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IDomainInteraction;
 	using IColumnInteraction = com.rational.rose.dm.core.collaboration.interaction.modelElements.IColumnInteraction;
@@ -443,7 +444,7 @@ namespace com.rational.rose.dm.core.user.column
 			
 			// Listeners are told of every selection change, including null when the list is empty
 			// or the owner cannot hold constraints.
-			m_nameChangedHandler(this, new com.rational.rose.dm.core.user.foundation.CheckConstraintChangeEvent(interactor));
+			m_nameChangedHandler(this, new com.rational.rose.dm.core.user.column.CheckConstraintChangeEvent(interactor));
 			
 			// Re-attach must stay the last step; an exception before this point leaves the combo
 			// box without its selection handler.

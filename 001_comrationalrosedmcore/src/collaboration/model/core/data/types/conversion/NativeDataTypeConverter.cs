@@ -1,38 +1,35 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.conversion
 {
-	using definition = com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
-	using IDataTypeResolver = com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.IDataTypeResolver;
-
 	/// <summary>
-	/// Converts native data types of any resolver to the native types of its target resolver,
-	/// through the generic type each stands for.
+	/// Converts native types of any resolver into native types of the target resolver, through
+	/// their generic type.
 	/// </summary>
 	public class NativeDataTypeConverter : INativeDataTypeConverter
 	{
-		private IDataTypeResolver targetDataTypeResolver;
-
-		public NativeDataTypeConverter(IDataTypeResolver targetDataTypeResolver)
+		private resolution.IDataTypeResolver targetDataTypeResolver;
+		
+		internal NativeDataTypeConverter(resolution.IDataTypeResolver targetDataTypeResolver)
 		{
 			this.targetDataTypeResolver = targetDataTypeResolver;
 		}
-
+		
 		public virtual definition.INativeDataType convert(definition.INativeDataType nativeDataType)
 		{
 			definition.IGenericDataType genericDataType = nativeDataType.resolve();
 			if (genericDataType == null)
 				throw new NativeDataTypeConversionException(nativeDataType.ToString());
-			definition.INativeDataType converted = genericDataType.resolve(targetDataTypeResolver);
-			if (converted == null)
+			definition.INativeDataType convertedDataType = genericDataType.resolve(targetDataTypeResolver);
+			if (convertedDataType == null)
 				throw new NativeDataTypeConversionException(nativeDataType.ToString());
-			return converted;
+			return convertedDataType;
 		}
-
+		
 		public virtual definition.INativeDataType[] convert(definition.INativeDataType[] nativeDataTypes)
 		{
-			definition.INativeDataType[] converted = new definition.INativeDataType[nativeDataTypes.Length];
+			definition.INativeDataType[] convertedDataTypes = new definition.INativeDataType[nativeDataTypes.Length];
 			for (int i = 0; i < nativeDataTypes.Length; i++)
-				converted[i] = convert(nativeDataTypes[i]);
-			return converted;
+				convertedDataTypes[i] = convert(nativeDataTypes[i]);
+			return convertedDataTypes;
 		}
 	}
 }

@@ -1,22 +1,17 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definition
 {
 	/// <summary>
-	/// A true/false value.
+	/// True or false.
 	/// </summary>
-	public class GenericBooleanDataType : IGenericBooleanDataType
+	public class GenericBooleanDataType : GenericDataType, IGenericBooleanDataType
 	{
-		internal GenericBooleanDataType()
+		internal GenericBooleanDataType():base("Boolean")
 		{
 		}
-
-		public virtual string getName()
+		
+		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
 		{
-			return "boolean";
-		}
-
-		public virtual INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
-		{
-			return dataTypeResolver.resolve(this);
+			return dataTypeResolver.resolve((IGenericBooleanDataType) this);
 		}
 	}
 }

@@ -1,32 +1,39 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definition
 {
 	/// <summary>
-	/// An amount of money, with a size (digits) and scale when they are defined.
+	/// An amount of money; size and scale of 0 mean the database's own money type.
 	/// </summary>
-	public class GenericCurrencyDataType : IGenericCurrencyDataType
+	public class GenericCurrencyDataType : GenericDataType, IGenericCurrencyDataType
 	{
-		private int size;
-		private int scale;
-
-		internal GenericCurrencyDataType(int size, int scale)
+		private int representationSize;
+		private int representationScale;
+		
+		internal GenericCurrencyDataType(int representationSize, int representationScale):base("Currency")
 		{
-			this.size = size;
-			this.scale = scale;
+			this.representationSize = representationSize;
+			this.representationScale = representationScale;
 		}
-
-		public virtual bool RepresentationSizeDefined { get { return size > 0; } }
-		public virtual bool RepresentationScaleDefined { get { return scale > 0; } }
-		public virtual int RepresentationSize { get { return size; } }
-		public virtual int RepresentationScale { get { return scale; } }
-
-		public virtual string getName()
+		
+		public virtual bool RepresentationSizeDefined
 		{
-			return "currency";
+			get { return representationSize > 0; }
 		}
-
-		public virtual INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
+		public virtual bool RepresentationScaleDefined
 		{
-			return dataTypeResolver.resolve(this);
+			get { return representationSize > 0; }
+		}
+		public virtual int RepresentationSize
+		{
+			get { return representationSize; }
+		}
+		public virtual int RepresentationScale
+		{
+			get { return representationScale; }
+		}
+		
+		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
+		{
+			return dataTypeResolver.resolve((IGenericCurrencyDataType) this);
 		}
 	}
 }

@@ -1,38 +1,46 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definition
 {
 	/// <summary>
-	/// A character string, of constant or varying size, in single byte or unicode characters; the
-	/// size may be left unspecified.
+	/// Character data of fixed (constant) or varying size, in single byte or unicode
+	/// characters; a size of 0 means unspecified.
 	/// </summary>
-	public class GenericStringDataType : IGenericStringDataType
+	public class GenericStringDataType : GenericDataType, IGenericStringDataType
 	{
 		private bool unicode;
-		private int size;
-		private bool sizeSpecified;
-		private bool sizeConstant;
-
-		internal GenericStringDataType(bool unicode, bool sizeConstant, bool sizeSpecified, int size)
+		private int representationSize;
+		private bool representationSizeConstant;
+		
+		internal GenericStringDataType(bool unicode, int representationSize, bool representationSizeConstant):base((representationSizeConstant ? "Fixed " : "Variable ") + (unicode ? "Unicode String" : "String") + (representationSize > 0 ? "(" + representationSize + ")" : ""))
 		{
 			this.unicode = unicode;
-			this.sizeConstant = sizeConstant;
-			this.sizeSpecified = sizeSpecified;
-			this.size = size;
+			this.representationSize = representationSize;
+			this.representationSizeConstant = representationSizeConstant;
 		}
-
-		public virtual bool Unicode { get { return unicode; } }
-		public virtual int RepresentationSize { get { return size; } }
-		public virtual bool RepresentationSizeSpecified { get { return sizeSpecified; } }
-		public virtual bool RepresentationSizeConstant { get { return sizeConstant; } }
-		public virtual string RepresentationSizeUnits { get { return "characters"; } }
-
-		public virtual string getName()
+		
+		public virtual bool Unicode
 		{
-			return (sizeConstant ? "fixed" : "variable") + (unicode ? " unicode" : "") + " string" + (sizeSpecified ? "(" + size + ")" : "");
+			get { return unicode; }
 		}
-
-		public virtual INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
+		public virtual int RepresentationSize
 		{
-			return dataTypeResolver.resolve(this);
+			get { return representationSize; }
+		}
+		public virtual bool RepresentationSizeSpecified
+		{
+			get { return representationSize > 0; }
+		}
+		public virtual bool RepresentationSizeConstant
+		{
+			get { return representationSizeConstant; }
+		}
+		public virtual string RepresentationSizeUnits
+		{
+			get { return "characters"; }
+		}
+		
+		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
+		{
+			return dataTypeResolver.resolve((IGenericStringDataType) this);
 		}
 	}
 }

@@ -1,128 +1,117 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definition
 {
 	/// <summary>
-	/// A data type as one resolver (a database or a language) names it: the values stand at the
-	/// identifier positions that resolver defines (name, size, precision, scale). An unset
-	/// position is empty; an empty string position reads "" and an empty number reads 0.
+	/// A data type as a database or language names it: values held by position (the resolver's
+	/// IDENTITY, SIZE, PRECISION and SCALE), and the resolver that created it and knows how to
+	/// read, render and resolve it. A position never set is empty.
 	/// </summary>
-	public class NativeDataType : INativeDataType
+	public class NativeDataType : INativeDataType, System.ICloneable
 	{
 		private resolution.IDataTypeResolver dataTypeResolver;
-		private System.Collections.Hashtable values = new System.Collections.Hashtable();
-		private bool caseSensitive = false;
-
-		public NativeDataType(resolution.IDataTypeResolver dataTypeResolver)
+		private object[] values;
+		private bool caseSensitive;
+		
+		public NativeDataType(resolution.IDataTypeResolver dataTypeResolver, int positionCount)
 		{
 			this.dataTypeResolver = dataTypeResolver;
+			this.values = new object[positionCount];
 		}
-
+		
 		public virtual bool CaseSensitivity
 		{
-			set
-			{
-				caseSensitive = value;
-			}
+			set { caseSensitive = value; }
 		}
-
 		public virtual bool CaseSensitive
 		{
-			get
-			{
-				return caseSensitive;
-			}
+			get { return caseSensitive; }
 		}
-
 		public virtual bool CaseInsensitive
 		{
-			get
-			{
-				return !caseSensitive;
-			}
+			get { return !caseSensitive; }
 		}
-
 		public virtual resolution.IDataTypeResolver DataTypeResolver
 		{
-			get
-			{
-				return dataTypeResolver;
-			}
+			get { return dataTypeResolver; }
 		}
-
-		public virtual void setInteger(int identifierPosition, int integerValue)
+		
+		public virtual void  setInteger(int identifierPosition, int integerValue)
 		{
 			values[identifierPosition] = integerValue;
 		}
-
+		/// <summary> An empty position reads as 0.</summary>
 		public virtual int getInteger(int identifierPosition)
 		{
-			object value = values[identifierPosition];
-			return value == null ? 0 : System.Convert.ToInt32(value);
+			return values[identifierPosition] == null ? 0 : (int) values[identifierPosition];
 		}
-
-		public virtual void setByte(int identifierPosition, sbyte byteValue)
+		public virtual void  setByte(int identifierPosition, sbyte byteValue)
 		{
 			values[identifierPosition] = byteValue;
 		}
-
 		public virtual sbyte getByte(int identifierPosition)
 		{
-			object value = values[identifierPosition];
-			return value == null ? (sbyte) 0 : System.Convert.ToSByte(value);
+			return values[identifierPosition] == null ? (sbyte) 0 : (sbyte) values[identifierPosition];
 		}
-
-		public virtual void setString(int identifierPosition, string stringValue)
+		public virtual void  setString(int identifierPosition, string stringValue)
 		{
 			values[identifierPosition] = stringValue;
 		}
-
+		/// <summary> An empty position reads as the empty string.</summary>
 		public virtual string getString(int identifierPosition)
 		{
-			object value = values[identifierPosition];
-			return value == null ? "" : value.ToString();
+			return values[identifierPosition] == null ? "" : (string) values[identifierPosition];
 		}
-
-		public virtual void setAsCaseInsensitive()
+		public virtual void  setAsCaseInsensitive()
 		{
 			caseSensitive = false;
 		}
-
-		public virtual void setAsCaseSensitive()
+		public virtual void  setAsCaseSensitive()
 		{
 			caseSensitive = true;
 		}
-
 		public virtual bool isEmpty(int identifierPosition)
 		{
 			return values[identifierPosition] == null;
 		}
-
-		/// <summary>
-		/// The generic data type this native type stands for, as its own resolver sees it.
-		/// </summary>
+		
 		public virtual IGenericDataType resolve()
 		{
 			return dataTypeResolver.resolve(this);
 		}
-
+		
 		public virtual object Clone()
 		{
-			return cloneNativeDataType();
-		}
-
-		public virtual INativeDataType cloneNativeDataType()
-		{
-			NativeDataType clone = new NativeDataType(dataTypeResolver);
-			clone.values = (System.Collections.Hashtable) values.Clone();
-			clone.caseSensitive = caseSensitive;
+			NativeDataType clone = (NativeDataType) MemberwiseClone();
+			clone.values = (object[]) values.Clone();
 			return clone;
 		}
-
-		/// <summary>
-		/// The rendering of the type by its resolver, for example "VARCHAR(20)".
-		/// </summary>
+		
+		public virtual INativeDataType cloneNativeDataType()
+		{
+			return (INativeDataType) Clone();
+		}
+		
+		/// <summary> The type as its resolver renders it, for example VARCHAR(20).</summary>
 		public override string ToString()
 		{
 			return dataTypeResolver.renderNativeDataType(this);
+		}
+		
+		/// <summary> Types of one resolver are equal when they render alike, ignoring case unless
+		/// either is case sensitive.
+		/// </summary>
+		public override bool Equals(object object_Renamed)
+		{
+			NativeDataType other = object_Renamed as NativeDataType;
+			if (other == null || other.dataTypeResolver != dataTypeResolver)
+				return false;
+			if (caseSensitive || other.caseSensitive)
+				return ToString().Equals(other.ToString());
+			return ToString().ToUpper().Equals(other.ToString().ToUpper());
+		}
+		
+		public override int GetHashCode()
+		{
+			return ToString().ToUpper().GetHashCode();
 		}
 	}
 }
