@@ -1,12 +1,14 @@
+using ReverseEngineerType_Fields = com.rational.rose.dm.core.collaboration.interaction.modelElements.ReverseEngineerType_Fields;
+
 namespace com.rational.rose.dm.core.user.dbCompareWizard
 {
 	/// <summary>
 	/// What the data model is compared with, as the wizard interaction's ReverseEngineerType holds
-	/// it (the select type page writes 2 for a database and 1 for a DDL script).
+	/// it.
 	/// </summary>
 	public class ReverseEngineerTypes
 	{
-		public const int DDL_SCRIPT = 1;
-		public const int DATABASE = 2;
+		public const int DDL_SCRIPT = ReverseEngineerType_Fields.reverseEngineerScript;
+		public const int DATABASE = ReverseEngineerType_Fields.reverseEngineerDatabase;
 	}
 }
