@@ -1,12 +1,12 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.conversion
 {
 	/// <summary>
-	/// A native data type has no counterpart for the converter: its own resolver does not know
-	/// it, or the target resolver has no type for it.
+	/// A native type could not be converted: its own resolver does not know it, or the target
+	/// resolver has no type for it.
 	/// </summary>
-	public class NativeDataTypeConversionException : System.Exception
+	public class NativeDataTypeConversionException : System.ApplicationException
 	{
-		public NativeDataTypeConversionException(string message) : base(message)
+		public NativeDataTypeConversionException(string message):base(message)
 		{
 		}
 	}

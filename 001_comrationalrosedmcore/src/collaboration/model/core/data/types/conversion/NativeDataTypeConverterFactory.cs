@@ -1,17 +1,11 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.conversion
 {
-	using IDataTypeResolver = com.rational.rose.dm.core.collaboration.model.core.data.types.resolution.IDataTypeResolver;
-
 	/// <summary>
-	/// Creates the converter to the native types of a target resolver.
+	/// Creates converters into the native types of a target resolver.
 	/// </summary>
 	public class NativeDataTypeConverterFactory
 	{
-		public NativeDataTypeConverterFactory()
-		{
-		}
-
-		public static INativeDataTypeConverter createNativeDataTypeConverter(IDataTypeResolver targetDataTypeResolver)
+		public static INativeDataTypeConverter createNativeDataTypeConverter(resolution.IDataTypeResolver targetDataTypeResolver)
 		{
 			return new NativeDataTypeConverter(targetDataTypeResolver);
 		}

@@ -1,31 +1,35 @@
 namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definition
 {
 	/// <summary>
-	/// A string of bytes, of constant or varying size; the size may be left undefined.
+	/// Uninterpreted bytes of fixed or varying size; a size of 0 means unspecified.
 	/// </summary>
-	public class GenericBinaryDataType : IGenericBinaryDataType
+	public class GenericBinaryDataType : GenericDataType, IGenericBinaryDataType
 	{
 		private bool sizeVarying;
-		private int size;
-
-		internal GenericBinaryDataType(bool sizeVarying, int size)
+		private int representationSize;
+		
+		internal GenericBinaryDataType(bool sizeVarying, int representationSize):base((sizeVarying ? "Variable Binary" : "Binary") + (representationSize > 0 ? "(" + representationSize + ")" : ""))
 		{
 			this.sizeVarying = sizeVarying;
-			this.size = size;
+			this.representationSize = representationSize;
 		}
-
-		public virtual bool SizeVarying { get { return sizeVarying; } }
-		public virtual int RepresentationSize { get { return size; } }
-		public virtual bool RepresentationSizeDefined { get { return size > 0; } }
-
-		public virtual string getName()
+		
+		public virtual bool SizeVarying
 		{
-			return (sizeVarying ? "variable" : "fixed") + " binary" + (size > 0 ? "(" + size + ")" : "");
+			get { return sizeVarying; }
 		}
-
-		public virtual INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
+		public virtual int RepresentationSize
 		{
-			return dataTypeResolver.resolve(this);
+			get { return representationSize; }
+		}
+		public virtual bool RepresentationSizeDefined
+		{
+			get { return representationSize > 0; }
+		}
+		
+		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
+		{
+			return dataTypeResolver.resolve((IGenericBinaryDataType) this);
 		}
 	}
 }

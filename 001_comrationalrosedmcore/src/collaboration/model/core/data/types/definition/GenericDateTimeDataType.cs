@@ -3,40 +3,37 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definiti
 	/// <summary>
 	/// A date, a time of day, or both.
 	/// </summary>
-	public class GenericDateTimeDataType : IGenericDateTimeDataType
+	public class GenericDateTimeDataType : GenericDataType, IGenericDateTimeDataType
 	{
 		private bool date;
 		private bool time;
-		private int size;
-
-		internal GenericDateTimeDataType(bool date, bool time, int size)
+		
+		internal GenericDateTimeDataType(bool date, bool time):base(date ? (time ? "Date and Time" : "Date") : "Time")
 		{
 			this.date = date;
 			this.time = time;
-			this.size = size;
 		}
-
-		public virtual bool RepresentationSizeDefined { get { return size > 0; } }
-		public virtual int RepresentationSize { get { return size; } }
-
+		
+		public virtual bool RepresentationSizeDefined
+		{
+			get { return false; }
+		}
+		public virtual int RepresentationSize
+		{
+			get { return 0; }
+		}
 		public virtual bool containsTime()
 		{
 			return time;
 		}
-
 		public virtual bool containsDate()
 		{
 			return date;
 		}
-
-		public virtual string getName()
+		
+		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
 		{
-			return date ? (time ? "datetime" : "date") : "time";
-		}
-
-		public virtual INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
-		{
-			return dataTypeResolver.resolve(this);
+			return dataTypeResolver.resolve((IGenericDateTimeDataType) this);
 		}
 	}
 }
