@@ -49,13 +49,12 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 
 		/// <summary>
 		/// Builds again around the focal objects the builder has just set, for elements the first
-		/// build did not reach (a table referenced from the focal one). What it adds belongs to the
-		/// initial state as well.
+		/// build did not reach (a table referenced from the focal one), and for the further
+		/// configurations of an aggregated graph configuration. It runs within execute, so what
+		/// it adds belongs to the initial state as well.
 		/// </summary>
 		public override void retrigger() {
-			transitoryDataModel.resetInitialStateCommitted();
 			transitoryDataModel.construct(createBuilder(false));
-			transitoryDataModel.commitInitialState();
 		}
 
 		private DataModelPersistentTransitoryMediationBuilder createBuilder(bool masterBuilder) {
