@@ -85,6 +85,11 @@ namespace DataModeler.Tests
             Assert.True(relationship.isExplicitRelationship());
             Assert.True(relationship.NonReflexive);
             Assert.True(relationship.NonIdentifyingRelationship);
+            Assert.False(relationship.IsFromOtherSchema);
+
+            ITable elsewhere = m.Schema.OwningDatabase.addSchema("S2").addTable("ELSEWHERE");
+            IColumn elsewhereParentId = elsewhere.addColumn("PARENT_ID");
+            Assert.True(elsewhere.addForeignKeyConstraint("FK_ELSEWHERE", m.PrimaryKey, elsewhereParentId).getRelationship().IsFromOtherSchema);
         }
 
         [Fact]

@@ -137,11 +137,14 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 			}
 		}
 
+		/// <summary>
+		/// True when the two ends lie in different schemas, or when it has been set so.
+		/// </summary>
 		public virtual bool IsFromOtherSchema
 		{
 			get
 			{
-				return isFromOtherSchema;
+				return isFromOtherSchema || getUniqueConstraintOwningTable().getOwningSchema() != getReferenceConstraintOwningTable().getOwningSchema();
 			}
 			set
 			{

@@ -256,21 +256,22 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 			return getView((IView) entityInterface);
 		}
 
-		// Constraints of the tables of this schema
+		// Constraints. The table of a constraint is found through its own schema, since a foreign
+		// key may refer to a key of a table in another schema.
 
 		internal virtual UniqueConstraint getUniqueConstraint(IUniqueConstraint uniqueConstraintInterface)
 		{
-			return getTable(uniqueConstraintInterface.OwningTable).getUniqueConstraint(uniqueConstraintInterface);
+			return getDataModel().getTable(uniqueConstraintInterface.OwningTable).getUniqueConstraint(uniqueConstraintInterface);
 		}
 
 		internal virtual ReferenceConstraint getReferenceConstraint(IReferenceConstraint referenceConstraintInterface)
 		{
-			return getTable(referenceConstraintInterface.OwningTable).getReferenceConstraint(referenceConstraintInterface);
+			return getDataModel().getTable(referenceConstraintInterface.OwningTable).getReferenceConstraint(referenceConstraintInterface);
 		}
 
 		internal virtual IndexConstraint getIndexConstraint(IIndexConstraint indexConstraintInterface)
 		{
-			return getTable(indexConstraintInterface.OwningTable).getIndexConstraint(indexConstraintInterface);
+			return getDataModel().getTable(indexConstraintInterface.OwningTable).getIndexConstraint(indexConstraintInterface);
 		}
 
 		/// <summary>
