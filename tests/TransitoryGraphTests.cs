@@ -163,13 +163,19 @@ namespace DataModeler.Tests
         }
 
         [Fact]
-        public void ANameTakenByAnotherTableOrViewIsRefused()
+        public void TablesAndViewsShareOneNamespaceInTheirSchema()
         {
             Model m = Build();
             Assert.Throws<ElementNamespaceConflictException>(() => m.Child.setName("PARENT"));
             m.Child.setName("child");               // a change of letter case alone is allowed
             Assert.Equal("child", m.Child.getName());
             Assert.Throws<ElementNamespaceConflictException>(() => m.Child.setName(" "));
+
+            m.Child.setName("ORDERS");              // the schema finds a renamed table by its new name
+            Assert.Same(m.Child, m.Schema.getTable("ORDERS"));
+            Assert.False(m.Schema.containsTable("CHILD"));
+            Assert.NotNull(m.Schema.addView("V"));
+            Assert.Throws<ElementNamespaceConflictException>(() => m.Child.setName("V"));
         }
 
         [Fact]
