@@ -85,7 +85,7 @@ namespace Interop.Rational.RationalRose
 
 		public object Application
 		{
-			get { return m_model.ApplicationObject; }
+			get { return ((RoseModelClass) Model).ApplicationObject; }
 		}
 
 		public string Stereotype
