@@ -164,9 +164,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering
 			{
 				SchemaNameHashMap schemaNames = new SchemaNameHashMap();
 				string[] owners = new string[0];
-				if (isOracle())
-					owners = new ConnectivityFacade(formatConnectionString(), null, connectivityType()).enumerateDatabaseNames();
-				else if (id != DatabaseTypeEnumeration_Fields.ANSI_SQL_92)
+				if (id != DatabaseTypeEnumeration_Fields.ANSI_SQL_92)
 					owners = readOwners();
 				for (int i = 0; i < owners.Length; i++)
 					schemaNames.put(owners[i], new SchemaName(owners[i]));
@@ -401,7 +399,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering
 		private string[] readOwners()
 		{
 			string sql;
-			if (isDB2())
+			if (isOracle())
+				sql = "SELECT DISTINCT OWNER FROM ALL_TABLES";
+			else if (isDB2())
 				sql = "SELECT DISTINCT TABSCHEMA FROM SYSCAT.TABLES WHERE TYPE = 'T'";
 			else if (id == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_5x || id == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x)
 				sql = "SELECT DISTINCT CREATOR FROM SYSIBM.SYSTABLES WHERE TYPE = 'T'";
