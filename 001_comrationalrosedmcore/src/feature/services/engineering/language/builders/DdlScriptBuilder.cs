@@ -1941,7 +1941,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 				if (column.PartOfPrimaryKey && column.DataType.Equals("ROWID"))
 				{
 					System.String warnMsg = "";
-					warnMsg = System.String.Format(com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader().queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ROWID_COL_PK_WARNING), new System.Text.StringBuilder(column.getName()).ToString());
+					warnMsg = System.String.Format(com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader().queryString(LocalizedResourcesConsts_Fields.ROWID_COL_PK_WARNING), new System.Text.StringBuilder(column.getName()).ToString());
 					Enclosing_Instance.addWarningMessage(warnMsg);
 					Enclosing_Instance.warnInScript = true;
 				}

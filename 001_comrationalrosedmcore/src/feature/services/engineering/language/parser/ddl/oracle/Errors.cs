@@ -94,7 +94,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			string parseErrorString;
 			if(getparsingObjectNameString()!=null)
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG1);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG1);
 				
 				// Argument order must match the placeholders in the localized format string;
 				// reordering this array changes every translated message.
@@ -105,7 +105,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			}
 			else
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG2);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG2);
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
 									 message});
@@ -120,7 +120,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			string parseErrorString;
 			if(getparsingObjectNameString()!=null)
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG3);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG3);
                 
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
@@ -130,7 +130,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			}
 			else
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG4);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG4);
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
 									 Convert.ToString(line),
@@ -145,7 +145,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			string parseErrorString;
 			if(getparsingObjectNameString()!=null)
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG5);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG5);
 				// id.LineNumber goes in as a string, so the resource format sees text, not a
 				// number to format.
 				parseErrorString = System.String.Format(parseErrorStringFormat,
@@ -156,7 +156,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			}
 			else
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG6);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG6);
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
 									 Convert.ToString(id.LineNumber),
@@ -172,7 +172,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		internal static void symbolHasBeenDefinedNLine(QualifiedIdentifier qId)
 		{
 			com.rational.rose.dm.util.resources.ResourceLoader rsloader = com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader();
-			string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG7);
+			string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG7);
 			string parseErrorString = System.String.Format(parseErrorStringFormat,
 				new object[]{IdentifyingString, 
 								 Convert.ToString(qId.LineNumber),
@@ -183,7 +183,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		internal static void symbolPkgSpecHasNotBeenDefinedNLine(QualifiedIdentifier qId)
 		{	
 			com.rational.rose.dm.util.resources.ResourceLoader rsloader = com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader();
-			string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG8);
+			string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG8);
 			string parseErrorString = System.String.Format(parseErrorStringFormat,
 				new object[]{IdentifyingString, 
 								 Convert.ToString(qId.LineNumber),
@@ -197,7 +197,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			string parseErrorString;
 			if(getparsingObjectNameString()!=null)
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG9);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG9);
                 
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
@@ -207,7 +207,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			}
 			else
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG10);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG10);
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
 									 Convert.ToString(id.LineNumber),
@@ -222,7 +222,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			string parseErrorString;
 			if(getparsingObjectNameString()!=null)
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG11);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG11);
                 
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
@@ -232,7 +232,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			}
 			else
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG12);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG12);
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
 									 Convert.ToString(qId.LineNumber),
@@ -247,7 +247,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			string parseErrorString;
 			if(getparsingObjectNameString()!=null)
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG13);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG13);
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
 									 Convert.ToString(line),
@@ -256,7 +256,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			}
 			else
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG14);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG14);
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
 									 Convert.ToString(line),
@@ -271,7 +271,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			string parseErrorString;
 			if(getparsingObjectNameString()!=null)
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG15);                
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG15);                
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
 									 Convert.ToString(token.beginLine),
@@ -281,7 +281,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			}
 			else
 			{
-				string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG16);
+				string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG16);
 				parseErrorString = System.String.Format(parseErrorStringFormat,
 					new object[]{IdentifyingString, 
 									 Convert.ToString(token.beginLine),
@@ -294,7 +294,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		internal static void reportLexerErrorUnrecognizedToken(Token token)
 		{
 			com.rational.rose.dm.util.resources.ResourceLoader rsloader = com.rational.rose.dm.core.user.GUIResources.queryGUIResources().queryResourceLoader();
-			string parseErrorStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG17);
+			string parseErrorStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG17);
 			// The column is the fourth argument after the token image, so the localized format
 			// must place {3} for the column.
 			string parseErrorString = System.String.Format(parseErrorStringFormat,
@@ -322,7 +322,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				// return 0 silently.
 				if(ParserInfo.ReFromScript)
 				{
-					string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG18);
+					string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG18);
 					parseMsgString = System.String.Format(parseMsgStringFormat,
 						new object[]{IdentifyingString});
 
@@ -339,7 +339,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 						if(ParserInfo.getParser().NumOfLexerErrors!=0)
 						{
 						
-							string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG22);
+							string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG22);
 							
 							parseMsgString = System.String.Format(parseMsgStringFormat,
 								new object[]{IdentifyingString, 
@@ -350,7 +350,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 						}
 						else
 						{
-							string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG20);
+							string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG20);
 							parseMsgString = System.String.Format(parseMsgStringFormat,
 								new object[]{IdentifyingString, 
 												 Convert.ToString(ParserInfo.getParser().NumOfParserErrors),
@@ -358,7 +358,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 						}
 					else
 					{
-						string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG21);
+						string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG21);
 						parseMsgString = System.String.Format(parseMsgStringFormat,
 							new object[]{IdentifyingString, 
 											 Convert.ToString(ParserInfo.getParser().NumOfLexerErrors),
@@ -366,7 +366,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					}
 				else if(numOfParseErrorMessage!=0)
 				{
-					string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG23);
+					string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG23);
 					parseMsgString = System.String.Format(parseMsgStringFormat,
 						new object[]{IdentifyingString, 
 										 Convert.ToString(numOfParseErrorMessage),
@@ -374,7 +374,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				}
 				else
 				{
-					string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG19);
+					string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG19);
 					parseMsgString = System.String.Format(parseMsgStringFormat,
 						new object[]{IdentifyingString});
 				}
@@ -404,7 +404,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 						if(ParserInfo.getParser().NumOfParserErrors!=0)
 							if(ParserInfo.getParser().NumOfLexerErrors!=0)
 							{
-								string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG22);
+								string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG22);
 							
 								parseMsgString = System.String.Format(parseMsgStringFormat,
 									new object[]{IdentifyingString, 
@@ -415,7 +415,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 							}
 							else
 							{
-								string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG20);
+								string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG20);
 								parseMsgString = System.String.Format(parseMsgStringFormat,
 									new object[]{IdentifyingString, 
 													 Convert.ToString(ParserInfo.getParser().NumOfParserErrors),
@@ -423,7 +423,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 							}
 						else
 						{
-							string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG21);
+							string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG21);
 							parseMsgString = System.String.Format(parseMsgStringFormat,
 								new object[]{IdentifyingString, 
 												 Convert.ToString(ParserInfo.getParser().NumOfLexerErrors),
@@ -431,7 +431,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 						}
 					else if(numOfParseErrorMessage!=0)
 					{
-						string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG23);
+						string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG23);
 						parseMsgString = System.String.Format(parseMsgStringFormat,
 							new object[]{IdentifyingString, 
 											 Convert.ToString(numOfParseErrorMessage),
@@ -439,13 +439,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					}
 					else
 					{
-						string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG19);
+						string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG19);
 						parseMsgString = System.String.Format(parseMsgStringFormat,
 							new object[]{IdentifyingString});
 					}
 				else
 				{
-					string parseMsgStringFormat = rsloader.queryString(com.rational.rose.dm.core.user.LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG19);
+					string parseMsgStringFormat = rsloader.queryString(LocalizedResourcesConsts_Fields.ORACLE_DDL_ERROR_MSG19);
 					parseMsgString = System.String.Format(parseMsgStringFormat,
 						new object[]{IdentifyingString});
 				}

@@ -72,24 +72,24 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					switch (column.DefaultValueType)
 					{
 						
-						case IColumn.UNASSIGNED: 
+						case IColumn_Fields.UNASSIGNED: 
 							value_Renamed = "NULL";
 							break;
 						
-						case IColumn.LITERAL: case IColumn.FUNCTION: 
+						case IColumn_Fields.LITERAL: case IColumn_Fields.FUNCTION: 
 							value_Renamed = column.DefaultValue;
 							break;
 						
-						case IColumn.CURRENT_USER: 
+						case IColumn_Fields.CURRENT_USER: 
 							value_Renamed = "USER";
 							break;
 						
-						case IColumn.UID: 
+						case IColumn_Fields.UID: 
 							value_Renamed = "UID";
 							break;
 						
 						// All three date and time kinds map to the same SYSDATE expression.
-						case IColumn.CURRENTDATE: case IColumn.CURRENTTIME: case IColumn.CURRENTTIMESTAMP: 
+						case IColumn_Fields.CURRENTDATE: case IColumn_Fields.CURRENTTIME: case IColumn_Fields.CURRENTTIMESTAMP: 
 							value_Renamed = "SYSDATE";
 							break;
 						
