@@ -1383,7 +1383,7 @@ namespace com.rational.rose.dm.core.feature.services.transformation
 			else
 				column.DefaultValue = initialValue;
 			// The default value type is always STRING, whatever the attribute's type.
-			column.DefaultValueType = DefaultValueType_Fields.STRING;
+			column.DefaultValueType = DefaultValueType.STRING;
 		}
 		
 		private void  addToPostTransformationMap(IAbstractDataModelElement element, System.String parentUniqueID)
