@@ -98,10 +98,23 @@ namespace com.rational.rose.dm.core.user.foundation
 			ResumeLayout(false);
 		}
 		
-		/// <summary> Loads every page from the interaction and shows the sheet modally over the
-		/// window whose handle it was given.
+		/// <summary> Shows the sheet modally over the window whose handle it was given; the pages
+		/// are loaded from the interaction as the sheet opens.
 		/// </summary>
 		public virtual void  display()
+		{
+			Control parent = Control.FromHandle(new IntPtr(m_parentWindowHandle));
+			if (parent != null)
+				ShowDialog(parent);
+			else
+				ShowDialog();
+			Close();
+		}
+		
+		/// <summary> Loads every page once the sheet's controls exist, so that the lists can lay out
+		/// and scroll to their selection.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
 		{
 			for (int i = 0; i < m_propertyPages.Count; i++)
 			{
@@ -110,12 +123,7 @@ namespace com.rational.rose.dm.core.user.foundation
 				page.load(m_interaction);
 				page.enableElements(true, m_isReadOnly);
 			}
-			Control parent = Control.FromHandle(new IntPtr(m_parentWindowHandle));
-			if (parent != null)
-				ShowDialog(parent);
-			else
-				ShowDialog();
-			Close();
+			base.OnLoad(e);
 		}
 		
 		/// <summary> Discards the changes and closes the sheet.
