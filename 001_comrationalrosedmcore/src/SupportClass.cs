@@ -39,6 +39,17 @@ public class SupportClass
 		return element;
 	}
 
+	public static Object StackPop(Stack stack)
+	{
+		// An empty stack throws InvalidOperationException.
+		return stack.Pop();
+	}
+
+	public static Object VectorElementAt(ArrayList arrayList, int index)
+	{
+		return arrayList[index];
+	}
+
 	public static long Identity(long literal)
 	{
 		return literal;
