@@ -879,10 +879,26 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		}
 
 		/// <summary>
-		/// Names in the view statement are neither schema-qualified nor quoted.
+		/// The callback of the script builder when the view writes its own statement, outside any
+		/// forward engineering run: names are neither schema-qualified nor quoted, only the view is
+		/// generated, and there is no progress or log to report to.
 		/// </summary>
-		private class ViewStatementBuilderCallback : IDdlScriptBuilderCallback
+		private class ViewStatementBuilderCallback : com.rational.rose.dm.core.feature.services.engineering.language.IForwardEngineeringCallback
 		{
+			private int databaseVersion;
+
+			public virtual int DatabaseVersion
+			{
+				get
+				{
+					return databaseVersion;
+				}
+				set
+				{
+					databaseVersion = value;
+				}
+			}
+
 			public virtual bool generateFullyQualifiedNames()
 			{
 				return false;
@@ -891,6 +907,71 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 			public virtual bool generateQuotedIdentifiers()
 			{
 				return false;
+			}
+
+			public virtual bool generateViews()
+			{
+				return true;
+			}
+
+			public virtual bool generateDropStatements()
+			{
+				return false;
+			}
+
+			public virtual bool generateComments()
+			{
+				return false;
+			}
+
+			public virtual bool generateTables()
+			{
+				return false;
+			}
+
+			public virtual bool generateTablespaces()
+			{
+				return false;
+			}
+
+			public virtual bool generateIndexes()
+			{
+				return false;
+			}
+
+			public virtual bool generateStoredProcedures()
+			{
+				return false;
+			}
+
+			public virtual bool generateTriggers()
+			{
+				return false;
+			}
+
+			public virtual bool generateConsFromOtherSchemas()
+			{
+				return false;
+			}
+
+			public virtual void  update(int percentComplete)
+			{
+			}
+
+			public virtual void  updateWithMessage(int percentComplete, int statusMessageIdentity, System.String[] statusMessageParameters)
+			{
+			}
+
+			public virtual void  writeLogMessage(System.String message)
+			{
+			}
+
+			public virtual void  writeLogMessage(int id, System.String[] params_Renamed)
+			{
+			}
+
+			public virtual void  writeLogMessage(int id)
+			{
 			}
 		}
 	}
