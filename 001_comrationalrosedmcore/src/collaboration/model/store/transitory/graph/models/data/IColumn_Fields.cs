@@ -1,9 +1,9 @@
 namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data
 {
 	/// <summary>
-	/// Default value kinds of a column under the names its users give them, as the
-	/// DefaultValueTypeEnumeration_Fields codes: a literal or constant, an expression or function,
-	/// a current-time or user value, or none.
+	/// Default value kinds of a column under the names the script templates give them, as the
+	/// DefaultValueTypeEnumeration_Fields codes: a literal, a function (expression), a current
+	/// date, time or user value, or none.
 	/// </summary>
 	public struct IColumn_Fields
 	{
@@ -15,13 +15,5 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		public const sbyte CURRENTDATE = DefaultValueTypeEnumeration_Fields.CURRENT_DATE_VALUE;
 		public const sbyte CURRENTTIME = DefaultValueTypeEnumeration_Fields.CURRENT_TIME_VALUE;
 		public const sbyte CURRENTTIMESTAMP = DefaultValueTypeEnumeration_Fields.CURRENT_TIME_STAMP_VALUE;
-
-		public const sbyte DV_CONSTANT = DefaultValueTypeEnumeration_Fields.LITERAL_VALUE;
-		public const sbyte DV_QUOTED_STRING = DefaultValueTypeEnumeration_Fields.LITERAL_VALUE;
-		public const sbyte DV_UNQUOTED_STRING = DefaultValueTypeEnumeration_Fields.LITERAL_VALUE;
-		public const sbyte DV_APPLICATION_NAMED = DefaultValueTypeEnumeration_Fields.EXPRESSION_VALUE;
-		public const sbyte DV_UNKOWN = DefaultValueTypeEnumeration_Fields.EXPRESSION_VALUE;
-		public const sbyte DV_TIMESTAMP = DefaultValueTypeEnumeration_Fields.CURRENT_TIME_STAMP_VALUE;
-		public const sbyte DV_USER = DefaultValueTypeEnumeration_Fields.CURRENT_USER_VALUE;
 	}
 }
