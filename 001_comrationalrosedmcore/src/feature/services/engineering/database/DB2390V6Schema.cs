@@ -2453,7 +2453,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						DB2StoredProcedure theStoredProc = new DB2StoredProcedure(name, "");
 						int i;
 						for (i = 0; i < parmList.Count; i++)
-							theStoredProc.addParameters((Parameters) SupportClass.VectorElementAt(parmList, i));
+							theStoredProc.addParameters((Parameters) parmList[i]);
 						
 						// Set the language type for the stored procedure
 						field = rs.Fields["LANGUAGE"];

@@ -16,7 +16,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			public const int UNIQUE_TYPE_CONSTRAINT = 3;
 			public const int INDEX_TYPE = 4;
 		}
-		private const int CHECK = IConstraintTypeEnum_Fields.CHECK_TYPE_CONSTRAINT;
+		internal const int CHECK = IConstraintTypeEnum_Fields.CHECK_TYPE_CONSTRAINT;
+		internal const int PKEY = IConstraintTypeEnum_Fields.PRIMARY_TYPE_CONSTRAINT;
+		internal const int FKEY = IConstraintTypeEnum_Fields.REFERENTIAL_CONSTRAINT;
+		internal const int UNIQUE = IConstraintTypeEnum_Fields.UNIQUE_TYPE_CONSTRAINT;
 
 		public DB261Constraint(string name, string expressionOrColumnName, int type):base(name)
 		{

@@ -186,7 +186,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					// the table is already exist, do not need to add again
 					continue;
 				}
-				TableSpace tableSpace = db2Schema.OwningDatabase.addTableSpace(tbsp.Name);
+				ITableSpace tableSpace = db2Schema.OwningDatabase.addTableSpace(tbsp.Name);
 				if (tableSpace == null)
 					continue;
                 tableSpace.Default = tbsp.Default;
@@ -469,7 +469,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
             {
                 dm_table = dm_schema.addTable(tableName);
                 DB2TableSpace tbsp = table.TableSpace;
-                TableSpace tableSpace = null;
+                ITableSpace tableSpace = null;
                 if (tbsp != null)
                 {
                     // A table space first met through a table is created here, with the same rules
@@ -1085,7 +1085,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			
 			while (foreignKeyStack.Count != 0)
 			{
-				ForeignKeyStackElement fkse = (ForeignKeyStackElement) SupportClass.StackPop(foreignKeyStack);
+				ForeignKeyStackElement fkse = (ForeignKeyStackElement) foreignKeyStack.Pop();
 				addForeignKeyConstraint(fkse.table, fkse.constraint);
 			}
 		}

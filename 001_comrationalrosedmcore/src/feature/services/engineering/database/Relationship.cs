@@ -4,6 +4,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 	using REAL = System.Double;
 	public class Relationship
 	{
+		/// <summary> Deferrability of a foreign key, as OLE DB numbers it (3: not deferrable); the DB2
+		/// OS/390 reader gives it as the update rule, where 3 is also NO ACTION.</summary>
+		public struct IDeffermentEnum_Fields
+		{
+			public const int NOT_DEFERRABLE_IMMEDIATE = 3;
+		}
+
 		virtual protected internal bool Identifying
 		{
 			get

@@ -39,10 +39,22 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/// These codes are compared against SSConstraint.cType when the summary file is written.
 		/// Rule constraints are created with code 0, so they print as check constraints.
 		/// </summary>
-		private const int CONSTRAINT_CHECK = 0;
+		internal const int CONSTRAINT_CHECK = 0;
 		private const int CONSTRAINT_PRIMARY = 1;
 		private const int CONSTRAINT_FOREIGN = 2;
-		private const int CONSTRAINT_UNIQUE = 3;
+		internal const int CONSTRAINT_UNIQUE = 3;
+		/// <summary>
+		/// The same codes as SS70Graph names them, with index constraints (4), and the relationship
+		/// rule codes ExtendedSchema.findRule gives (4, restrict, has no model rule and maps to none).
+		/// </summary>
+		internal const int CONSTRAINT_PRIMARY_KEY = CONSTRAINT_PRIMARY;
+		internal const int CONSTRAINT_FOREIGN_KEY = CONSTRAINT_FOREIGN;
+		internal const int CONSTRAINT_INDEX = 4;
+		internal const int CASCADE = 0;
+		internal const int SET_NULL = 1;
+		internal const int SET_DEFAULT = 2;
+		internal const int NO_ACTION = 3;
+		internal const int NONE = 4;
 		
 		public virtual System.Collections.ArrayList TableSpaces
 		{
