@@ -2,6 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using com.rational.rose.dm.core.collaboration.connectivity;
+using com.rational.rose.dm.core.collaboration.interaction;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements;
+using com.rational.rose.dm.core.collaboration.model.core.identifier;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.feature.invocation.construction;
+using com.rational.rose.dm.core.feature.services.engineering;
 using com.rational.rose.dm.core.feature.services.engineering.database;
 using Xunit;
 
@@ -72,6 +78,88 @@ namespace DataModeler.Tests
             columns.MoveFirst();
             columns.MoveNext();
             Assert.Equal(0, columns.Fields["DATA_PRECISION"].ActualSize);
+        }
+
+        /// <summary>What the add-in writes to the user: log lines and message codes; no dialogs.</summary>
+        private class LogOnly : IUserInteraction
+        {
+            public readonly List<string> Log = new List<string>();
+            public string queryFileName(bool isForSaving, string fileExtension) { throw new NotSupportedException(); }
+            public string queryConnectionString(string initialConnection) { throw new NotSupportedException(); }
+            public int requestConfirmation(int whichFeature, int requestNumber, object parameters) { Log.Add("confirm " + requestNumber); return UserInteractionResult_Fields.yes; }
+            public int showError(int whichFeature, int errorMessageID, object parameters) { Log.Add("error " + errorMessageID); return UserInteractionResult_Fields.ok; }
+            public int showNotification(int whichFeature, int notificationMessageID, object parameters) { Log.Add("note " + notificationMessageID); return UserInteractionResult_Fields.ok; }
+            public int showWarning(int whichFeature, int warningMessageID, object parameters) { Log.Add("warning " + warningMessageID); return UserInteractionResult_Fields.ok; }
+            public int updateProgress(int whichFeature, int progressMessageID, object parameters, int percentComplete) { return UserInteractionResult_Fields.ok; }
+            public void writeLogMessage(string message) { Log.Add(message); }
+            public void writeLocalizedLogMessage(int whichFeature, int warningMessageID, object parameters) { Log.Add("log " + warningMessageID); }
+            public int interactWithCheckConstraint(ICheckConstraintInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithColumn(IColumnInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithDatabase(IDatabaseInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithKeyConstraint(IKeyConstraintInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithIndexConstraint(IIndexInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithPackage(IPackageInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithRelationship(IRelationshipInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithSchema(ISchemaInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithDomainPackage(IDomainPackageInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithDomainCheckConstraint(ICheckConstraintInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithSchemaRoot(ISchemaRootInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithTable(ITableInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithTableSpace(ITablespaceInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithStoredProcedure(IStoredProcedureInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithStoredProcedurePackage(IStoredProcedureContainerInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithDomain(IDomainInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithTrigger(ITriggerInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithView(IViewInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithViewColumn(IViewColumnInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithViewTrigger(ITriggerInteraction configurator) { throw new NotSupportedException(); }
+            public int forwardEngineer(IForwardEngWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int reverseEngineer(IReverseEngWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int transformToDataModel(IOMTransformerInteraction configurator) { throw new NotSupportedException(); }
+            public int transformToObjectModel(IDMTransformerInteraction configurator) { throw new NotSupportedException(); }
+            public int compare(ICompareAndSyncDMAndDatabaseWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int compare(ICompareDMAndOMWizardInteraction configurator) { throw new NotSupportedException(); }
+        }
+
+        /// <summary>The add-in's install directory (its .ini file: no PDS file) in Mono's registry.</summary>
+        private static void seedInstallDirectory()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dm-connectivity");
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "RoseDataModeler.ini"), "[Reverse Engineering Options]\nCreatePDSFile=No\n");
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Rational Software\\Rose\\Addins\\Data Modeler").SetValue("InstallDir", dir);
+        }
+
+        [Fact]
+        public void ReverseEngineeringAnOracleOwnerBuildsItsTablesColumnsAndKeys()
+        {
+            seedInstallDirectory();
+            var user = new LogOnly();
+            var target = new Target(DatabaseTypeNames_Fields.ORACLE_8x);
+            target.UserName = "dm";
+            target.Password = "dm";
+            target.Service = "dm";
+            var wizard = new ReverseEngineeringWizardInteraction(null);
+            wizard.Target = target;
+            IDataModel model = new DataModelFactory().createDataModel();
+            model.IdentifierDefinitionState = new IdentifierCounter();
+            IDatabase database = model.addDatabase("DB");
+            database.DatabaseType = target.ID;
+
+            // As PhysicalDatabaseServiceExecutive.execute passes the schema picked for an Oracle target.
+            bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, target.formatConnectionString() + ";Grantor Schema=" + OWNER,
+                new com.rational.rose.dm.core.feature.services.engineering.database.util.Utilities().convertToDBType(target.ID),
+                null, new ErrorHandler(null, new UserInteractionConnection(user)), wizard, false, new System.Collections.ArrayList());
+
+            Assert.True(loaded, string.Join("\n", user.Log));
+            ISchema schema = database.getSchema(OWNER);
+            ITable emp = schema.getTable("EMP");
+            foreach (var name in new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" })
+                Assert.NotNull(emp.getColumn(name));
+            Assert.Same(emp.getColumn("EMPNO"), Assert.Single(emp.PrimaryKeyConstraint.Columns));
+            IForeignKeyConstraint foreignKey = emp.getForeignKeyConstraint("EMP_DEPT_FK");
+            Assert.Same(emp.getColumn("DEPTNO"), Assert.Single(foreignKey.Columns));
+            Assert.NotNull(schema.getTable("DEPT").PrimaryKeyConstraint);
         }
 
         [Fact]
