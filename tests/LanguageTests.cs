@@ -3,6 +3,18 @@ using System.IO;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser.template;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser.template.macro;
 using Xunit;
+#if DDL_LANGUAGE_IN_BUILD
+using com.rational.rose.dm.core.collaboration.model.core.identifier;
+using com.rational.rose.dm.core.collaboration.model.store;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors;
+using com.rational.rose.dm.core.feature.services.engineering.language;
+using com.rational.rose.dm.core.feature.services.engineering.language.builders;
+using com.rational.rose.dm.core.feature.services.engineering.language.parser;
+using com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl;
+using com.rational.rose.dm.core.feature.services.engineering.language.script;
+using com.rational.rose.dm.core.user.messageID;
+#endif
 
 namespace DataModeler.Tests
 {
@@ -44,3 +56,158 @@ namespace DataModeler.Tests
         }
     }
 }
+
+#if DDL_LANGUAGE_IN_BUILD
+// Forward and reverse engineering need the transitory graph and the DDL language files in the
+// build (see README, "DDL language"); define DDL_LANGUAGE_IN_BUILD, or drop this guard, once they are.
+namespace DataModeler.Tests
+{
+    public class LanguageJobTests
+    {
+        private class Options : IForwardEngineeringCallback, LanguageMessageID
+        {
+            public bool Quoted, Qualified;
+            public readonly List<string> Log = new List<string>();
+            public int DatabaseVersion { get; set; }
+            public bool generateFullyQualifiedNames() { return Qualified; }
+            public bool generateQuotedIdentifiers() { return Quoted; }
+            public bool generateDropStatements() { return false; }
+            public bool generateComments() { return false; }
+            public bool generateTables() { return true; }
+            public bool generateTablespaces() { return false; }
+            public bool generateIndexes() { return true; }
+            public bool generateStoredProcedures() { return false; }
+            public bool generateViews() { return false; }
+            public bool generateTriggers() { return false; }
+            public bool generateConsFromOtherSchemas() { return true; }
+            public void update(int percentComplete) { }
+            public void updateWithMessage(int percentComplete, int statusMessageIdentity, string[] statusMessageParameters) { }
+            public void writeLogMessage(string message) { Log.Add(message); }
+            public void writeLogMessage(int id, string[] params_Renamed) { Log.Add(id + ""); }
+            public void writeLogMessage(int id) { Log.Add(id + ""); }
+        }
+
+        private static IDataModel newModel()
+        {
+            IDataModel model = new DataModelFactory().createDataModel();
+            model.IdentifierDefinitionState = new IdentifierCounter();
+            return model;
+        }
+
+        /// <summary>DEPT(DEPTNO) with a primary key, EMP(EMPNO, DEPTNO) with its own key and a foreign key to DEPT.</summary>
+        private static ISchema twoRelatedTables(sbyte databaseType)
+        {
+            IDatabase database = newModel().addDatabase("DB");
+            database.DatabaseType = databaseType;
+            ISchema schema = database.addSchema("S");
+            ITable dept = schema.addTable("DEPT", UniqueIdentityFactory.createUniqueIdentity("3C1F0001"));
+            IColumn deptno = dept.addColumn("DEPTNO");
+            deptno.NativeDataType = database.getDatabaseDataTypeResolver().createNativeDataType("INTEGER");
+            deptno.setAsNotNullable();
+            IPrimaryKeyConstraint deptKey = dept.addPrimaryKeyConstraint("PK_DEPT", deptno);
+            ITable emp = schema.addTable("EMP", UniqueIdentityFactory.createUniqueIdentity("3C1F0002"));
+            IColumn empno = emp.addColumn("EMPNO");
+            empno.NativeDataType = database.getDatabaseDataTypeResolver().createNativeDataType("INTEGER");
+            empno.setAsNotNullable();
+            emp.addPrimaryKeyConstraint("PK_EMP", empno);
+            IColumn empDept = emp.addColumn("DEPTNO");
+            empDept.NativeDataType = database.getDatabaseDataTypeResolver().createNativeDataType("INTEGER");
+            emp.addForeignKeyConstraint("FK_EMP_DEPT", deptKey, empDept);
+            return schema;
+        }
+
+        private static string forwardEngineer(ISchema schema, Options options)
+        {
+            IDdlScriptBuilder builder = DdlScriptBuilderFactory.createDdlScriptBuilder(schema.OwningDatabase.DatabaseType, options);
+            IDdlScript script = DdlScriptFactory.createDdlScriptForForwardEngineering();
+            builder.setDdlScript(script);
+            ((IDataModelVisitorAcceptor) schema).accept((IDataModelGuardianFirstVisitor) new ForwardEngineeringDirector(options, builder, 10));
+            return new DdlScriptReader().read(builder.getDdlScript());
+        }
+
+        [Fact]
+        public void ForwardEngineeringWritesTablesKeysAndTheRelationship()
+        {
+            Assert.Equal(
+                "CREATE TABLE DEPT (\r\n\tDEPTNO INTEGER NOT NULL,\r\n\tCONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO)\r\n\t);\r\n" +
+                "CREATE TABLE EMP (\r\n\tEMPNO INTEGER NOT NULL,\r\n\tDEPTNO INTEGER NOT NULL,\r\n\tCONSTRAINT PK_EMP PRIMARY KEY (EMPNO)\r\n\t);\r\n" +
+                "ALTER TABLE EMP ADD CONSTRAINT FK_EMP_DEPT FOREIGN KEY (DEPTNO) REFERENCES DEPT (DEPTNO) ;\r\n",
+                forwardEngineer(twoRelatedTables(DatabaseTypeEnumeration_Fields.ORACLE_9x), new Options()));
+        }
+
+        [Fact]
+        public void ForwardEngineeringQuotesAndQualifiesNamesForTheTarget()
+        {
+            string ddl = forwardEngineer(twoRelatedTables(DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_2000x), new Options { Quoted = true, Qualified = true });
+            Assert.StartsWith("CREATE TABLE \"S\".\"DEPT\" (\r\n\t\"DEPTNO\" INTEGER NOT NULL,\r\n\tCONSTRAINT \"PK_DEPT\" PRIMARY KEY (\"DEPTNO\")", ddl);
+            Assert.EndsWith("ALTER TABLE \"S\".\"EMP\" ADD CONSTRAINT \"FK_EMP_DEPT\" FOREIGN KEY (\"DEPTNO\") REFERENCES \"S\".\"DEPT\" (\"DEPTNO\") ;\r\n", ddl);
+        }
+
+        private class Interaction : IDdlParserInteraction
+        {
+            public readonly IDataModel Model = newModel();
+            public readonly List<ParseException> Errors = new List<ParseException>();
+            public IDataModel DataModel { get { return Model; } }
+            public sbyte DatabaseType { get { return DatabaseTypeEnumeration_Fields.ORACLE_9x; } }
+            public bool parseError(ParseException exception) { Errors.Add(exception); return true; }
+            public bool parseError(string errorMessage) { return true; }
+            public void updateStatus(int percentComplete) { }
+        }
+
+        private static IDatabase reverseEngineer(string ddl, Interaction interaction)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, ddl);
+            try
+            {
+                IDdlParser parser = DdlParserFactory.createDdlParser(interaction.DatabaseType);
+                parser.DdlParserInteraction = interaction;
+                return parser.parseDdlScriptFile(file);
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
+        public void ReverseEngineeringReadsTablesKeysAndTheRelationship()
+        {
+            var interaction = new Interaction();
+            IDatabase database = reverseEngineer(
+                "CREATE TABLE S.DEPT (DEPTNO NUMBER(2) NOT NULL, DNAME VARCHAR2(14), CONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO));\n" +
+                "CREATE TABLE S.EMP (EMPNO NUMBER(4) PRIMARY KEY, SAL NUMBER(7,2) DEFAULT 0,\n" +
+                "  DEPTNO NUMBER(2) CONSTRAINT FK_EMP_DEPT REFERENCES S.DEPT ON DELETE CASCADE);\n" +
+                "COMMENT ON TABLE S.EMP IS 'Employees';\n", interaction);
+            Assert.Empty(interaction.Errors);
+            Assert.Same(database, interaction.Model.getDatabase(database.getName()));
+            ISchema schema = database.getSchema("S");
+            ITable dept = schema.getTable("DEPT");
+            ITable emp = schema.getTable("EMP");
+            Assert.Equal("Employees", emp.getComment());
+            Assert.False(dept.getColumn("DEPTNO").Nullable);
+            Assert.Equal("0", emp.getColumn("SAL").DefaultValue);
+            Assert.Equal("NUMBER(7,2)", emp.getColumn("SAL").NativeDataType.ToString());
+            Assert.Equal("VARCHAR2(14)", dept.getColumn("DNAME").NativeDataType.ToString());
+            Assert.Equal(new[] { emp.getColumn("EMPNO") }, emp.PrimaryKeyConstraint.Columns);
+            IRelationship relationship = emp.getForeignKeyConstraint("FK_EMP_DEPT").getRelationship();
+            Assert.Same(dept.PrimaryKeyConstraint, relationship.getUniqueConstraint());
+            Assert.Equal(ReferentialIntegrityRuleTypeEnumeration_Fields.CASCADE, relationship.ReferentialIntegrityDeleteRuleType);
+        }
+
+        [Fact]
+        public void ReverseEngineeringReportsABadStatementAndReadsOn()
+        {
+            var interaction = new Interaction();
+            IDatabase database = reverseEngineer(
+                "CREATE TABLE S.A (X NUMBER(2));\n" +
+                "CREATE TABLE S.B (Y NUMBER(2) BOGUS);\n" +
+                "ALTER TABLE S.C ADD PRIMARY KEY (Z);\n" +
+                "CREATE VIEW V AS SELECT X FROM S.A;\n" +
+                "CREATE TABLE S.D (Z DATE);", interaction);
+            Assert.Equal(new[] { "BOGUS", "S" }, interaction.Errors.ConvertAll(e => e.currentToken.image));
+            Assert.Equal(2, interaction.Errors[0].currentToken.beginLine);
+            ISchema schema = database.getSchema("S");
+            Assert.True(schema.containsTable("A") && schema.containsTable("D"));
+            Assert.False(schema.containsTable("B"));
+        }
+    }
+}
+#endif
