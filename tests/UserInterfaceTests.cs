@@ -1,10 +1,23 @@
-using System.Drawing;
+#if USER_INTERFACE_IN_BUILD
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
+using com.rational.rose.dm.core.user;
+using com.rational.rose.dm.core.user.foundation;
+#endif
 using com.rational.rose.dm.util.resources;
 using Xunit;
 
 namespace DataModeler.Tests
 {
-    public class UserInterfaceTests
+    public class ResourceTests
     {
         [Fact]
         public void ResourceFileGivesTextsMessagesAndPlaceholderArt()
@@ -12,10 +25,261 @@ namespace DataModeler.Tests
             var loader = new ResourceLoader("DMResource");
             Assert.Equal("OK", loader.queryString("OK_BUTTON_TEXT"));
             Assert.Equal("Data Modeler", loader.queryString("DATA_MODEL_MENU"));
-            Assert.Contains("{0}", loader.queryString(3000 + 63));
+            Assert.Equal("Error parsing the DDL: x", string.Format(loader.queryString(3000 + 63), "x"));
             Assert.NotNull(loader.queryBitmap("INSERT_BITMAP"));
             Assert.NotNull(loader.queryIcon("CRITICAL_LARGE_ICON").ToBitmap());
             Assert.Equal(7, loader.queryInteger("NO_SUCH_LAYOUT_KEY", 7));
         }
     }
+
+#if USER_INTERFACE_IN_BUILD
+    // The screens are not in the build until the interaction interfaces they edit are (see README,
+    // "user interface"); define USER_INTERFACE_IN_BUILD, or drop this guard, once they are.
+    /// <summary>The screens run one at a time: Windows Forms under Mono is not thread safe.</summary>
+    [CollectionDefinition("Windows Forms", DisableParallelization = true)]
+    public class WindowsFormsCollection { }
+
+    [Collection("Windows Forms")]
+    public class UserInterfaceTests
+    {
+        /// <summary>
+        /// An element's interaction for the screens: properties keep what is set (Values holds the
+        /// starting ones), methods answer from Values or with false/0/""/an empty iterator, other
+        /// interfaces are fakes of their own, and every call is counted.
+        /// </summary>
+        class Fake : RealProxy
+        {
+            public readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+            /// <summary>What an iterator fake yields.</summary>
+            public readonly Queue<object> Items = new Queue<object>();
+            readonly List<string> calls = new List<string>();
+            public Fake(Type t) : base(t) { }
+            public T As<T>() { return (T) GetTransparentProxy(); }
+            public int Count(string name) { return calls.Count(c => c == name); }
+            public override IMessage Invoke(IMessage msg)
+            {
+                var call = (IMethodCallMessage) msg;
+                var method = (MethodInfo) call.MethodBase;
+                string name = method.Name, key = name;
+                calls.Add(name);
+                object result;
+                if (name == "hasMore" && Items.Count > 0) result = true;
+                else if (name == "next" && Items.Count > 0) result = Items.Dequeue();
+                else if (name.StartsWith("set_") || (name.StartsWith("set") && call.ArgCount == 1 && method.ReturnType == typeof(void)))
+                {
+                    Values[name.Substring(name.StartsWith("set_") ? 4 : 3)] = call.Args[0];
+                    result = null;
+                }
+                else
+                {
+                    if (name.StartsWith("get_")) key = name.Substring(4);
+                    else if (name.StartsWith("get") && call.ArgCount == 0) key = name.Substring(3);
+                    if (!Values.TryGetValue(key, out result))
+                        Values[key] = result = standard(method.ReturnType, key);
+                }
+                return new ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+            static object standard(Type t, string key)
+            {
+                if (t == typeof(string)) return "";
+                if (t == typeof(bool)) return key == "commit" || key == "abort";
+                if (t.IsValueType) return t == typeof(void) ? null : Activator.CreateInstance(t);
+                return t.IsInterface ? new Fake(t).GetTransparentProxy() : null;
+            }
+        }
+
+        class Targets : ITargetIterator
+        {
+            ITargetInteraction target;
+            public Targets(ITargetInteraction target) { this.target = target; }
+            public bool hasMore() { return target != null; }
+            public ITargetInteraction next() { var t = target; target = null; return t; }
+        }
+
+        static ResourceLoader Texts()
+        {
+            var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT);
+            if (key.GetValue("InstallDir") == null) key.SetValue("InstallDir", Path.GetTempPath());
+            key.Close();
+            return GUIResources.queryGUIResources().queryResourceLoader();
+        }
+
+        /// <summary>Runs a modal screen, calling act with the top window each time the loop is idle
+        /// until act returns false; a screen still open after many rounds is closed.</summary>
+        static void Drive(Action show, Func<Form, bool> act)
+        {
+            int rounds = 0;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (form == null) return;
+                if (++rounds > 100) form.Close();
+                else if (!act(form)) Application.Idle -= idle;
+            };
+            Application.Idle += idle;
+            try { show(); } finally { Application.Idle -= idle; }
+        }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        static string[] Tabs(Form f)
+        {
+            return f.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+        }
+
+        [Fact]
+        public void TableSpecificationOpensWithItsPagesAndTexts()
+        {
+            Texts();
+            var table = new Fake(typeof(ITableInteraction));
+            table.Values["Name"] = "CUSTOMER";
+            string title = null; string[] tabs = null;
+            Drive(() => new EditTableUI().display(table.As<IInteraction>(), 0, false), f =>
+            {
+                title = f.Text; tabs = Tabs(f);
+                ((Button) f.CancelButton).PerformClick();
+                return false;
+            });
+            Assert.Equal("Table Specification for CUSTOMER", title);
+            Assert.Equal(new[] { "General", "Columns", "Key Constraints", "Index", "Relationships", "Triggers" }, tabs);
+        }
+
+        [Fact]
+        public void ClickingAColumnsDataTypeEditsItInPlace()
+        {
+            Texts();
+            var table = new Fake(typeof(ITableInteraction));
+            var columns = new Fake(typeof(IColumnIterator));
+            var column = new Fake(typeof(IColumnInteraction));
+            var types = new Fake(typeof(IDataTypeIterator));
+            foreach (string name in new[] { "INTEGER", "VARCHAR" })
+            {
+                var type = new Fake(typeof(IDataTypeInteraction));
+                type.Values["Name"] = name;
+                types.Items.Enqueue(type.As<IDataTypeInteraction>());
+            }
+            column.Values["Name"] = "ID";
+            column.Values["DataType"] = "INTEGER";
+            column.Values["queryIsDataTypeChangeble"] = true;
+            column.Values["queryAvailableDataTypes"] = types.As<IDataTypeIterator>();
+            columns.Items.Enqueue(column.As<IColumnInteraction>());
+            table.Values["Columns"] = columns.As<IColumnIterator>();
+            string[] offered = null;
+            Drive(() => new EditTableUI().display(table.As<IInteraction>(), 0, false), f =>
+            {
+                var tabs = f.Controls.OfType<TabControl>().Single();
+                tabs.SelectedIndex = 1;
+                var list = All(tabs.SelectedTab).OfType<ListView>().First();
+                list.Items[0].Selected = true;
+                int x = 0;
+                for (int i = 0; i < 3; i++) x += list.Columns[i].Width;
+                Cursor.Position = list.PointToScreen(new System.Drawing.Point(x + 5, list.Items[0].Bounds.Y + 3));
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                var editor = list.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Visible);
+                offered = editor == null ? null : editor.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                ((Button) f.CancelButton).PerformClick();
+                return false;
+            });
+            Assert.Equal(new[] { "INTEGER", "VARCHAR" }, offered);
+        }
+
+        [Fact]
+        public void PartsOpenTheirOwnersSheetOnTheirPage()
+        {
+            Texts();
+            var view = new Fake(typeof(IViewInteraction));
+            var database = new Fake(typeof(IDatabaseInteraction));
+            database.Values["querySupportsViewTriggers"] = true;
+            view.Values["Database"] = database.As<IDatabaseInteraction>();
+            view.Values["Name"] = "V1";
+            var trigger = new Fake(typeof(ITriggerInteraction));
+            trigger.Values["View"] = view.As<IViewInteraction>();
+            string title = null, page = null;
+            Drive(() => new EditViewTriggerUI().display(trigger.As<IInteraction>(), 0, false), f =>
+            {
+                title = f.Text; page = f.Controls.OfType<TabControl>().Single().SelectedTab.Text;
+                ((Button) f.CancelButton).PerformClick();
+                return false;
+            });
+            Assert.Equal("View Specification for V1", title);
+            Assert.Equal("Triggers", page);
+        }
+
+        [Fact]
+        public void AnEditIsCommittedOnOkAndAbortedOnCancel()
+        {
+            Texts();
+            foreach (bool ok in new[] { true, false })
+            {
+                var package = new Fake(typeof(IPackageInteraction));
+                package.Values["Name"] = "Pkg1";
+                Drive(() => new EditPackageUI().display(package.As<IInteraction>(), 0, false), f =>
+                {
+                    var name = All(f).OfType<TextBox>().First(t => t.Text == "Pkg1");
+                    name.Focus();
+                    name.Text = "Orders";
+                    var button = (Button) (ok ? f.AcceptButton : f.CancelButton);
+                    button.Focus();
+                    button.PerformClick();
+                    return false;
+                });
+                Assert.Equal("Orders", package.Values["Name"]);
+                Assert.Equal(ok ? 1 : 0, package.Count("commit"));
+                Assert.Equal(ok ? 0 : 1, package.Count("abort"));
+            }
+        }
+
+        [Fact]
+        public void WizardWalksItsPagesAndRefusesAnEmptyScriptPath()
+        {
+            var texts = Texts();
+            var target = new Fake(typeof(ITargetInteraction));
+            target.Values["Name"] = "DDL";
+            var wizard = new Fake(typeof(IReverseEngWizardInteraction));
+            wizard.Values["querySupportedTargets"] = new Targets(target.As<ITargetInteraction>());
+            wizard.Values["Target"] = target.As<ITargetInteraction>();
+            string script = Path.GetTempFileName();
+            var seen = new List<string>();
+            int step = 0;
+            Drive(() => new ReverseEngineerUI().displayWizard(wizard.As<IWizardInteraction>(), 0), f =>
+            {
+                if (!(f is WizardSheet)) { seen.Add("refused"); f.Close(); return true; }
+                Func<string, Button> button = key => f.Controls.OfType<Button>().First(b => b.Visible && b.Text == texts.queryString(key));
+                seen.Add(f.Controls.OfType<Label>().Where(l => l.Visible && l.Font.Bold).Select(l => l.Text).FirstOrDefault() ?? "welcome");
+                switch (step++)
+                {
+                    case 0: break;
+                    case 1: All(f).OfType<RadioButton>().First(r => r.Text == texts.queryString("A_DDL_SCRIPT_RADIOBUTTON_TEXT")).Checked = true; break;
+                    case 2: All(f).OfType<TextBox>().First(t => t.Visible).Text = ""; break;
+                    case 3: All(f).OfType<TextBox>().First(t => t.Visible).Text = script; break;
+                    default: button("CANCEL_BUTTON_TEXT").PerformClick(); return false;
+                }
+                button("NEXT_BUTTON_TEXT").PerformClick();
+                return true;
+            });
+            Assert.Equal(new[] { "welcome", "Select Type", "Select File", "refused", "Select File", "Select Options" }, seen);
+            Assert.Equal(1, (int) wizard.Values["ReverseEngineerType"]);
+        }
+
+        [Fact]
+        public void MessagesAreFormattedAndAnswerWithTheButtonPressed()
+        {
+            Texts();
+            string text = null;
+            int result = 0;
+            Drive(() => result = new MessageUI().display(MessageType_Fields.confirmationMessage, 1000, 19, new[] { "C1" }, 0), f =>
+            {
+                text = (string) f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
+                return false;
+            });
+            Assert.Equal("Column C1 cannot be nullable.", text);
+            Assert.Equal(8, result);
+        }
+    }
+#endif
 }
