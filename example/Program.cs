@@ -267,7 +267,7 @@ namespace HostExample
 
 		private void add(string kind, RoseItemBase parent, string name)
 		{
-			RoseItem added;
+			IRoseItem added;
 			switch (kind)
 			{
 				case "package":
@@ -287,7 +287,7 @@ namespace HostExample
 					added = ((RoseOperationClass) parent).AddParameter(name, "", "", 0);
 					break;
 				case "subsystem":
-					added = (RoseItem) ((RoseSubsystemClass) parent).AddSubsystem(name);
+					added = ((RoseSubsystemClass) parent).AddSubsystem(name);
 					break;
 				case "component":
 				case "module":
@@ -303,7 +303,7 @@ namespace HostExample
 					throw new ArgumentException("unknown kind " + kind + "; type help");
 			}
 			Console.WriteLine("added " + added.GetQualifiedName());
-			m_app.FireNewModelElement(added);
+			m_app.FireNewModelElement((RoseItem) added);
 		}
 
 		private void rename(RoseItemBase item, string newName)
