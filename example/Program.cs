@@ -17,11 +17,13 @@ namespace HostExample
 		private const string HELP =
 @"Commands (names with spaces in double quotes; items by qualified name, e.g. ""Logical View::Schemas""):
   tree                              print the model tree
+  props <item>                      print an item's properties (tagged values) and documentation
   select <item> [<item> ...]        select items
   menu                              list the context-menu entries for the selection
   pick <number|internal name>       pick a context-menu entry
   spec <item>                       open the item's specification
-  add <kind> <parent> <name>        add package|class|attribute|operation|parameter|subsystem|component
+  add <kind> <parent> <name> [<stereotype>]
+                                    add package|class|attribute|operation|parameter|subsystem|component
   add association <class> <class>   add an association between two classes
   add dependency <class> <class>    add a dependency from the first class to the second
   rename <item> <new name>          rename an item
@@ -133,6 +135,13 @@ namespace HostExample
 					case "tree":
 						printTree(m_app.CurrentModelObject, 0);
 						break;
+					case "props":
+						RoseItemBase element = find(w[1]);
+						foreach (RosePropertyClass property in element.Properties)
+							Console.WriteLine(property.ToolName + "/" + property.Name + " = " + property.Value);
+						if (element.Documentation.Length > 0)
+							Console.WriteLine("documentation: " + element.Documentation);
+						break;
 					case "select":
 						m_app.CurrentModelObject.SetSelection(w.Skip(1).Select(find));
 						Console.WriteLine("selected: " + string.Join(", ", m_app.CurrentModelObject.Selection.Select(e => e.GetQualifiedName())));
@@ -149,7 +158,7 @@ namespace HostExample
 							: "(the add-in handled the specification)");
 						break;
 					case "add":
-						add(w[1].ToLowerInvariant(), find(w[2]), w[3]);
+						add(w[1].ToLowerInvariant(), find(w[2]), w[3], w.Count > 4 ? w[4] : "");
 						break;
 					case "rename":
 						rename(find(w[1]), w[2]);
@@ -265,7 +274,7 @@ namespace HostExample
 			m_app.SelectContextMenuItem(item);
 		}
 
-		private void add(string kind, RoseItemBase parent, string name)
+		private void add(string kind, RoseItemBase parent, string name, string stereotype)
 		{
 			IRoseItem added;
 			switch (kind)
@@ -302,6 +311,7 @@ namespace HostExample
 				default:
 					throw new ArgumentException("unknown kind " + kind + "; type help");
 			}
+			added.Stereotype = stereotype;
 			Console.WriteLine("added " + added.GetQualifiedName());
 			m_app.FireNewModelElement((RoseItem) added);
 		}

@@ -1,12 +1,56 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using Microsoft.Win32;
 using Interop.Rational.RationalRose;
+using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.uml;
 using com.rational.rose.dm.core.feature.invocation.construction;
+using com.rational.rose.dm.platform.dublin.collaboration.interaction;
 using com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent;
 using Xunit;
 
 namespace DataModeler.Tests
 {
+    /// <summary>The host's part, as the example does it, on the in-memory host stand-in.</summary>
+    internal sealed class PlatformHost : IDisposable
+    {
+        public readonly RoseApplicationClass App = new RoseApplicationClass();
+        public readonly RoseAddInClass DataModeler;
+        public readonly RoseAddInClass Communicator;
+
+        public PlatformHost()
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT))
+                key.SetValue("InstallDir", AppDomain.CurrentDomain.BaseDirectory);
+            DataModeler = App.AddInManagerObject.Register(RegistryConsts_Fields.DATA_MODELER_TOOL_NAME, new RoseDataModeler());
+            Communicator = App.AddInManagerObject.Register(RegistryConsts_Fields.ROSE_2_DM_COMM_TOOL_NAME, new Rose2DMCommunicator());
+            DataModeler.Activate();
+        }
+
+        public RoseModelClass Model
+        {
+            get { return App.CurrentModelObject; }
+        }
+
+        public RoseItemBase Find(string qualifiedName)
+        {
+            return Model.AllElements().FirstOrDefault(e => e.GetQualifiedName() == qualifiedName);
+        }
+
+        /// <summary>Selects an item and returns the enabled entries of its context menu.</summary>
+        public List<RoseContextMenuItemClass> EnabledEntries(RoseItemBase item)
+        {
+            Model.SetSelection(new[] { item });
+            return App.QueryContextMenu().Where(i => i.InternalName.Length > 0 && i.Enabled).ToList();
+        }
+
+        public void Dispose()
+        {
+            DataModeler.Deactivate();
+        }
+    }
+
     /// <summary>
     /// The platform part (issue 3): the add-in's host-side code on the in-memory host stand-in.
     /// </summary>
@@ -77,6 +121,63 @@ namespace DataModeler.Tests
             Assert.Equal(3, column.getVisibility());
             attribute.ExportControl.Name = "Both";
             Assert.Equal(0, column.getVisibility());
+        }
+
+        [Fact]
+        public void ActivationActivatesTheCommunicatorAndAddsItsContextMenus()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                Assert.True(host.Communicator.IsActive());
+                var types = host.Communicator.ContextMenuItems.Where(i => i.InternalName.Length > 0).Select(i => (int) i.ItemType).Distinct().OrderBy(t => t);
+                Assert.Equal(new[] { 2, 4, 5, 7 }, types);
+            }
+        }
+
+        [Fact]
+        public void NewSchemaOnTheLogicalViewAddsASchemaPackage()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                List<RoseContextMenuItemClass> entries = host.EnabledEntries((RoseItemBase) host.Model.RootCategory);
+                // The logical-view root enables New Schema and New Domain Package only.
+                Assert.Equal(2, entries.Count);
+                RoseContextMenuItemClass newSchema = entries.Single(e => e.Caption.IndexOf("Schema", StringComparison.OrdinalIgnoreCase) >= 0);
+                host.App.SelectContextMenuItem(newSchema);
+
+                RoseCategoryClass schemas = (RoseCategoryClass) host.Find("Logical View::Schemas");
+                Assert.NotNull(schemas);
+                Assert.Contains(schemas.OwnedElements.OfType<RoseCategoryClass>(), c => c.Stereotype == "Schema");
+            }
+        }
+
+        [Fact]
+        public void PackageMenuFollowsTheSelectedRoot()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                Assert.Single(host.EnabledEntries((RoseItemBase) host.Model.RootSubsystem));
+                Assert.Empty(host.EnabledEntries((RoseItemBase) host.Model.RootUseCaseCategory));
+            }
+        }
+
+        [Fact]
+        public void OpeningAModelGivesSchemasTheShortenNameTag()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                RoseCategory schemas = host.Model.RootCategory.AddCategory("Schemas");
+                RoseCategory tagged = schemas.AddCategory("S1");
+                tagged.Stereotype = "Schema";
+                tagged.OverrideProperty("Data Modeler", "ShortenNameEngine", "FALSE");
+                RoseCategory untagged = schemas.AddCategory("S2");
+                untagged.Stereotype = "Schema";
+
+                host.App.FireOpenModel();
+
+                Assert.Equal("FALSE", tagged.GetPropertyValue("Data Modeler", "ShortenNameEngine"));
+                Assert.Equal("TRUE", untagged.GetPropertyValue("Data Modeler", "ShortenNameEngine"));
+            }
         }
     }
 }
