@@ -1,6 +1,3 @@
-#if TRANSITORY_GRAPH_IN_BUILD
-// The model store connection joins the build with the transitory graph (see README, "util, model
-// core and persistent store"); define TRANSITORY_GRAPH_IN_BUILD, or drop this guard, once it is.
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.model.store.connection;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
@@ -55,8 +52,7 @@ namespace DataModeler.Tests
             table.addColumn("AMOUNT");
             connection.commitTransitoryModelStoreToPersistentModelStore();
             Assert.False(new DMFactory(seed).SchemaRoot.getPackage("SALES").getTable("ORDERS").getColumn("AMOUNT").Null);
-            Assert.Equal(3, application.CurrentModel.FindClasses("ORDERS").GetAt(1).Attributes.Count);
+            Assert.Equal(3, application.CurrentModel.GetAllClasses().GetFirst("ORDERS").Attributes.Count);
         }
     }
 }
-#endif
