@@ -11,6 +11,10 @@ using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent;
 using Interop.Rational.RationalRose;
+using com.rational.rose.dm.core.collaboration.model.core.data.definition;
+using com.rational.rose.dm.core.collaboration.model.core.extension.compare;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
+using com.rational.rose.dm.core.feature.services.compare;
 using Xunit;
 
 namespace DataModeler.Tests
@@ -208,6 +212,72 @@ namespace DataModeler.Tests
             Assert.True(foreignKey.ForeignKeyConstraint);
             Assert.Equal("PK_CUSTOMERS", foreignKey.ReferencedUniqueConstraint.Name);
             Assert.Equal("CUSTOMERS", foreignKey.ReferencedUniqueConstraint.Table.Name);
+        }
+
+        static ITable AddOrders(IDataModel dataModel, string nameType, string keyName)
+        {
+            IDatabase database = dataModel.addDatabase("DB");
+            database.DatabaseType = IDatabaseDefinition_Fields.MSSQLServer2000_X;
+            ITable orders = database.addSchema("SALES").addTable("ORDERS");
+            IColumn id = orders.addColumn("ID");
+            orders.addColumn("NAME").NativeDataType = database.getDatabaseDataTypeResolver().createNativeDataType(nameType);
+            orders.addPrimaryKeyConstraint(keyName, new[] { id });
+            return orders;
+        }
+
+        [Fact]
+        public void ComparingTheModelWithTheDatabaseListsTheDifferencesToSynchronize()
+        {
+            IDataModel model = new DataModelFactory().createDataModel();
+            IDataModel read = new DataModelFactory().createDataModel();
+            AddOrders(model, "VARCHAR(20)", "PK_ORDERS");
+            AddOrders(read, "VARCHAR(30)", "PK_ORD").addColumn("NOTE");
+            var wizard = new CompareWizardInteraction(null);
+            var compare = new CompareModel(model.getDatabase("DB"), read.getDatabase("DB"), wizard);
+            compare.compareDatabase();
+            Assert.False(compare.getNothingToCompare());
+            ISyncItem[] items = compare.CompareResult;
+
+            ISyncItem type = System.Array.Find(items, i => i.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_DATATYPE);
+            Assert.Equal("NAME", type.Name);
+            Assert.Equal("VARCHAR(20)", type.DMValue);
+            Assert.Equal("VARCHAR(30)", type.DBValue);
+            // Only in the database: the model side stays empty.
+            ISyncItem note = System.Array.Find(items, i => i.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME && i.Name == "NOTE");
+            Assert.Null(note.DMValue);
+            Assert.Equal("NOTE", note.DBValue);
+            Assert.DoesNotContain(items, i => i.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME && i.Name == "ID");
+            // The same key under another name is a rename, marked for the synchronization.
+            ISyncItem key = System.Array.Find(items, i => i.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_NAME);
+            Assert.Equal("PK_ORDERS", key.DMValue);
+            Assert.Equal("PK_ORD", key.DBValue);
+            Assert.Contains(items, i => i.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_UNDEFINED && i.Name == "PK_ORDERS");
+
+            IDataModel other = new DataModelFactory().createDataModel();
+            other.addDatabase("DB").addSchema("HR");
+            var unmatched = new CompareModel(model.getDatabase("DB"), other.getDatabase("DB"), wizard);
+            unmatched.compareDatabase();
+            Assert.True(unmatched.getNothingToCompare());
+            Assert.Empty(unmatched.CompareResult);
+        }
+
+        [Fact]
+        public void DatabaseDefinitionsHoldTheRulesOfTheirDatabase()
+        {
+            IDataModel dataModel = new DataModelFactory().createDataModel();
+            IDatabase oracle = dataModel.addDatabase("ORA");
+            oracle.DatabaseType = IDatabaseDefinition_Fields.ORACLE8_X;
+            IDatabaseDefinition definition = oracle.getDatabaseDefinition();
+            Assert.Equal(new sbyte[] { 0, 1, 4 }, definition.enumerateParentDeleteDRIRules());
+            Assert.Equal(4000, definition.queryMaxLength(oracle.getDatabaseDataTypeResolver().createNativeDataType("VARCHAR2(10)")));
+            Assert.False(DatabaseDefinitionFactory.getDatabaseDefinition(IDatabaseDefinition_Fields.ORACLE7_X).supportsDeferrableConstraints());
+            IDatabaseDefinition db2 = DatabaseDefinitionFactory.getDatabaseDefinition(IDatabaseDefinition_Fields.DB2_7_X);
+            var db2Types = DataTypeResolverFactory.createDatabaseDataTypeResolver(DataTypeResolverFactory.DatabaseCategory.DB2);
+            Assert.True(db2.canBeIdentity(db2Types.createNativeDataType("DECIMAL(10,0)")));
+            Assert.False(db2.canBeIdentity(db2Types.createNativeDataType("DECIMAL(10,2)")));
+            Assert.False(DatabaseDefinitionFactory.getDatabaseDefinition(IDatabaseDefinition_Fields.DB2_6_X).supportsIdentityColumns());
+            Assert.False(DatabaseDefinitionFactory.getDatabaseDefinition(IDatabaseDefinition_Fields.ANSISQL92).supportsTablespaces());
+            Assert.Equal(30, IdentifierDefinitionFactory.createIdentifierDefinition(IdentifierDefinitionFactory.DatabaseCategory.ORACLE, new IdentifierCounter()).MaxIdentifierLength);
         }
     }
 }
