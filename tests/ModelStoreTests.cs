@@ -53,6 +53,13 @@ namespace DataModeler.Tests
             connection.commitTransitoryModelStoreToPersistentModelStore();
             Assert.False(new DMFactory(seed).SchemaRoot.getPackage("SALES").getTable("ORDERS").getColumn("AMOUNT").Null);
             Assert.Equal(3, application.CurrentModel.GetAllClasses().GetFirst("ORDERS").Attributes.Count);
+
+            // A refresh reads the new column back; removing it reaches the host on the next commit.
+            connection.refreshTransitoryModelStoreFromPersistentModelStore();
+            table = connection.TransitoryDataModel.getDatabase().getSchema("SALES").getTable("ORDERS");
+            table.removeColumn("AMOUNT");
+            connection.commitTransitoryModelStoreToPersistentModelStore();
+            Assert.Equal(2, application.CurrentModel.GetAllClasses().GetFirst("ORDERS").Attributes.Count);
         }
     }
 }
