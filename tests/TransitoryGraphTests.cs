@@ -1,6 +1,3 @@
-#if TRANSITORY_GRAPH_IN_BUILD
-// The transitory graph is not in the build yet (see README, "transitory model graph"); define
-// TRANSITORY_GRAPH_IN_BUILD, or drop this guard, once it is.
 using System.Collections.Generic;
 using com.rational.rose.dm.core.collaboration.model.core.identifier;
 using com.rational.rose.dm.core.collaboration.model.store;
@@ -250,4 +247,3 @@ namespace DataModeler.Tests
         }
     }
 }
-#endif
