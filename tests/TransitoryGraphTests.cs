@@ -209,6 +209,23 @@ namespace DataModeler.Tests
         }
 
         [Fact]
+        public void PromotingAViewDependencyDerivesOneColumnPerSourceColumnAndWritesTheStatement()
+        {
+            Model m = Build();
+            m.Parent.addColumn("NAME");
+            IView view = m.Schema.addView("V");
+            IImplicitViewDependency dependency = view.addImplicitViewDependencyTo("P", m.Parent);
+
+            IViewDependency promoted = view.attemptImplicitViewDepdendencyPromotion(dependency);
+
+            Assert.True(promoted.isExplicitViewDependency());
+            Assert.Equal(2, view.ViewColumns.Length);
+            Assert.Equal("P.NAME", view.ViewColumns[1].DerivationExpression);
+            Assert.StartsWith("CREATE VIEW V", view.SQLStatement);
+            Assert.Contains("SELECT P.ID, P.NAME FROM PARENT", view.SQLStatement);
+        }
+
+        [Fact]
         public void ASchemaRelocatesToAnotherDatabaseOfTheModel()
         {
             Model m = Build();
