@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.Win32;
+using Interop.Rational.RationalRose;
+using com.rational.rose.dm.core.collaboration.interaction;
+using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
+using com.rational.rose.dm.core.collaboration.interaction.userCommand;
+using com.rational.rose.dm.core.engine;
+using com.rational.rose.dm.core.feature.invocation.construction;
+using com.rational.rose.dm.core.feature.services;
+using com.rational.rose.dm.platform.dublin.collaboration.interaction;
+using Xunit;
+
+namespace DataModeler.Tests
+{
+    /// <summary>
+    /// The spine every job runs through: a command invoked through CommandControlCenter builds its
+    /// feature descriptor, the engine hands it to the feature executive factory, and the executive
+    /// it picks changes the model of the host stand-in. The add-in is activated on the stand-in as
+    /// the host does it.
+    /// </summary>
+    [Collection("Host")]
+    public class EngineTests : IDisposable
+    {
+        private readonly RoseApplicationClass m_app;
+        private readonly RoseAddInClass m_addIn;
+        private readonly IDataModelerApplication m_dmApp;
+        private readonly CommandControlCenter m_commands;
+
+        public EngineTests()
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT))
+                key.SetValue("InstallDir", AppDomain.CurrentDomain.BaseDirectory);
+            m_app = new RoseApplicationClass();
+            m_addIn = m_app.AddInManagerObject.Register(RegistryConsts_Fields.DATA_MODELER_TOOL_NAME, new RoseDataModeler());
+            m_app.AddInManagerObject.Register(RegistryConsts_Fields.ROSE_2_DM_COMM_TOOL_NAME, new Rose2DMCommunicator());
+            m_addIn.Activate();
+            m_dmApp = DataModelerApplicationFactory.queryApplication(m_app);
+            m_commands = CommandControlCenter.queryCommandControlCenter(m_dmApp);
+        }
+
+        public void Dispose()
+        {
+            m_addIn.Deactivate();
+        }
+
+        private IEnumerable<RoseItemBase> elements()
+        {
+            return m_app.CurrentModelObject.AllElements();
+        }
+
+        private RoseCategoryClass addSchema()
+        {
+            m_commands.invokeCommand(CommandControlCenter.ADD_SCHEMA, m_dmApp);
+            return elements().OfType<RoseCategoryClass>().Single(c => c.Stereotype == "Schema");
+        }
+
+        private RoseClassClass addTableWithColumn()
+        {
+            RoseCategoryClass schema = addSchema();
+            m_commands.invokeCommand(CommandControlCenter.ADD_TABLE, m_dmApp, m_dmApp.fromRoseItem(schema));
+            RoseClassClass table = elements().OfType<RoseClassClass>().Single(c => c.Stereotype == "Table");
+            m_commands.invokeCommand(CommandControlCenter.ADD_COLUMN, m_dmApp, m_dmApp.fromRoseItem(table));
+            return table;
+        }
+
+        private int identify(RoseItemBase element)
+        {
+            return ((IRoseElementIdentifier) AddInInfo.queryRoseEngine()).identifyRoseElement(element, m_app);
+        }
+
+        [Fact]
+        public void AddCommandsBuildSchemaTableAndColumnInTheHostModel()
+        {
+            RoseClassClass table = addTableWithColumn();
+
+            Assert.Equal("Schema", ((RoseCategoryClass) table.Owner).Stereotype);
+            Assert.Equal(EntityType_Fields.table, identify(table));
+            Assert.Equal(EntityType_Fields.column, identify((RoseItemBase) table.Attributes.GetAt(1)));
+        }
+
+        [Fact]
+        public void UpdateCommandCarriesARenameIntoTheDataModel()
+        {
+            RoseAttributeClass column = (RoseAttributeClass) addTableWithColumn().Attributes.GetAt(1);
+            string oldName = column.Name;
+            column.Name = "CUSTOMER_ID";
+
+            m_commands.invokeCommand(CommandControlCenter.UPDATE_COLUMN, m_dmApp, m_dmApp.fromRoseItem(column),
+                m_dmApp.translateModifyReasonCode(1, oldName));
+
+            Assert.Equal("CUSTOMER_ID", column.GetPropertyValue("Data Modeler", "DMName"));
+        }
+
+        [Fact]
+        public void SetCommandsMarkAndUnmarkAnAttributeAsObjectIdentity()
+        {
+            RoseClassClass omClass = (RoseClassClass) m_app.CurrentModelObject.RootCategory.AddClass("Customer");
+            RoseAttributeClass id = (RoseAttributeClass) omClass.AddAttribute("id", "int", "");
+            // The value the add-in's property set gives every element that is no data-model item.
+            id.OverrideProperty("Data Modeler", "dmItem", "False");
+
+            m_commands.invokeCommand(CommandControlCenter.SET_ATTRIBUTE_AS_OBJECT_IDENTITY, m_dmApp, m_dmApp.fromRoseItem(id));
+            Assert.Equal(EntityType_Fields.attributeAsObjectIdentity, identify(id));
+
+            m_commands.invokeCommand(CommandControlCenter.SET_ATTRIBUTE_AS_NOT_OBJECT_IDENTITY, m_dmApp, m_dmApp.fromRoseItem(id));
+            Assert.Equal(EntityType_Fields.attributeAsNotObjectIdentity, identify(id));
+        }
+
+        [Fact]
+        public void ShortenNameCommandTogglesTheSchemasNameShortening()
+        {
+            RoseCategoryClass schema = addSchema();
+            Assert.Equal("True", schema.GetPropertyValue("Data Modeler", "ShortenNameEngine"), StringComparer.OrdinalIgnoreCase);
+
+            m_commands.invokeCommand(CommandControlCenter.SHORTEN_NAME, m_dmApp, m_dmApp.fromRoseItem(schema));
+
+            Assert.Equal("False", schema.GetPropertyValue("Data Modeler", "ShortenNameEngine"), StringComparer.OrdinalIgnoreCase);
+        }
+
+        [Fact]
+        public void UnknownCommandNamesAreRefused()
+        {
+            Assert.Throws<NoSuchCommandException>(() => m_commands.invokeCommand("addNothing", m_dmApp));
+            Assert.Throws<NoSuchCommandException>(() => m_commands.invokeCommand("AddSchema", m_dmApp));
+        }
+
+        [Fact]
+        public void EditingAnElementThatIsNoDataModelItemIsNotAvailable()
+        {
+            RoseClassClass omClass = (RoseClassClass) m_app.CurrentModelObject.RootCategory.AddClass("Customer");
+            Assert.Throws<CommandNotAvailableException>(() => m_dmApp.fromRoseItem(omClass).edit());
+        }
+
+        private string executiveFor(int entityType, int operation, params RoseItemBase[] focalObjects)
+        {
+            IDataModelerItem[] items = focalObjects.Select(o => m_dmApp.fromRoseItem(o)).ToArray();
+            PersistentModelStoreSeed seed = new PersistentModelStoreSeed(m_app, items,
+                new InteractionEventController(AddInInfo.queryAddInInfo().queryInteractionEvents()));
+            IFeatureExecutive executive = new FeatureExecutiveFactory(new ActionContext(entityType, operation, null), seed, null, null).createFeatureExecutive();
+            return executive.GetType().Name;
+        }
+
+        [Fact]
+        public void TheEntityAndOperationPairPicksTheExecutive()
+        {
+            RoseClassClass table = addTableWithColumn();
+            RoseItemBase column = (RoseItemBase) table.Attributes.GetAt(1);
+            string voidExecutive = executiveFor(EntityType_Fields.dependency, EntityOperation_Fields.add);
+
+            Assert.Equal("AddSchemaExecutive", executiveFor(EntityType_Fields.schema, EntityOperation_Fields.add));
+            Assert.Equal("AddColumnExecutive", executiveFor(EntityType_Fields.column, EntityOperation_Fields.add, table));
+            Assert.Equal("RemoveColumnExecutive", executiveFor(EntityType_Fields.column, EntityOperation_Fields.delete, table, column));
+            Assert.Equal("UpdateColumnExecutive", executiveFor(EntityType_Fields.column, EntityOperation_Fields.update, column));
+            Assert.Equal("EditTableExecutive", executiveFor(EntityType_Fields.table, EntityOperation_Fields.edit, table));
+            // Known operations on entities they have no case for (an added dependency, an edited
+            // view dependency, a deleted view trigger) run nothing.
+            Assert.NotEqual("AddSchemaExecutive", voidExecutive);
+            Assert.Equal(voidExecutive, executiveFor(EntityType_Fields.viewDependency, EntityOperation_Fields.edit, table));
+            Assert.Equal(voidExecutive, executiveFor(EntityType_Fields.viewTrigger, EntityOperation_Fields.delete, table, column));
+            // An operation the factory has no case for is not implemented.
+            Assert.Throws<SystemException>(() => executiveFor(EntityType_Fields.schema, EntityOperation_Fields.analyze));
+        }
+    }
+}
