@@ -120,6 +120,40 @@ namespace DataModeler.Tests
         }
 
         [Fact]
+        public void EditCommandOpensTheElementsSpecificationAndUnlocksItAfterwards()
+        {
+            RoseClassClass table = addTableWithColumn();
+            IDataModelerItem item = m_dmApp.fromRoseItem(table);
+            // As the host's specification request does, the item is locked while it is edited.
+            item.lock_Renamed();
+            List<string> shown = new List<string>();
+            // The dialog is modal; the timer runs inside its message loop and closes it as Cancel.
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
+            closer.Interval = 200;
+            closer.Tick += delegate
+            {
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                {
+                    shown.Add(form.Text);
+                    form.Close();
+                }
+            };
+            closer.Start();
+            try
+            {
+                m_commands.invokeCommand(CommandControlCenter.EDIT_TABLE, m_dmApp, item);
+            }
+            finally
+            {
+                closer.Stop();
+            }
+
+            Assert.Equal(new[] { "Table Specification for " + table.Name }, shown);
+            Assert.False(item.Locked);
+            Assert.Equal(1, table.Attributes.Count);
+        }
+
+        [Fact]
         public void UnknownCommandNamesAreRefused()
         {
             Assert.Throws<NoSuchCommandException>(() => m_commands.invokeCommand("addNothing", m_dmApp));

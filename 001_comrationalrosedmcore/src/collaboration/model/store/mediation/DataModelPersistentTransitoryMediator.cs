@@ -995,6 +995,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 		/// be missing; the name then serves.
 		/// </summary>
 		private void loadCommonState(IDMItem dmItem, IAbstractDataModelElement element) {
+			// The name the data modeler stored; empty for an element the user drew in the host.
+			element.StoredName = dmItem.getTagValue(com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data.Tags_Fields.DMName);
 			element.setComment(dmItem.Comment);
 			string codeName = dmItem.getTagValue(Tags_Fields.CODE_NAME);
 			if (codeName != null && codeName.Length > 0)
