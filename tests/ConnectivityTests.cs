@@ -130,28 +130,44 @@ namespace DataModeler.Tests
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Rational Software\\Rose\\Addins\\Data Modeler").SetValue("InstallDir", dir);
         }
 
-        [Fact]
-        public void ReverseEngineeringAnOracleOwnerBuildsItsTablesColumnsAndKeys()
+        private static Target oracleTarget()
         {
-            seedInstallDirectory();
-            var user = new LogOnly();
             var target = new Target(DatabaseTypeNames_Fields.ORACLE_8x);
             target.UserName = "dm";
             target.Password = "dm";
             target.Service = "dm";
-            var wizard = new ReverseEngineeringWizardInteraction(null);
-            wizard.Target = target;
+            return target;
+        }
+
+        private static IDatabase newDatabase(sbyte databaseType)
+        {
             IDataModel model = new DataModelFactory().createDataModel();
             model.IdentifierDefinitionState = new IdentifierCounter();
             IDatabase database = model.addDatabase("DB");
-            database.DatabaseType = target.ID;
+            database.DatabaseType = databaseType;
+            return database;
+        }
 
-            // As PhysicalDatabaseServiceExecutive.execute passes the schema picked for an Oracle target.
-            bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, target.formatConnectionString() + ";Grantor Schema=" + OWNER,
-                new com.rational.rose.dm.core.feature.services.engineering.database.util.Utilities().convertToDBType(target.ID),
+        /// <summary>Reads the owner into the database as PhysicalDatabaseServiceExecutive.execute
+        /// (and the database compare) have the reverse engineering do it for an Oracle target.</summary>
+        private static void loadOwner(IDatabase database, IEngineeringWizardInteraction wizard)
+        {
+            seedInstallDirectory();
+            var user = new LogOnly();
+            bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, wizard.Target.formatConnectionString() + ";Grantor Schema=" + OWNER,
+                new com.rational.rose.dm.core.feature.services.engineering.database.util.Utilities().convertToDBType(wizard.Target.ID),
                 null, new ErrorHandler(null, new UserInteractionConnection(user)), wizard, false, new System.Collections.ArrayList());
-
             Assert.True(loaded, string.Join("\n", user.Log));
+        }
+
+        [Fact]
+        public void ReverseEngineeringAnOracleOwnerBuildsItsTablesColumnsAndKeys()
+        {
+            var wizard = new ReverseEngineeringWizardInteraction(null);
+            wizard.Target = oracleTarget();
+            IDatabase database = newDatabase(wizard.Target.ID);
+            loadOwner(database, wizard);
+
             ISchema schema = database.getSchema(OWNER);
             ITable emp = schema.getTable("EMP");
             foreach (var name in new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" })
@@ -160,6 +176,38 @@ namespace DataModeler.Tests
             IForeignKeyConstraint foreignKey = emp.getForeignKeyConstraint("EMP_DEPT_FK");
             Assert.Same(emp.getColumn("DEPTNO"), Assert.Single(foreignKey.Columns));
             Assert.NotNull(schema.getTable("DEPT").PrimaryKeyConstraint);
+        }
+
+        [Fact]
+        public void ComparingASchemaThatLacksAColumnWithTheDatabaseReportsThatColumn()
+        {
+            var wizard = new com.rational.rose.dm.core.feature.services.compare.CompareWizardInteraction(null);
+            wizard.Target = oracleTarget();
+            IDatabase model = newDatabase(wizard.Target.ID);
+            ISchema schema = model.addSchema(OWNER);
+            ITable dept = schema.addTable("DEPT");
+            dept.addPrimaryKeyConstraint("DEPT_PK", dept.addColumn("DEPTNO"));
+            dept.addColumn("DNAME");
+            ITable emp = schema.addTable("EMP");
+            emp.addPrimaryKeyConstraint("EMP_PK", emp.addColumn("EMPNO"));
+            emp.addColumn("ENAME");
+            emp.addColumn("DEPTNO");
+            IDatabase read = newDatabase(wizard.Target.ID);
+            loadOwner(read, wizard);
+
+            var compare = new com.rational.rose.dm.core.collaboration.model.core.extension.compare.CompareModel(model, read, wizard);
+            compare.compareDatabase();
+
+            Assert.False(compare.getNothingToCompare());
+            // Column items: attribute 3 is the name, 9 the data type; an empty model value marks
+            // a column only the database has.
+            var result = compare.CompareResult;
+            var onlyInDatabase = new List<string>();
+            foreach (var item in result)
+                if (item.AttributeType == 3 && string.IsNullOrEmpty(item.DMValue))
+                    onlyInDatabase.Add(item.DBValue);
+            Assert.Equal(new List<string> { "SAL" }, onlyInDatabase);
+            Assert.Equal("NUMBER(8,2)", Array.Find(result, item => item.Name == "SAL" && item.AttributeType == 9).DBValue);
         }
 
         [Fact]
