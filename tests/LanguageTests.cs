@@ -14,6 +14,10 @@ using com.rational.rose.dm.core.feature.services.engineering.language.parser;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl;
 using com.rational.rose.dm.core.feature.services.engineering.language.script;
 using com.rational.rose.dm.core.user.messageID;
+using com.rational.rose.dm.core.collaboration.model.store.connection;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration;
+using com.rational.rose.dm.core.feature.invocation.construction;
+using com.rational.rose.dm.core.feature.services.engineering;
 #endif
 
 namespace DataModeler.Tests
@@ -167,18 +171,57 @@ namespace DataModeler.Tests
             finally { File.Delete(file); }
         }
 
-        [Fact]
-        public void ReverseEngineeringReadsTablesKeysAndTheRelationship()
+        private class Store : IModelStoreDataModelConnection
         {
-            var interaction = new Interaction();
-            IDatabase database = reverseEngineer(
+            public readonly IDataModel Model = newModel();
+            public int Commits;
+            public IDataModel TransitoryDataModel { get { return Model; } }
+            public ITransitoryModelStoreSeed TransitoryModelStoreSeed { get { return null; } }
+            public IDataModel createDisconnectedTransitoryDataModel() { return null; }
+            public IDataModel createDisconnectedTransitoryDataModel(IDataModel reference) { return null; }
+            public void refreshCurrentTransitoryModel(IGraphConfiguration graphConfiguration) { }
+            public bool ActionVisibilityEnabled { get { return true; } }
+            public void abortTransitoryModelStore() { }
+            public void commitTransitoryModelStoreToPersistentModelStore() { Commits++; }
+            public void disableActionVisibility() { }
+            public void enableActionVisibility() { }
+            public void refreshTransitoryModelStoreFromPersistentModelStore() { }
+            public void resetPersistentModelStoreSeed() { }
+        }
+
+        private class Databases : IDatabaseConsumer
+        {
+            public readonly List<IDatabase> All = new List<IDatabase>();
+            public void consumeDatabase(IDatabase database) { All.Add(database); }
+        }
+
+        private class Status : IStatusCallback
+        {
+            public void update(int percentComplete) { }
+            public void updateWithMessage(int percentComplete, int featureIdentification, int statusMessageIdentity, string[] statusMessageParameters) { }
+        }
+
+        [Fact]
+        public void ReverseEngineeringReadsTablesKeysAndTheRelationshipFromAScript()
+        {
+            // as the reverse engineering wizard commits it
+            var store = new Store();
+            var services = new EngineeringServices(store, new UserInteractionConnection(null));
+            var wizard = new ReverseEngineeringWizardInteraction((ReverseEngineeringExecutive) services.createReverseEngineeringExecutive());
+            wizard.Target = new Target(DatabaseTypeNames_Fields.ORACLE_9x);
+            wizard.Target.DataSource = Path.GetTempFileName();
+            wizard.ReverseEngineerType = 2;
+            File.WriteAllText(wizard.Target.DataSource,
                 "CREATE TABLE S.DEPT (DEPTNO NUMBER(2) NOT NULL, DNAME VARCHAR2(14), CONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO));\n" +
                 "CREATE TABLE S.EMP (EMPNO NUMBER(4) PRIMARY KEY, SAL NUMBER(7,2) DEFAULT 0,\n" +
                 "  DEPTNO NUMBER(2) CONSTRAINT FK_EMP_DEPT REFERENCES S.DEPT ON DELETE CASCADE);\n" +
-                "COMMENT ON TABLE S.EMP IS 'Employees';\n", interaction);
-            Assert.Empty(interaction.Errors);
-            Assert.Same(database, interaction.Model.getDatabase(database.getName()));
-            ISchema schema = database.getSchema("S");
+                "COMMENT ON TABLE S.EMP IS 'Employees';\n");
+            try { Assert.True(wizard.commit(new Status())); }
+            finally { File.Delete(wizard.Target.DataSource); }
+            Assert.Equal(1, store.Commits);
+            var databases = new Databases();
+            store.Model.enumerateDatabases(databases);
+            ISchema schema = Assert.Single(databases.All).getSchema("S");
             ITable dept = schema.getTable("DEPT");
             ITable emp = schema.getTable("EMP");
             Assert.Equal("Employees", emp.getComment());
