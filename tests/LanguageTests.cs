@@ -3,7 +3,6 @@ using System.IO;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser.template;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser.template.macro;
 using Xunit;
-#if DDL_LANGUAGE_IN_BUILD
 using com.rational.rose.dm.core.collaboration.model.core.identifier;
 using com.rational.rose.dm.core.collaboration.model.store;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
@@ -18,7 +17,6 @@ using com.rational.rose.dm.core.collaboration.model.store.connection;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration;
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.feature.services.engineering;
-#endif
 
 namespace DataModeler.Tests
 {
@@ -61,9 +59,6 @@ namespace DataModeler.Tests
     }
 }
 
-#if DDL_LANGUAGE_IN_BUILD
-// Forward and reverse engineering need the transitory graph and the DDL language files in the
-// build (see README, "DDL language"); define DDL_LANGUAGE_IN_BUILD, or drop this guard, once they are.
 namespace DataModeler.Tests
 {
     public class LanguageJobTests
@@ -253,4 +248,3 @@ namespace DataModeler.Tests
         }
     }
 }
-#endif
