@@ -1,4 +1,3 @@
-#if USER_INTERFACE_IN_BUILD
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,7 +10,6 @@ using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.user;
 using com.rational.rose.dm.core.user.foundation;
-#endif
 using com.rational.rose.dm.util.resources;
 using Xunit;
 
@@ -32,9 +30,6 @@ namespace DataModeler.Tests
         }
     }
 
-#if USER_INTERFACE_IN_BUILD
-    // The screens are not in the build until the interaction interfaces they edit are (see README,
-    // "user interface"); define USER_INTERFACE_IN_BUILD, or drop this guard, once they are.
     /// <summary>The screens run one at a time: Windows Forms under Mono is not thread safe.</summary>
     [CollectionDefinition("Windows Forms", DisableParallelization = true)]
     public class WindowsFormsCollection { }
@@ -281,5 +276,4 @@ namespace DataModeler.Tests
             Assert.Equal(8, result);
         }
     }
-#endif
 }
