@@ -154,6 +154,47 @@ namespace DataModeler.Tests
         }
 
         [Fact]
+        public void DeleteCommandCancelsTheOpenSpecificationOfTheItem()
+        {
+            RoseClassClass table = addTableWithColumn();
+            IDataModelerItem[] parentAndTable = { m_dmApp.fromRoseItem(table.Owner), m_dmApp.fromRoseItem(table) };
+            IDataModelerItem item = m_dmApp.fromRoseItem(table);
+            item.lock_Renamed();
+            bool deleted = false;
+            List<string> leftOpen = new List<string>();
+            // Runs inside the modal loop of the specification dialog: the host deletes the table
+            // while its dialog is open; anything the delete leaves open is closed on a later tick.
+            System.Windows.Forms.Timer host = new System.Windows.Forms.Timer();
+            host.Interval = 200;
+            host.Tick += delegate
+            {
+                if (!deleted)
+                {
+                    deleted = true;
+                    m_commands.invokeCommand(CommandControlCenter.DELETE_TABLE, m_dmApp, parentAndTable);
+                    return;
+                }
+                foreach (System.Windows.Forms.Form form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+                {
+                    leftOpen.Add(form.Text);
+                    form.Close();
+                }
+            };
+            host.Start();
+            try
+            {
+                m_commands.invokeCommand(CommandControlCenter.EDIT_TABLE, m_dmApp, item);
+            }
+            finally
+            {
+                host.Stop();
+            }
+
+            Assert.True(deleted);
+            Assert.Empty(leftOpen);
+        }
+
+        [Fact]
         public void UnknownCommandNamesAreRefused()
         {
             Assert.Throws<NoSuchCommandException>(() => m_commands.invokeCommand("addNothing", m_dmApp));
