@@ -45,6 +45,23 @@ namespace DataModeler.Tests
             return App.QueryContextMenu().Where(i => i.InternalName.Length > 0 && i.Enabled).ToList();
         }
 
+        /// <summary>Selects an item and picks the enabled context-menu entry whose caption is given.</summary>
+        public void Pick(RoseItemBase item, string caption)
+        {
+            App.SelectContextMenuItem(EnabledEntries(item).Single(e => e.Caption == caption));
+        }
+
+        /// <summary>A schema S_0 with a table T_0 of two columns COL_0 and COL_1, made through the menus.</summary>
+        public RoseClassClass TableWithTwoColumns()
+        {
+            Pick((RoseItemBase) Model.RootCategory, "Schema");
+            Pick(Find("Logical View::Schemas::S_0"), "Table");
+            RoseClassClass table = (RoseClassClass) Find("Logical View::Schemas::S_0::T_0");
+            Pick(table, "Column");
+            Pick(table, "Column");
+            return table;
+        }
+
         public void Dispose()
         {
             DataModeler.Deactivate();
@@ -177,6 +194,20 @@ namespace DataModeler.Tests
 
                 Assert.Equal("FALSE", tagged.GetPropertyValue("Data Modeler", "ShortenNameEngine"));
                 Assert.Equal("TRUE", untagged.GetPropertyValue("Data Modeler", "ShortenNameEngine"));
+            }
+        }
+
+        [Fact]
+        public void RenamingAColumnInTheHostRenamesItInTheDataModel()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                RoseAttributeClass column = (RoseAttributeClass) host.TableWithTwoColumns().Attributes.GetFirst("COL_0");
+
+                column.Name = "ID";
+                host.App.FireModifiedModelElement(column, 1, "COL_0");
+
+                Assert.Equal("ID", column.GetPropertyValue("Data Modeler", "DMName"));
             }
         }
     }
