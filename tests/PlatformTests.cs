@@ -210,5 +210,35 @@ namespace DataModeler.Tests
                 Assert.Equal("ID", column.GetPropertyValue("Data Modeler", "DMName"));
             }
         }
+
+        [Fact]
+        public void OpeningAnOldModelTurnsKeyListsIntoDependencies()
+        {
+            using (PlatformHost host = new PlatformHost())
+            using (RegistryKey preferences = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Rational Software\Rose\Rose"))
+            {
+                preferences.SetValue("ForceSave", "yes");
+                try
+                {
+                    host.Model.PetalVersion = 50;
+                    RoseClass table = host.Model.RootCategory.AddCategory("S_0").AddClass("T_0");
+                    RoseAttribute column = table.AddAttribute("C_0", "", "");
+                    RoseOperation key = table.AddOperation("PK_T_0", "");
+                    key.OverrideProperty("Data Modeler", "KeyList", column.GetUniqueID() + ",0000DEADBEEF");
+
+                    host.App.FireOpenModel();
+                    host.App.FireOpenModel();
+
+                    RoseDependencyRelationCollection dependencies = key.GetDependencies();
+                    Assert.Equal(1, dependencies.Count);
+                    Assert.Same(column, dependencies.GetAt(1).GetSupplier());
+                    Assert.Equal(column.GetUniqueID(), key.GetPropertyValue("Data Modeler", "KeyList"));
+                }
+                finally
+                {
+                    preferences.DeleteValue("ForceSave");
+                }
+            }
+        }
     }
 }
