@@ -279,5 +279,33 @@ namespace DataModeler.Tests
             Assert.False(DatabaseDefinitionFactory.getDatabaseDefinition(IDatabaseDefinition_Fields.ANSISQL92).supportsTablespaces());
             Assert.Equal(30, IdentifierDefinitionFactory.createIdentifierDefinition(IdentifierDefinitionFactory.DatabaseCategory.ORACLE, new IdentifierCounter()).MaxIdentifierLength);
         }
+
+        class Messages : IStatus
+        {
+            public readonly System.Collections.Generic.List<int> Ids = new System.Collections.Generic.List<int>();
+            public void putMessage(int messageID, string[] logMessageParameters) { Ids.Add(messageID); }
+        }
+
+        [Fact]
+        public void ASchemaRelocatedToAnotherDatabaseTakesItsTypesAndNameLengths()
+        {
+            IDataModel dataModel = new DataModelFactory().createDataModel();
+            IDatabase sqlServer = dataModel.addDatabase("SS");
+            sqlServer.DatabaseType = IDatabaseDefinition_Fields.MSSQLServer2000_X;
+            IDatabase oracle = dataModel.addDatabase("ORA");
+            oracle.DatabaseType = IDatabaseDefinition_Fields.ORACLE8_X;
+            ISchema sales = sqlServer.addSchema("SALES");
+            ITable history = sales.addTable("CUSTOMER_ORDER_LINE_ITEM_HISTORY_ARCHIVE");
+            history.addColumn("NOTES").NativeDataType = sqlServer.getDatabaseDataTypeResolver().createNativeDataType("TEXT");
+            history.addColumn("CODE").NativeDataType = sqlServer.getDatabaseDataTypeResolver().createNativeDataType("VARCHAR(12)");
+            var messages = new Messages();
+            sales.relocateTo(oracle, messages);
+            Assert.Same(oracle, sales.OwningDatabase);
+            ITable moved = oracle.getSchema("SALES").getTable("CUSTOMER_ORDER_LINE_ITEM_HISTO");
+            Assert.NotNull(moved);
+            Assert.Equal("CLOB", moved.getColumn("NOTES").DataType);
+            Assert.Equal("VARCHAR2(12)", moved.getColumn("CODE").DataType);
+            Assert.Contains(com.rational.rose.dm.core.user.messageID.EditingMessageID_Fields.TRUNCATE_TABLE_NAME, messages.Ids);
+        }
     }
 }
