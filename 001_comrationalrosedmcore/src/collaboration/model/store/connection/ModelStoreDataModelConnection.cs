@@ -7,6 +7,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.connection
 	using IDataModel = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IDataModel;
 	using DataModelFactory = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.DataModelFactory;
 	using IGraphConfiguration = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration.IGraphConfiguration;
+	using IIdentifierCounter = com.rational.rose.dm.core.collaboration.model.core.identifier.IIdentifierCounter;
+	using IdentifierCounter = com.rational.rose.dm.core.collaboration.model.core.identifier.IdentifierCounter;
 	
 	/// <summary>
 	/// Connects the data model of the host to a transitory data model. A refresh builds a new
@@ -87,12 +89,14 @@ namespace com.rational.rose.dm.core.collaboration.model.store.connection
 		
 		/// <summary>
 		/// A model without connection to the host, numbering its identifiers with the counter of
-		/// the reference model so that names generated in both do not collide.
+		/// the reference model so that names generated in both do not collide; a reference not
+		/// yet refreshed has no counter, and the model then starts its own.
 		/// </summary>
 		public virtual IDataModel createDisconnectedTransitoryDataModel(IDataModel referenceConnectedTransitoryDataModel)
 		{
 			IDataModel disconnectedDataModel = new DataModelFactory().createDataModel();
-			disconnectedDataModel.IdentifierDefinitionState = referenceConnectedTransitoryDataModel.IdentifierDefinitionState;
+			IIdentifierCounter identifierCounter = referenceConnectedTransitoryDataModel.IdentifierDefinitionState;
+			disconnectedDataModel.IdentifierDefinitionState = identifierCounter != null ? identifierCounter : new IdentifierCounter();
 			disconnectedDataModel.ModelName = referenceConnectedTransitoryDataModel.ModelName;
 			return disconnectedDataModel;
 		}
