@@ -45,6 +45,23 @@ namespace DataModeler.Tests
             return App.QueryContextMenu().Where(i => i.InternalName.Length > 0 && i.Enabled).ToList();
         }
 
+        /// <summary>Selects an item and picks the enabled context-menu entry whose caption is given.</summary>
+        public void Pick(RoseItemBase item, string caption)
+        {
+            App.SelectContextMenuItem(EnabledEntries(item).Single(e => e.Caption == caption));
+        }
+
+        /// <summary>A schema S_0 with a table T_0 of two columns COL_0 and COL_1, made through the menus.</summary>
+        public RoseClassClass TableWithTwoColumns()
+        {
+            Pick((RoseItemBase) Model.RootCategory, "Schema");
+            Pick(Find("Logical View::Schemas::S_0"), "Table");
+            RoseClassClass table = (RoseClassClass) Find("Logical View::Schemas::S_0::T_0");
+            Pick(table, "Column");
+            Pick(table, "Column");
+            return table;
+        }
+
         public void Dispose()
         {
             DataModeler.Deactivate();
@@ -177,6 +194,50 @@ namespace DataModeler.Tests
 
                 Assert.Equal("FALSE", tagged.GetPropertyValue("Data Modeler", "ShortenNameEngine"));
                 Assert.Equal("TRUE", untagged.GetPropertyValue("Data Modeler", "ShortenNameEngine"));
+            }
+        }
+
+        [Fact]
+        public void RenamingAColumnInTheHostRenamesItInTheDataModel()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                RoseAttributeClass column = (RoseAttributeClass) host.TableWithTwoColumns().Attributes.GetFirst("COL_0");
+
+                column.Name = "ID";
+                host.App.FireModifiedModelElement(column, 1, "COL_0");
+
+                Assert.Equal("ID", column.GetPropertyValue("Data Modeler", "DMName"));
+            }
+        }
+
+        [Fact]
+        public void OpeningAnOldModelTurnsKeyListsIntoDependencies()
+        {
+            using (PlatformHost host = new PlatformHost())
+            using (RegistryKey preferences = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Rational Software\Rose\Rose"))
+            {
+                preferences.SetValue("ForceSave", "yes");
+                try
+                {
+                    host.Model.PetalVersion = 50;
+                    RoseClass table = host.Model.RootCategory.AddCategory("S_0").AddClass("T_0");
+                    RoseAttribute column = table.AddAttribute("C_0", "", "");
+                    RoseOperation key = table.AddOperation("PK_T_0", "");
+                    key.OverrideProperty("Data Modeler", "KeyList", column.GetUniqueID() + ",0000DEADBEEF");
+
+                    host.App.FireOpenModel();
+                    host.App.FireOpenModel();
+
+                    RoseDependencyRelationCollection dependencies = key.GetDependencies();
+                    Assert.Equal(1, dependencies.Count);
+                    Assert.Same(column, dependencies.GetAt(1).GetSupplier());
+                    Assert.Equal(column.GetUniqueID(), key.GetPropertyValue("Data Modeler", "KeyList"));
+                }
+                finally
+                {
+                    preferences.DeleteValue("ForceSave");
+                }
             }
         }
     }
