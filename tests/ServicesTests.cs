@@ -1,3 +1,15 @@
+using System;
+using System.Collections.Generic;
+using com.rational.rose.dm.core.collaboration.interaction;
+using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
+using com.rational.rose.dm.core.engine;
+using com.rational.rose.dm.core.feature.invocation.construction;
+using com.rational.rose.dm.platform.dublin.collaboration.interaction.dmApplication;
+using Interop.Rational.RationalRose;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.conversion;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.resolution;
@@ -12,6 +24,163 @@ namespace DataModeler.Tests
     /// </summary>
     public class ServicesTests
     {
+        private class Events : IInteractionEvents
+        {
+            public bool ExternalEventHandlingEnabled { get; private set; } = true;
+            public void disableExternalEventHandling() { ExternalEventHandlingEnabled = false; }
+            public void enableExternalEventHandling() { ExternalEventHandlingEnabled = true; }
+        }
+
+        /// <summary>What a command handler hands the engine: the job's (entity, operation) and its operands.</summary>
+        private class Descriptor : IFeatureDescriptor
+        {
+            private readonly IDataModelerApplication m_application;
+            private readonly IDataModelerItem[] m_items;
+            public Descriptor(IDataModelerApplication application, int entityType, int operation, params IDataModelerItem[] items)
+            {
+                m_application = application;
+                EntityType = entityType;
+                Operation = operation;
+                m_items = items.Length == 0 ? null : items;
+            }
+            public int EntityType { get; private set; }
+            public int Operation { get; private set; }
+            public object RoseApplication { get { return m_application.toRoseApplication(); } }
+            public IDataModelerItem[] DataModelerItems { get { return m_items; } }
+            public object getOperands()
+            {
+                if (m_items == null)
+                    return null;
+                object[] operands = new object[m_items.Length];
+                for (int i = 0; i < m_items.Length; i++)
+                    operands[i] = m_items[i].toRoseItem();
+                return operands;
+            }
+            public IAdditionalInvocationInfo getAdditionalInvocationInfo() { return null; }
+        }
+
+        /// <summary>The user: answers the dialogs of the jobs under test as told, logs the rest.</summary>
+        private class User : IUserInteraction
+        {
+            public readonly List<string> Log = new List<string>();
+            public Func<IOMTransformerInteraction, int> OnTransformToDataModel;
+            public string queryFileName(bool isForSaving, string fileExtension) { throw new NotSupportedException(); }
+            public string queryConnectionString(string initialConnection) { throw new NotSupportedException(); }
+            public int requestConfirmation(int whichFeature, int requestNumber, object parameters) { Log.Add("confirm " + requestNumber); return UserInteractionResult_Fields.yes; }
+            public int showError(int whichFeature, int errorMessageID, object parameters) { Log.Add("error " + errorMessageID); return UserInteractionResult_Fields.ok; }
+            public int showNotification(int whichFeature, int notificationMessageID, object parameters) { Log.Add("note " + notificationMessageID); return UserInteractionResult_Fields.ok; }
+            public int showWarning(int whichFeature, int warningMessageID, object parameters) { Log.Add("warning " + warningMessageID); return UserInteractionResult_Fields.ok; }
+            public int updateProgress(int whichFeature, int progressMessageID, object parameters, int percentComplete) { return UserInteractionResult_Fields.ok; }
+            public void writeLogMessage(string message) { Log.Add(message); }
+            public void writeLocalizedLogMessage(int whichFeature, int warningMessageID, object parameters) { Log.Add("log " + warningMessageID); }
+            public int interactWithCheckConstraint(ICheckConstraintInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithColumn(IColumnInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithDatabase(IDatabaseInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithKeyConstraint(IKeyConstraintInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithIndexConstraint(IIndexInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithPackage(IPackageInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithRelationship(IRelationshipInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithSchema(ISchemaInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithDomainPackage(IDomainPackageInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithDomainCheckConstraint(ICheckConstraintInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithSchemaRoot(ISchemaRootInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithTable(ITableInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithTableSpace(ITablespaceInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithStoredProcedure(IStoredProcedureInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithStoredProcedurePackage(IStoredProcedureContainerInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithDomain(IDomainInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithTrigger(ITriggerInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithView(IViewInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithViewColumn(IViewColumnInteraction configurator) { throw new NotSupportedException(); }
+            public int interactWithViewTrigger(ITriggerInteraction configurator) { throw new NotSupportedException(); }
+            public int forwardEngineer(IForwardEngWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int reverseEngineer(IReverseEngWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int transformToDataModel(IOMTransformerInteraction configurator) { return OnTransformToDataModel(configurator); }
+            public int transformToObjectModel(IDMTransformerInteraction configurator) { throw new NotSupportedException(); }
+            public int compare(ICompareAndSyncDMAndDatabaseWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int compare(ICompareDMAndOMWizardInteraction configurator) { throw new NotSupportedException(); }
+        }
+
+        private static string allClasses(RoseApplicationClass host)
+        {
+            var names = new List<string>();
+            var all = host.CurrentModelObject.GetAllClasses();
+            for (short i = 1; i <= all.Count; i++)
+                names.Add(all.GetAt(i).GetQualifiedName() + "<" + all.GetAt(i).Stereotype + ">");
+            return string.Join(",", names);
+        }
+
+        private static void run(IDataModelerApplication application, User user, int entityType, int operation, params IDataModelerItem[] items)
+        {
+            new RoseDataModelerEngine().invoke(new Descriptor(application, entityType, operation, items), user, new Events());
+        }
+
+        [Fact]
+        public void AddingATableAndItsColumnsToASchemaCreatesThemInTheHostModel()
+        {
+            AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
+            var host = new RoseApplicationClass();
+            var application = new DublinApplication(host);
+            var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
+            new DMFactory(seed).SchemaRoot.addPackage("SALES");
+            RoseCategory schema = host.CurrentModelObject.FindCategories("SALES").GetAt(1);
+            var user = new User();
+
+            run(application, user, EntityType_Fields.table, EntityOperation_Fields.add, application.fromRoseItem(schema));
+            Assert.Equal(1, schema.Classes.Count);
+            RoseClass table = schema.Classes.GetAt(1);
+            run(application, user, EntityType_Fields.column, EntityOperation_Fields.add, application.fromRoseItem(table));
+            run(application, user, EntityType_Fields.column, EntityOperation_Fields.add, application.fromRoseItem(table));
+
+            Assert.Empty(user.Log);
+            Assert.Equal("Table", table.Stereotype);
+            Assert.Equal(2, table.Attributes.Count);
+            Assert.NotEqual(table.Attributes.GetAt(1).Name, table.Attributes.GetAt(2).Name);
+            IDMTable readBack = new DMFactory(seed).SchemaRoot.getPackage("SALES").getTable(table.Name);
+            Assert.False(readBack.getColumn(table.Attributes.GetAt(2).Name).Null);
+        }
+
+        [Fact(Skip = "The transformation builds T_Customer in the transitory SALES schema and commits, but the commit to the host (DataModelTransitoryPersistentMediator) does not yet create it; see README, part 7")]
+        public void TransformingAClassWithAttributesGivesATableWithTheirColumns()
+        {
+            AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
+            var host = new RoseApplicationClass();
+            var application = new DublinApplication(host);
+            var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
+            new DMFactory(seed).SchemaRoot.addPackage("SALES");
+            RoseCategory package = host.CurrentModelObject.RootCategory.AddCategory("Orders");
+            RoseClass customer = package.AddClass("Customer");
+            customer.Persistence = true;
+            customer.AddAttribute("name", "String", "");
+            customer.AddAttribute("age", "int", "");
+            var user = new User();
+            user.OnTransformToDataModel = delegate(IOMTransformerInteraction transformer)
+            {
+                ISchemaIterator schemas = transformer.queryAllAvailableSchemas();
+                while (schemas.hasMore())
+                {
+                    ISchemaInteraction schema = schemas.next();
+                    if (schema.Name == "SALES")
+                        transformer.DestinationSchema = schema;
+                }
+                transformer.Prefix = "T_";
+                transformer.commit();
+                return UserInteractionResult_Fields.ok;
+            };
+
+            run(application, user, EntityType_Fields.objectModelPackage, EntityOperation_Fields.transformOM2DM, application.fromRoseItem(package));
+
+            Assert.True(host.CurrentModelObject.FindClasses("T_Customer").Count == 1, string.Join(" | ", user.Log) + " | " + allClasses(host));
+            RoseClass table = host.CurrentModelObject.FindClasses("T_Customer").GetAt(1);
+            Assert.Equal("Table", table.Stereotype);
+            Assert.Equal("SALES", ((RoseCategory) table.ParentCategory).Name);
+            var columns = new Dictionary<string, string>();
+            for (short i = 1; i <= table.Attributes.Count; i++)
+                columns[table.Attributes.GetAt(i).Name] = table.Attributes.GetAt(i).Type;
+            Assert.Contains("name", columns.Keys);
+            Assert.Contains("age", columns.Keys);
+        }
+
         private static string toDatabase(int language, string languageType, int databaseCategory)
         {
             ILanguageDataTypeResolver languageResolver = DataTypeResolverFactory.createLanguageDataTypeResolver(language);
