@@ -184,6 +184,40 @@ namespace DataModeler.Tests
         }
 
         [Fact]
+        public void ColumnSpecificationOffersTheColumnsDataTypes()
+        {
+            Texts();
+            var column = new Fake(typeof(IColumnInteraction));
+            var types = new Fake(typeof(IDataTypeIterator));
+            foreach (string name in new[] { "INTEGER", "VARCHAR" })
+            {
+                var type = new Fake(typeof(IDataTypeInteraction));
+                type.Values["Name"] = name;
+                types.Items.Enqueue(type.As<IDataTypeInteraction>());
+            }
+            column.Values["Name"] = "ID";
+            column.Values["DataType"] = "INTEGER";
+            column.Values["queryAvailableDataTypes"] = types.As<IDataTypeIterator>();
+            string[] tabs = null; string offered = null;
+            var err = new StringWriter(); var old = Console.Error; Console.SetError(err);
+            try
+            {
+                Drive(() => new EditColumnUI().display(column.As<IInteraction>(), 0, false), f =>
+                {
+                    tabs = Tabs(f);
+                    var page = f.Controls.OfType<TabControl>().Single().TabPages[1];
+                    offered = All(page).OfType<ComboBox>().Select(c => string.Join(",", c.Items.Cast<object>())).FirstOrDefault(t => t.Contains("VARCHAR"));
+                    ((Button) f.CancelButton).PerformClick();
+                    return false;
+                });
+            }
+            finally { Console.SetError(old); }
+            Assert.Equal("", err.ToString());
+            Assert.Equal(new[] { "General", "Type" }, tabs);
+            Assert.Equal("INTEGER,VARCHAR", offered);
+        }
+
+        [Fact]
         public void PartsOpenTheirOwnersSheetOnTheirPage()
         {
             Texts();

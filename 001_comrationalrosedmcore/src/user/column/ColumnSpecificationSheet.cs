@@ -9,8 +9,8 @@ using com.rational.rose.dm.util.resources;
 namespace com.rational.rose.dm.core.user.column
 {
 	/// <summary>
-	/// Column specification dialog with the General page and, where the target database has them,
-	/// the Check Constraints page of the column.
+	/// Column specification dialog with the General and Type pages and, where the target database
+	/// has them, the Check Constraints page of the column.
 	/// </summary>
 	public class ColumnSpecificationSheet : PropertySheet
 	{
@@ -21,6 +21,7 @@ namespace com.rational.rose.dm.core.user.column
 			Icon = loader.queryIcon(LocalizedResourcesConsts_Fields.COLUMN_SPECIFICATION_FORM_ICON);
 			
 			addPropertyPage(new GeneralPage(m_theTabControl));
+			addPropertyPage(new TypePage(m_theTabControl, interactor));
 			if (interactor.Table.querySupportsCheckConstraints())
 				addPropertyPage(new CheckConstraintsPage(m_theTabControl, interactor));
 		}
