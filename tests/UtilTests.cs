@@ -1,6 +1,9 @@
 using com.rational.rose.dm.util.collections;
 using Xunit;
 
+// The add-in keeps static state (the host application, the registry, open dialogs): run one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DataModeler.Tests
 {
     public class UtilTests
