@@ -140,7 +140,7 @@ namespace DataModeler.Tests
             Assert.False(readBack.getColumn(table.Attributes.GetAt(2).Name).Null);
         }
 
-        [Fact(Skip = "The transformation builds T_Customer in the transitory SALES schema and commits, but the commit to the host (DataModelTransitoryPersistentMediator) does not yet create it; see README, part 7")]
+        [Fact]
         public void TransformingAClassWithAttributesGivesATableWithTheirColumns()
         {
             AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
@@ -148,6 +148,7 @@ namespace DataModeler.Tests
             var application = new DublinApplication(host);
             var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
             new DMFactory(seed).SchemaRoot.addPackage("SALES");
+            host.CurrentModelObject.DefaultLanguage = "Java";
             RoseCategory package = host.CurrentModelObject.RootCategory.AddCategory("Orders");
             RoseClass customer = package.AddClass("Customer");
             customer.Persistence = true;
@@ -177,8 +178,11 @@ namespace DataModeler.Tests
             var columns = new Dictionary<string, string>();
             for (short i = 1; i <= table.Attributes.Count; i++)
                 columns[table.Attributes.GetAt(i).Name] = table.Attributes.GetAt(i).Type;
-            Assert.Contains("name", columns.Keys);
-            Assert.Contains("age", columns.Keys);
+            Assert.Equal("INTEGER", columns["age"]);
+            Assert.StartsWith("VARCHAR", columns["name"]);
+            // A class without an object identity gets a surrogate key column.
+            Assert.Contains("T_Customer_ID", columns.Keys);
+            Assert.Empty(user.Log);
         }
 
         private static string toDatabase(int language, string languageType, int databaseCategory)

@@ -261,6 +261,10 @@ namespace com.rational.rose.dm.core.feature.services.transformation.interaction
                 }
 
                 // commit the data model Edit
+                // The mediators' searches leave the graph marked as visited; the commit walks the
+                // graph again, so the marks are reset first, as the data model to object model
+                // transformation does after its visit.
+                m_dataModel.clearVisitationMemory();
                 m_transformationServices.commitDataModel();
             }
             return false;
