@@ -1,4 +1,3 @@
-#if USER_INTERFACE_IN_BUILD
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -7,11 +6,11 @@ using System.Reflection;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Windows.Forms;
+using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
 using com.rational.rose.dm.core.user;
 using com.rational.rose.dm.core.user.foundation;
-#endif
 using com.rational.rose.dm.util.resources;
 using Xunit;
 
@@ -32,9 +31,6 @@ namespace DataModeler.Tests
         }
     }
 
-#if USER_INTERFACE_IN_BUILD
-    // The screens are not in the build until the interaction interfaces they edit are (see README,
-    // "user interface"); define USER_INTERFACE_IN_BUILD, or drop this guard, once they are.
     /// <summary>The screens run one at a time: Windows Forms under Mono is not thread safe.</summary>
     [CollectionDefinition("Windows Forms", DisableParallelization = true)]
     public class WindowsFormsCollection { }
@@ -98,7 +94,7 @@ namespace DataModeler.Tests
 
         static ResourceLoader Texts()
         {
-            var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT);
+            var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(com.rational.rose.dm.core.collaboration.interaction.RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT);
             if (key.GetValue("InstallDir") == null) key.SetValue("InstallDir", Path.GetTempPath());
             key.Close();
             return GUIResources.queryGUIResources().queryResourceLoader();
@@ -185,6 +181,40 @@ namespace DataModeler.Tests
                 return false;
             });
             Assert.Equal(new[] { "INTEGER", "VARCHAR" }, offered);
+        }
+
+        [Fact]
+        public void ColumnSpecificationOffersTheColumnsDataTypes()
+        {
+            Texts();
+            var column = new Fake(typeof(IColumnInteraction));
+            var types = new Fake(typeof(IDataTypeIterator));
+            foreach (string name in new[] { "INTEGER", "VARCHAR" })
+            {
+                var type = new Fake(typeof(IDataTypeInteraction));
+                type.Values["Name"] = name;
+                types.Items.Enqueue(type.As<IDataTypeInteraction>());
+            }
+            column.Values["Name"] = "ID";
+            column.Values["DataType"] = "INTEGER";
+            column.Values["queryAvailableDataTypes"] = types.As<IDataTypeIterator>();
+            string[] tabs = null; string offered = null;
+            var err = new StringWriter(); var old = Console.Error; Console.SetError(err);
+            try
+            {
+                Drive(() => new EditColumnUI().display(column.As<IInteraction>(), 0, false), f =>
+                {
+                    tabs = Tabs(f);
+                    var page = f.Controls.OfType<TabControl>().Single().TabPages[1];
+                    offered = All(page).OfType<ComboBox>().Select(c => string.Join(",", c.Items.Cast<object>())).FirstOrDefault(t => t.Contains("VARCHAR"));
+                    ((Button) f.CancelButton).PerformClick();
+                    return false;
+                });
+            }
+            finally { Console.SetError(old); }
+            Assert.Equal("", err.ToString());
+            Assert.Equal(new[] { "General", "Type" }, tabs);
+            Assert.Equal("INTEGER,VARCHAR", offered);
         }
 
         [Fact]
@@ -281,5 +311,4 @@ namespace DataModeler.Tests
             Assert.Equal(8, result);
         }
     }
-#endif
 }
