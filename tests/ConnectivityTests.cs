@@ -9,6 +9,13 @@ using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.model
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.feature.services.engineering;
 using com.rational.rose.dm.core.feature.services.engineering.database;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
+using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
+using com.rational.rose.dm.core.engine;
+using com.rational.rose.dm.platform.dublin.collaboration.interaction.dmApplication;
+using Interop.Rational.RationalRose;
 using Xunit;
 
 namespace DataModeler.Tests
@@ -84,6 +91,7 @@ namespace DataModeler.Tests
         private class LogOnly : IUserInteraction
         {
             public readonly List<string> Log = new List<string>();
+            public Func<IReverseEngWizardInteraction, int> OnReverseEngineer;
             public string queryFileName(bool isForSaving, string fileExtension) { throw new NotSupportedException(); }
             public string queryConnectionString(string initialConnection) { throw new NotSupportedException(); }
             public int requestConfirmation(int whichFeature, int requestNumber, object parameters) { Log.Add("confirm " + requestNumber); return UserInteractionResult_Fields.yes; }
@@ -114,7 +122,7 @@ namespace DataModeler.Tests
             public int interactWithViewColumn(IViewColumnInteraction configurator) { throw new NotSupportedException(); }
             public int interactWithViewTrigger(ITriggerInteraction configurator) { throw new NotSupportedException(); }
             public int forwardEngineer(IForwardEngWizardInteraction configurator) { throw new NotSupportedException(); }
-            public int reverseEngineer(IReverseEngWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int reverseEngineer(IReverseEngWizardInteraction configurator) { return OnReverseEngineer(configurator); }
             public int transformToDataModel(IOMTransformerInteraction configurator) { throw new NotSupportedException(); }
             public int transformToObjectModel(IDMTransformerInteraction configurator) { throw new NotSupportedException(); }
             public int compare(ICompareAndSyncDMAndDatabaseWizardInteraction configurator) { throw new NotSupportedException(); }
@@ -176,6 +184,96 @@ namespace DataModeler.Tests
             IForeignKeyConstraint foreignKey = emp.getForeignKeyConstraint("EMP_DEPT_FK");
             Assert.Same(emp.getColumn("DEPTNO"), Assert.Single(foreignKey.Columns));
             Assert.NotNull(schema.getTable("DEPT").PrimaryKeyConstraint);
+        }
+
+        private class Events : IInteractionEvents
+        {
+            public bool ExternalEventHandlingEnabled { get; private set; } = true;
+            public void disableExternalEventHandling() { ExternalEventHandlingEnabled = false; }
+            public void enableExternalEventHandling() { ExternalEventHandlingEnabled = true; }
+        }
+
+        /// <summary>What the host's reverse engineering entry hands the engine: (database, reverse engineer), no operands.</summary>
+        private class Descriptor : IFeatureDescriptor
+        {
+            private readonly IDataModelerApplication m_application;
+            public Descriptor(IDataModelerApplication application) { m_application = application; }
+            public int EntityType { get { return EntityType_Fields.database; } }
+            public int Operation { get { return EntityOperation_Fields.reverseEngineer; } }
+            public object RoseApplication { get { return m_application.toRoseApplication(); } }
+            public IDataModelerItem[] DataModelerItems { get { return null; } }
+            public object getOperands() { return null; }
+            public IAdditionalInvocationInfo getAdditionalInvocationInfo() { return null; }
+        }
+
+        private class Status : com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback
+        {
+            public void update(int percentComplete) { }
+            public void updateWithMessage(int percentComplete, int featureIdentification, int statusMessageIdentity, object statusMessageParameters) { }
+        }
+
+        [Fact]
+        public void ReverseEngineeringAnOracleOwnerThroughTheEngineBuildsItsTablesAndKeysInTheHost()
+        {
+            seedInstallDirectory();
+            AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
+            var host = new RoseApplicationClass();
+            var application = new DublinApplication(host);
+            var user = new LogOnly();
+            bool committed = false;
+            // The user, as the wizard's pages do: the Oracle 8 target, its log-on, the owner, then Finish.
+            user.OnReverseEngineer = delegate(IReverseEngWizardInteraction wizard)
+            {
+                ITargetIterator targets = wizard.querySupportedTargets();
+                while (targets.hasMore())
+                {
+                    ITargetInteraction target = targets.next();
+                    if (target.Name == DatabaseTypeNames_Fields.ORACLE_8x)
+                        wizard.setTarget(target);
+                }
+                wizard.ReverseEngineerType = ReverseEngineerType_Fields.reverseEngineerDatabase;
+                ITargetInteraction chosen = wizard.getTarget();
+                chosen.UserName = "dm";
+                chosen.Password = "dm";
+                chosen.Service = "dm";
+                var owners = new List<ISchemaInteraction>();
+                ISchemaIterator schemas = chosen.Schemas;
+                while (schemas.hasMore())
+                {
+                    ISchemaInteraction schema = schemas.next();
+                    if (schema.Name == OWNER)
+                        owners.Add(schema);
+                }
+                wizard.Schemas = new SchemaArray(owners);
+                committed = wizard.commit(new Status());
+                return UserInteractionResult_Fields.ok;
+            };
+
+            new RoseDataModelerEngine().invoke(new Descriptor(application), user, new Events());
+            Assert.True(committed, string.Join("\n", user.Log));
+
+            var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
+            IDMPackage schemaInHost = new DMFactory(seed).SchemaRoot.getPackage(OWNER);
+            IDMTable emp = schemaInHost.getTable("EMP");
+            var columns = Array.ConvertAll(emp.Columns, c => c.Name);
+            Array.Sort(columns, StringComparer.Ordinal);
+            Assert.Equal(new[] { "DEPTNO", "EMPNO", "ENAME", "SAL" }, columns);
+            Assert.Equal("Table", host.CurrentModelObject.FindClasses("EMP").GetAt(1).Stereotype);
+            IDMConstraint key = Assert.Single(emp.PrimaryKeyConstraints);
+            Assert.Equal(emp.getColumn("EMPNO").UniqueId, Assert.Single(key.KeyListUniqueIdentities));
+            IDMConstraint foreignKey = emp.getConstraint("EMP_DEPT_FK");
+            Assert.True(foreignKey.ForeignKeyConstraint);
+            Assert.Equal(emp.getColumn("DEPTNO").UniqueId, Assert.Single(foreignKey.KeyListUniqueIdentities));
+            Assert.Equal("DEPT", foreignKey.ReferencedUniqueConstraint.Table.Name);
+        }
+
+        private class SchemaArray : ISchemaIterator
+        {
+            private readonly List<ISchemaInteraction> m_schemas;
+            private int m_next;
+            public SchemaArray(List<ISchemaInteraction> schemas) { m_schemas = schemas; }
+            public bool hasMore() { return m_next < m_schemas.Count; }
+            public ISchemaInteraction next() { return m_schemas[m_next++]; }
         }
 
         [Fact]

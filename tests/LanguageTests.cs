@@ -205,7 +205,7 @@ namespace DataModeler.Tests
             var wizard = new ReverseEngineeringWizardInteraction((ReverseEngineeringExecutive) services.createReverseEngineeringExecutive());
             wizard.Target = new Target(DatabaseTypeNames_Fields.ORACLE_9x);
             wizard.Target.DataSource = Path.GetTempFileName();
-            wizard.ReverseEngineerType = 2;
+            wizard.ReverseEngineerType = com.rational.rose.dm.core.collaboration.interaction.modelElements.ReverseEngineerType_Fields.reverseEngineerScript;
             File.WriteAllText(wizard.Target.DataSource,
                 "CREATE TABLE S.DEPT (DEPTNO NUMBER(2) NOT NULL, DNAME VARCHAR2(14), CONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO));\n" +
                 "CREATE TABLE S.EMP (EMPNO NUMBER(4) PRIMARY KEY, SAL NUMBER(7,2) DEFAULT 0,\n" +
