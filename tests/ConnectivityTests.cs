@@ -88,10 +88,11 @@ namespace DataModeler.Tests
         }
 
         /// <summary>What the add-in writes to the user: log lines and message codes; no dialogs.</summary>
-        private class LogOnly : IUserInteraction
+        internal class LogOnly : IUserInteraction
         {
             public readonly List<string> Log = new List<string>();
             public Func<IReverseEngWizardInteraction, int> OnReverseEngineer;
+            public Func<IForwardEngWizardInteraction, int> OnForwardEngineer;
             public string queryFileName(bool isForSaving, string fileExtension) { throw new NotSupportedException(); }
             public string queryConnectionString(string initialConnection) { throw new NotSupportedException(); }
             public int requestConfirmation(int whichFeature, int requestNumber, object parameters) { Log.Add("confirm " + requestNumber); return UserInteractionResult_Fields.yes; }
@@ -121,7 +122,7 @@ namespace DataModeler.Tests
             public int interactWithView(IViewInteraction configurator) { throw new NotSupportedException(); }
             public int interactWithViewColumn(IViewColumnInteraction configurator) { throw new NotSupportedException(); }
             public int interactWithViewTrigger(ITriggerInteraction configurator) { throw new NotSupportedException(); }
-            public int forwardEngineer(IForwardEngWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int forwardEngineer(IForwardEngWizardInteraction configurator) { return OnForwardEngineer(configurator); }
             public int reverseEngineer(IReverseEngWizardInteraction configurator) { return OnReverseEngineer(configurator); }
             public int transformToDataModel(IOMTransformerInteraction configurator) { throw new NotSupportedException(); }
             public int transformToObjectModel(IDMTransformerInteraction configurator) { throw new NotSupportedException(); }
@@ -186,27 +187,34 @@ namespace DataModeler.Tests
             Assert.NotNull(schema.getTable("DEPT").PrimaryKeyConstraint);
         }
 
-        private class Events : IInteractionEvents
+        internal class Events : IInteractionEvents
         {
             public bool ExternalEventHandlingEnabled { get; private set; } = true;
             public void disableExternalEventHandling() { ExternalEventHandlingEnabled = false; }
             public void enableExternalEventHandling() { ExternalEventHandlingEnabled = true; }
         }
 
-        /// <summary>What the host's reverse engineering entry hands the engine: (database, reverse engineer), no operands.</summary>
-        private class Descriptor : IFeatureDescriptor
+        /// <summary>What a command handler hands the engine: the job's (entity, operation) and its operands.</summary>
+        internal class Descriptor : IFeatureDescriptor
         {
             private readonly IDataModelerApplication m_application;
-            public Descriptor(IDataModelerApplication application) { m_application = application; }
-            public int EntityType { get { return EntityType_Fields.database; } }
-            public int Operation { get { return EntityOperation_Fields.reverseEngineer; } }
+            private readonly IDataModelerItem[] m_items;
+            public Descriptor(IDataModelerApplication application, int entityType, int operation, params IDataModelerItem[] items)
+            {
+                m_application = application;
+                EntityType = entityType;
+                Operation = operation;
+                m_items = items.Length == 0 ? null : items;
+            }
+            public int EntityType { get; private set; }
+            public int Operation { get; private set; }
             public object RoseApplication { get { return m_application.toRoseApplication(); } }
-            public IDataModelerItem[] DataModelerItems { get { return null; } }
-            public object getOperands() { return null; }
+            public IDataModelerItem[] DataModelerItems { get { return m_items; } }
+            public object getOperands() { return m_items == null ? null : Array.ConvertAll(m_items, item => item.toRoseItem()); }
             public IAdditionalInvocationInfo getAdditionalInvocationInfo() { return null; }
         }
 
-        private class Status : com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback
+        internal class Status : com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback
         {
             public void update(int percentComplete) { }
             public void updateWithMessage(int percentComplete, int featureIdentification, int statusMessageIdentity, object statusMessageParameters) { }
@@ -249,7 +257,7 @@ namespace DataModeler.Tests
                 return UserInteractionResult_Fields.ok;
             };
 
-            new RoseDataModelerEngine().invoke(new Descriptor(application), user, new Events());
+            new RoseDataModelerEngine().invoke(new Descriptor(application, EntityType_Fields.database, EntityOperation_Fields.reverseEngineer), user, new Events());
             Assert.True(committed, string.Join("\n", user.Log));
 
             var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));

@@ -3,6 +3,14 @@ using System.IO;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser.template;
 using com.rational.rose.dm.core.feature.services.engineering.language.parser.template.macro;
 using Xunit;
+using com.rational.rose.dm.core.collaboration.interaction;
+using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
+using com.rational.rose.dm.core.engine;
+using com.rational.rose.dm.platform.dublin.collaboration.interaction.dmApplication;
+using Interop.Rational.RationalRose;
 using com.rational.rose.dm.core.collaboration.model.core.identifier;
 using com.rational.rose.dm.core.collaboration.model.store;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
@@ -125,13 +133,63 @@ namespace DataModeler.Tests
         }
 
         [Fact]
-        public void ForwardEngineeringWritesTablesKeysAndTheRelationship()
+        public void ForwardEngineeringASchemaOfTheHostWritesItsTablesKeysAndTheRelationshipToAFile()
         {
-            Assert.Equal(
-                "CREATE TABLE DEPT (\r\n\tDEPTNO INTEGER NOT NULL,\r\n\tCONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO)\r\n\t);\r\n" +
-                "CREATE TABLE EMP (\r\n\tEMPNO INTEGER NOT NULL,\r\n\tDEPTNO INTEGER NOT NULL,\r\n\tCONSTRAINT PK_EMP PRIMARY KEY (EMPNO)\r\n\t);\r\n" +
-                "ALTER TABLE EMP ADD CONSTRAINT FK_EMP_DEPT FOREIGN KEY (DEPTNO) REFERENCES DEPT (DEPTNO) ;\r\n",
-                forwardEngineer(twoRelatedTables(DatabaseTypeEnumeration_Fields.ORACLE_9x), new Options()));
+            AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
+            var host = new RoseApplicationClass();
+            var application = new DublinApplication(host);
+            var factory = new DMFactory(new PersistentModelStoreSeed(host, null, new InteractionEventController(new ConnectivityTests.Events())));
+            IDMDatabase database = factory.addDatabase("DB");
+            database.setTargetDatabase("Oracle 9i");
+            IDMPackage schema = factory.SchemaRoot.addPackage("S");
+            schema.Database = database;
+            IDMTable dept = schema.addTable("DEPT");
+            IDMColumn deptno = dept.addColumn("DEPTNO");
+            deptno.Type = "INTEGER";
+            IDMConstraint deptKey = dept.addPKConstraint("PK_DEPT");
+            deptKey.addKey(deptno.UniqueId, 1);
+            IDMTable emp = schema.addTable("EMP");
+            IDMColumn empno = emp.addColumn("EMPNO");
+            empno.Type = "INTEGER";
+            emp.addPKConstraint("PK_EMP").addKey(empno.UniqueId, 1);
+            IDMColumn empDept = emp.addColumn("DEPTNO");
+            empDept.Type = "INTEGER";
+            IDMConstraint foreignKey = emp.addFKConstraint("FK_EMP_DEPT");
+            foreignKey.addKey(empDept.UniqueId, 1);
+            IDMRelationship relationship = dept.addRelationship(emp);
+            relationship.ParentRole.setConstraintUniqueIdentity(deptKey.UniqueId);
+            relationship.ChildRole.setConstraintUniqueIdentity(foreignKey.UniqueId);
+            string file = Path.GetTempFileName();
+            var user = new ConnectivityTests.LogOnly();
+            bool committed = false;
+            // The user, as the wizard's pages do: the script file and the options, then Finish.
+            user.OnForwardEngineer = delegate(IForwardEngWizardInteraction wizard)
+            {
+                wizard.ScriptPath = file;
+                wizard.GenerateComments = false;
+                wizard.GenerateTriggers = false;
+                committed = wizard.commit(new ConnectivityTests.Status());
+                return UserInteractionResult_Fields.ok;
+            };
+            RoseCategory category = host.CurrentModelObject.FindCategories("S").GetAt(1);
+
+            new RoseDataModelerEngine().invoke(new ConnectivityTests.Descriptor(application, EntityType_Fields.schema, EntityOperation_Fields.forwardEngineer, application.fromRoseItem(category)), user, new ConnectivityTests.Events());
+
+            try
+            {
+                Assert.True(committed, string.Join("\n", user.Log));
+                // Oracle statements end with a line "/"; the tables come in either order, the foreign key after both.
+                var statements = new List<string>(File.ReadAllText(file).TrimEnd().Split(new[] { "\r\n/\r\n" }, System.StringSplitOptions.None));
+                Assert.Equal(3, statements.Count);
+                statements[2] = statements[2].Substring(0, statements[2].Length - "\r\n/".Length);
+                Assert.Equal("ALTER TABLE EMP ADD CONSTRAINT FK_EMP_DEPT FOREIGN KEY (DEPTNO) REFERENCES DEPT (DEPTNO) ", statements[2]);
+                statements.RemoveAt(2);
+                statements.Sort(System.StringComparer.Ordinal);
+                Assert.Equal(new List<string> {
+                    "CREATE TABLE DEPT (\r\n\tDEPTNO INTEGER NOT NULL,\r\n\tCONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO)\r\n\t)",
+                    "CREATE TABLE EMP (\r\n\tEMPNO INTEGER NOT NULL,\r\n\tDEPTNO INTEGER,\r\n\tCONSTRAINT PK_EMP PRIMARY KEY (EMPNO)\r\n\t)" }, statements);
+            }
+            finally { File.Delete(file); }
         }
 
         [Fact]
@@ -190,7 +248,7 @@ namespace DataModeler.Tests
             public void consumeDatabase(IDatabase database) { All.Add(database); }
         }
 
-        private class Status : IStatusCallback
+        private class Status : com.rational.rose.dm.core.feature.invocation.construction.IStatusCallback
         {
             public void update(int percentComplete) { }
             public void updateWithMessage(int percentComplete, int featureIdentification, int statusMessageIdentity, string[] statusMessageParameters) { }
