@@ -167,7 +167,10 @@ namespace DataModeler.Tests
 
                 RoseCategoryClass schemas = (RoseCategoryClass) host.Find("Logical View::Schemas");
                 Assert.NotNull(schemas);
-                Assert.Contains(schemas.OwnedElements.OfType<RoseCategoryClass>(), c => c.Stereotype == "Schema");
+                RoseCategoryClass schema = Assert.Single(schemas.OwnedElements.OfType<RoseCategoryClass>());
+                Assert.Equal("Schema", schema.Stereotype);
+                // The new schema is selected in the host's browser.
+                Assert.Same(schema, Assert.Single(host.Model.Selection));
             }
         }
 

@@ -54,7 +54,7 @@ namespace Interop.Rational.RationalRose
 
 		protected RoseItemBase(RoseModelClass model, RoseItemBase owner, string name)
 		{
-			m_model = model;
+			m_model = model ?? (RoseModelClass) this;
 			Owner = owner;
 			m_name = name ?? "";
 			m_id = (s_nextId++).ToString("X12");
