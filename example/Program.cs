@@ -154,8 +154,8 @@ namespace HostExample
 						break;
 					case "spec":
 						Console.WriteLine(m_app.OpenSpecification(find(w[1]))
-							? "(the host opens its own specification dialog)"
-							: "(the add-in handled the specification)");
+							? "OnPropertySpecOpen: true (the host goes on with its own specification dialog)"
+							: "OnPropertySpecOpen: false (the host does not open its own specification dialog)");
 						break;
 					case "add":
 						add(w[1].ToLowerInvariant(), find(w[2]), w[3], w.Count > 4 ? w[4] : "");
