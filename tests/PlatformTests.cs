@@ -246,5 +246,19 @@ namespace DataModeler.Tests
                 }
             }
         }
+
+        [Fact]
+        public void NewDatabaseOnTheComponentViewAddsADatabaseModuleInItsSubsystem()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                host.Pick((RoseItemBase) host.Model.RootSubsystem, "Database");
+
+                RoseSubsystemClass subsystem = Assert.Single(((RoseSubsystemClass) host.Model.RootSubsystem).Subsystems);
+                RoseModuleClass database = Assert.Single(subsystem.Modules);
+                Assert.Equal(subsystem.Name, database.Name);
+                Assert.Equal("Database", database.Stereotype);
+            }
+        }
     }
 }
