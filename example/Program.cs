@@ -313,7 +313,7 @@ namespace HostExample
 			}
 			added.Stereotype = stereotype;
 			Console.WriteLine("added " + added.GetQualifiedName());
-			m_app.FireNewModelElement((RoseItem) added);
+			m_app.FireNewModelElement(added);
 		}
 
 		private void rename(RoseItemBase item, string newName)

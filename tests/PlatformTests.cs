@@ -260,5 +260,22 @@ namespace DataModeler.Tests
                 Assert.Equal("Database", database.Stereotype);
             }
         }
+
+        [Fact]
+        public void ATableDrawnInTheHostGetsTheDataModelersNameAndTags()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                host.Pick((RoseItemBase) host.Model.RootCategory, "Schema");
+                RoseCategoryClass schema = (RoseCategoryClass) host.Find("Logical View::Schemas::S_0");
+                RoseClass drawn = schema.AddClass("NewClass");
+                drawn.Stereotype = "Table";
+
+                host.App.FireNewModelElement(drawn);
+
+                Assert.Equal("T_0", drawn.Name);
+                Assert.Equal("T_0", drawn.GetPropertyValue("Data Modeler", "DMName"));
+            }
+        }
     }
 }

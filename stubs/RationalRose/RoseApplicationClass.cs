@@ -118,7 +118,7 @@ namespace Interop.Rational.RationalRose
 		}
 
 		/// <summary>The user created an element.</summary>
-		public void FireNewModelElement(RoseItem item)
+		public void FireNewModelElement(IRoseItem item)
 		{
 			foreach (RoseAddInClass a in activeAddIns())
 				Invoke(a.ComObject, "OnNewModelElement", this, item);
@@ -129,7 +129,7 @@ namespace Interop.Rational.RationalRose
 		/// 5 end point, 6 type, 7 initial value, 8 stereotype (context = old stereotype), 9 other,
 		/// 10 context (context = old parent).
 		/// </summary>
-		public void FireModifiedModelElement(RoseItem item, int reason, object context)
+		public void FireModifiedModelElement(IRoseItem item, int reason, object context)
 		{
 			foreach (RoseAddInClass a in activeAddIns())
 			{
@@ -141,14 +141,14 @@ namespace Interop.Rational.RationalRose
 		}
 
 		/// <summary>The user is about to delete an element.</summary>
-		public void FirePrepareToDelete(RoseItem item)
+		public void FirePrepareToDelete(IRoseItem item)
 		{
 			foreach (RoseAddInClass a in activeAddIns())
 				Invoke(a.ComObject, "OnPrepareToDelete", this, item);
 		}
 
 		/// <summary>An element was deleted from parentContext.</summary>
-		public void FireDeletedModelElement(RoseItem item, object parentContext)
+		public void FireDeletedModelElement(IRoseItem item, object parentContext)
 		{
 			foreach (RoseAddInClass a in activeAddIns())
 				Invoke(a.ComObject, "OnDeletedModelElementEx", this, item, parentContext);
@@ -158,7 +158,7 @@ namespace Interop.Rational.RationalRose
 		/// Opens the specification of an item: each active add-in is asked first; the host opens its
 		/// own dialog only when every add-in answers true. Returns that answer.
 		/// </summary>
-		public bool OpenSpecification(RoseItem item)
+		public bool OpenSpecification(IRoseItem item)
 		{
 			bool hostDialog = true;
 			foreach (RoseAddInClass a in activeAddIns())
