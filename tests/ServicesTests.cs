@@ -9,6 +9,8 @@ using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data
 using com.rational.rose.dm.core.engine;
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.platform.dublin.collaboration.interaction.dmApplication;
+using com.rational.rose.dm.core.collaboration.model.core.extension.compare;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data;
 using Interop.Rational.RationalRose;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.conversion;
 using com.rational.rose.dm.core.collaboration.model.core.data.types.definition;
@@ -64,6 +66,7 @@ namespace DataModeler.Tests
         {
             public readonly List<string> Log = new List<string>();
             public Func<IOMTransformerInteraction, int> OnTransformToDataModel;
+            public Func<ICompareAndSyncDMAndDatabaseWizardInteraction, int> OnCompare;
             public string queryFileName(bool isForSaving, string fileExtension) { throw new NotSupportedException(); }
             public string queryConnectionString(string initialConnection) { throw new NotSupportedException(); }
             public int requestConfirmation(int whichFeature, int requestNumber, object parameters) { Log.Add("confirm " + requestNumber); return UserInteractionResult_Fields.yes; }
@@ -97,7 +100,7 @@ namespace DataModeler.Tests
             public int reverseEngineer(IReverseEngWizardInteraction configurator) { throw new NotSupportedException(); }
             public int transformToDataModel(IOMTransformerInteraction configurator) { return OnTransformToDataModel(configurator); }
             public int transformToObjectModel(IDMTransformerInteraction configurator) { throw new NotSupportedException(); }
-            public int compare(ICompareAndSyncDMAndDatabaseWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int compare(ICompareAndSyncDMAndDatabaseWizardInteraction configurator) { return OnCompare(configurator); }
             public int compare(ICompareDMAndOMWizardInteraction configurator) { throw new NotSupportedException(); }
         }
 
@@ -183,6 +186,76 @@ namespace DataModeler.Tests
             // A class without an object identity gets a surrogate key column.
             Assert.Contains("T_Customer_ID", columns.Keys);
             Assert.Empty(user.Log);
+        }
+
+        private class Progress : com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback
+        {
+            public int Percent;
+            public void update(int percentComplete) { Percent = percentComplete; }
+            public void updateWithMessage(int percentComplete, int featureID, int messageID, object parameters) { Percent = percentComplete; }
+        }
+
+        [Fact]
+        public void ComparingASchemaWithAScriptThatHasAnotherColumnListsThatColumn()
+        {
+            AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
+            var host = new RoseApplicationClass();
+            var application = new DublinApplication(host);
+            var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
+            var factory = new DMFactory(seed);
+            IDMDatabase database = factory.addDatabase("DB");
+            database.setTargetDatabase(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x);
+            IDMPackage sales = factory.SchemaRoot.addPackage("S");
+            sales.setDatabaseId(database.UniqueId.Identifier);
+            IDMTable ordersTable = sales.addTable("ORDERS");
+            IDMColumn id = ordersTable.addColumn("ID");
+            id.Type = "INT";
+            ordersTable.addPKConstraint("PK_ORDERS").addKey(id.UniqueId, 1);
+            RoseCategory schema = host.CurrentModelObject.FindCategories("S").GetAt(1);
+            string script = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(script, "CREATE TABLE S.ORDERS (ID INT NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, NOTE VARCHAR(20))\nGO\n");
+            var user = new User();
+            var progress = new Progress();
+            var compared = new List<string>();
+            string summary = null;
+            user.OnCompare = delegate(ICompareAndSyncDMAndDatabaseWizardInteraction wizard)
+            {
+                // The wizard's pages: a DDL script of the chosen DBMS, compared, then every
+                // difference ignored but the new column, which is imported.
+                wizard.ReverseEngineerType = 1;
+                var engineering = (com.rational.rose.dm.core.feature.invocation.construction.adapters.EngineeringWizardInteractionAdapter) wizard;
+                ITargetIterator targets = engineering.querySupportedTargets();
+                while (targets.hasMore())
+                {
+                    ITargetInteraction target = targets.next();
+                    if (target.Name == DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x)
+                        engineering.setTarget(target);
+                }
+                wizard.Target.DataSource = script;
+                if (!wizard.commitCompare(progress))
+                    return UserInteractionResult_Fields.cancel;
+                ISyncItemIterator items = wizard.SyncItems;
+                while (items.hasMore())
+                {
+                    ISyncItemInteraction item = items.next();
+                    compared.Add(item.AttributeType + ":" + item.ModelValue + "/" + item.DatabaseValue);
+                    bool newColumn = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME && item.DatabaseValue == "NOTE";
+                    item.SyncAction = newColumn ? ISyncAction_Fields.IMPORT : ISyncAction_Fields.IGNORE;
+                }
+                summary = wizard.ChangeSummary;
+                Assert.False(wizard.hasGeneratedDDL());
+                return UserInteractionResult_Fields.ok;
+            };
+            try
+            {
+                run(application, user, EntityType_Fields.schema, EntityOperation_Fields.compareDB, application.fromRoseItem(schema));
+            }
+            finally { System.IO.File.Delete(script); }
+
+            Assert.Equal(100, progress.Percent);
+            Assert.Contains(ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME + ":/NOTE", compared);
+            Assert.DoesNotContain(ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME + ":ID/", compared);
+            Assert.Contains("NOTE", summary);
         }
 
         private static string toDatabase(int language, string languageType, int databaseCategory)

@@ -203,6 +203,9 @@ namespace com.rational.rose.dm.core.feature.services.compare {
 		/// side becomes a DDL script, saved to DdlPathFileName when one is given.
 		/// </summary>
 		public virtual bool commit() {
+			// The compare executives abort the data model when they finish, so the synchronization
+			// starts from the model as the host holds it.
+			executive.Service.modelStoreDataModelConnection.refreshTransitoryModelStoreFromPersistentModelStore();
 			if (processSyncAction == null) {
 				processSyncAction = new ProcessSyncAction(executive, syncItems, targetDatabase);
 				string summary = processSyncAction.DMSyncSummary;
