@@ -99,7 +99,8 @@ namespace DataModeler.Tests
             public int forwardEngineer(IForwardEngWizardInteraction configurator) { throw new NotSupportedException(); }
             public int reverseEngineer(IReverseEngWizardInteraction configurator) { throw new NotSupportedException(); }
             public int transformToDataModel(IOMTransformerInteraction configurator) { return OnTransformToDataModel(configurator); }
-            public int transformToObjectModel(IDMTransformerInteraction configurator) { throw new NotSupportedException(); }
+            public Func<IDMTransformerInteraction, int> OnTransformToObjectModel;
+            public int transformToObjectModel(IDMTransformerInteraction configurator) { return OnTransformToObjectModel(configurator); }
             public int compare(ICompareAndSyncDMAndDatabaseWizardInteraction configurator) { return OnCompare(configurator); }
             public int compare(ICompareDMAndOMWizardInteraction configurator) { throw new NotSupportedException(); }
         }
@@ -186,6 +187,44 @@ namespace DataModeler.Tests
             // A class without an object identity gets a surrogate key column.
             Assert.Contains("T_Customer_ID", columns.Keys);
             Assert.Empty(user.Log);
+        }
+
+        [Fact]
+        public void TransformingASchemaGivesAPersistentClassPerTableWithAnAttributePerColumn()
+        {
+            AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
+            var host = new RoseApplicationClass();
+            host.CurrentModelObject.DefaultLanguage = "Java";
+            var application = new DublinApplication(host);
+            var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
+            var factory = new DMFactory(seed);
+            IDMDatabase database = factory.addDatabase("DB");
+            database.setTargetDatabase(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x);
+            IDMPackage sales = factory.SchemaRoot.addPackage("SALES");
+            sales.setDatabaseId(database.UniqueId.Identifier);
+            IDMTable customers = sales.addTable("CUSTOMERS");
+            IDMColumn id = customers.addColumn("ID");
+            id.Type = "INT";
+            customers.addPKConstraint("PK_CUSTOMERS").addKey(id.UniqueId, 1);
+            customers.addColumn("NAME").Type = "VARCHAR(20)";
+            RoseCategory schema = host.CurrentModelObject.FindCategories("SALES").GetAt(1);
+            var user = new User();
+            user.OnTransformToObjectModel = delegate(IDMTransformerInteraction transformer)
+            {
+                transformer.commit();
+                return UserInteractionResult_Fields.ok;
+            };
+
+            run(application, user, EntityType_Fields.schema, EntityOperation_Fields.transformDM2OM, application.fromRoseItem(schema));
+
+            Assert.True(host.CurrentModelObject.FindClasses("OM_CUSTOMERS").Count == 1, string.Join(" | ", user.Log) + " | " + allClasses(host));
+            RoseClass customer = host.CurrentModelObject.FindClasses("OM_CUSTOMERS").GetAt(1);
+            Assert.Equal("OM_SALES", customer.ParentCategory.Name);
+            Assert.True(customer.Persistence);
+            // The key column stays out unless the user includes primary keys.
+            Assert.Equal(1, customer.Attributes.Count);
+            Assert.Equal("NAME", customer.Attributes.GetAt(1).Name);
+            Assert.Equal("String", customer.Attributes.GetAt(1).Type);
         }
 
         private class Progress : com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback
