@@ -102,7 +102,8 @@ namespace DataModeler.Tests
             public Func<IDMTransformerInteraction, int> OnTransformToObjectModel;
             public int transformToObjectModel(IDMTransformerInteraction configurator) { return OnTransformToObjectModel(configurator); }
             public int compare(ICompareAndSyncDMAndDatabaseWizardInteraction configurator) { return OnCompare(configurator); }
-            public int compare(ICompareDMAndOMWizardInteraction configurator) { throw new NotSupportedException(); }
+            public Func<ICompareDMAndOMWizardInteraction, int> OnCompareWithObjectModel;
+            public int compare(ICompareDMAndOMWizardInteraction configurator) { return OnCompareWithObjectModel(configurator); }
         }
 
         private static string allClasses(RoseApplicationClass host)
@@ -225,6 +226,29 @@ namespace DataModeler.Tests
             Assert.Equal(1, customer.Attributes.Count);
             Assert.Equal("NAME", customer.Attributes.GetAt(1).Name);
             Assert.Equal("String", customer.Attributes.GetAt(1).Type);
+
+            // A column added to the table since is the difference the compare with the object
+            // model reports.
+            new DMFactory(seed).SchemaRoot.getPackage("SALES").getTable("CUSTOMERS").addColumn("EMAIL").Type = "VARCHAR(40)";
+            var differences = new List<string>();
+            user.OnCompareWithObjectModel = delegate(ICompareDMAndOMWizardInteraction wizard)
+            {
+                IOMPackageIterator packages = wizard.queryAllAvailablePackages();
+                while (packages.hasMore())
+                {
+                    IOMPackageInteraction package = packages.next();
+                    if (package.Name == "OM_SALES")
+                        wizard.DestinationPackage = package;
+                }
+                if (!wizard.commitCompareAndDiff(new Progress()))
+                    return UserInteractionResult_Fields.cancel;
+                foreach (ITransformationDifferenceItem item in wizard.getTransformDiffItems())
+                    differences.Add(item.getType() + ":" + item.DMValue + "/" + item.OMValue);
+                return UserInteractionResult_Fields.ok;
+            };
+            run(application, user, EntityType_Fields.schema, EntityOperation_Fields.compareDM2OM, application.fromRoseItem(schema));
+            Assert.Contains(differences, d => d.Contains("EMAIL"));
+            Assert.DoesNotContain(differences, d => d.Contains("NAME"));
         }
 
         private class Progress : com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback

@@ -5,10 +5,11 @@ namespace com.rational.rose.dm.core.collaboration.model.store
 	/// </summary>
 	public class UniqueIdentityFactory
 	{
-		/// <summary> Creates an identity that has no identifier yet.</summary>
+		/// <summary> Creates an identity that has no identifier yet; its identifier reads "", as the
+		/// callers that test a traceability link's source for "" expect.</summary>
 		public static IUniqueIdentity createUniqueIdentity()
 		{
-			return new UniqueIdentity(null);
+			return new UniqueIdentity("");
 		}
 		
 		/// <summary> Creates the identity of the given identifier; an empty identifier gives an
