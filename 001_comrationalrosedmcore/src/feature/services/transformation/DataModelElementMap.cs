@@ -19,10 +19,8 @@ namespace com.rational.rose.dm.core.feature.services.transformation
         public virtual void addElement(System.String uniqueId, IDataModelElement element)
         {
             // Keyed by unique id; what happens when an id is added twice depends on
-            // SupportClass.PutElement. An element added in this run has no identifier until it is
-            // committed, and is never in a map taken before the run, so it is not recorded.
-            if (uniqueId != null)
-                SupportClass.PutElement(m_map, uniqueId, element);
+            // SupportClass.PutElement.
+            SupportClass.PutElement(m_map, uniqueId, element);
         }
         public virtual IDataModelElement findElement(System.String uniqueId)
         {
