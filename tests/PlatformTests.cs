@@ -167,7 +167,10 @@ namespace DataModeler.Tests
 
                 RoseCategoryClass schemas = (RoseCategoryClass) host.Find("Logical View::Schemas");
                 Assert.NotNull(schemas);
-                Assert.Contains(schemas.OwnedElements.OfType<RoseCategoryClass>(), c => c.Stereotype == "Schema");
+                RoseCategoryClass schema = Assert.Single(schemas.OwnedElements.OfType<RoseCategoryClass>());
+                Assert.Equal("Schema", schema.Stereotype);
+                // The new schema is selected in the host's browser.
+                Assert.Same(schema, Assert.Single(host.Model.Selection));
             }
         }
 
@@ -241,6 +244,37 @@ namespace DataModeler.Tests
                 {
                     preferences.DeleteValue("ForceSave");
                 }
+            }
+        }
+
+        [Fact]
+        public void NewDatabaseOnTheComponentViewAddsADatabaseModuleInItsSubsystem()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                host.Pick((RoseItemBase) host.Model.RootSubsystem, "Database");
+
+                RoseSubsystemClass subsystem = Assert.Single(((RoseSubsystemClass) host.Model.RootSubsystem).Subsystems);
+                RoseModuleClass database = Assert.Single(subsystem.Modules);
+                Assert.Equal(subsystem.Name, database.Name);
+                Assert.Equal("Database", database.Stereotype);
+            }
+        }
+
+        [Fact]
+        public void ATableDrawnInTheHostGetsTheDataModelersNameAndTags()
+        {
+            using (PlatformHost host = new PlatformHost())
+            {
+                host.Pick((RoseItemBase) host.Model.RootCategory, "Schema");
+                RoseCategoryClass schema = (RoseCategoryClass) host.Find("Logical View::Schemas::S_0");
+                RoseClass drawn = schema.AddClass("NewClass");
+                drawn.Stereotype = "Table";
+
+                host.App.FireNewModelElement(drawn);
+
+                Assert.Equal("T_0", drawn.Name);
+                Assert.Equal("T_0", drawn.GetPropertyValue("Data Modeler", "DMName"));
             }
         }
     }
