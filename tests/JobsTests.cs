@@ -1,8 +1,12 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Interop.Rational.RationalRose;
+using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
+using com.rational.rose.dm.core.collaboration.interaction.userCommand;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
 using com.rational.rose.dm.core.feature.invocation.construction;
@@ -20,6 +24,11 @@ namespace DataModeler.Tests
         /// <summary>Picks a menu entry; a message box the job shows is answered OK and its text kept.</summary>
         private static List<string> pick(PlatformHost host, RoseItemBase item, string caption)
         {
+            return answeringDialogs(() => host.Pick(item, caption));
+        }
+
+        private static List<string> answeringDialogs(Action action)
+        {
             List<string> shown = new List<string>();
             Timer closer = new Timer();
             closer.Interval = 200;
@@ -34,7 +43,7 @@ namespace DataModeler.Tests
             closer.Start();
             try
             {
-                host.Pick(item, caption);
+                action();
             }
             finally
             {
@@ -157,6 +166,37 @@ namespace DataModeler.Tests
                 RoseOperation key = (RoseOperation) host.Find("Logical View::Schemas::S_0::T_0::PK_T_0");
                 Assert.DoesNotContain(column.GetUniqueID(), key.GetPropertyValue("Data Modeler", "KeyList"));
                 Assert.Equal(1, key.GetDependencies().Count);
+            }
+        }
+    
+        [Fact]
+        public void SchemaReportIsWrittenThroughTheFixedStylesheetToTheFixedFile()
+        {
+            // Under Mono the fixed c: paths name files in the working directory: the stylesheet
+            // URL file:///c:/SchemaReport.xsl the file "c:\SchemaReport.xsl", the report the file
+            // "c:\report.html". The stylesheet is not in the tree; a copying one stands in for it.
+            File.WriteAllText(@"c:\SchemaReport.xsl", "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\"><xsl:template match=\"/\"><xsl:copy-of select=\".\"/></xsl:template></xsl:stylesheet>");
+            File.Delete(@"c:\report.html");
+            try
+            {
+                using (PlatformHost host = new PlatformHost())
+                {
+                    host.TableWithTwoColumns();
+                    IDataModelerApplication dmApp = DataModelerApplicationFactory.queryApplication(host.App);
+
+                    List<string> shown = answeringDialogs(() => CommandControlCenter.queryCommandControlCenter(dmApp).invokeCommand(CommandControlCenter.REPORT_ON_SCHEMA, dmApp, dmApp.fromRoseItem(host.Find("Logical View::Schemas::S_0"))));
+
+                    Assert.Empty(shown);
+                    string report = File.ReadAllText(@"c:\report.html");
+                    Assert.Contains("S_0", report);
+                    Assert.Contains("T_0", report);
+                    Assert.Contains("COL_1", report);
+                }
+            }
+            finally
+            {
+                File.Delete(@"c:\report.html");
+                File.Delete(@"c:\SchemaReport.xsl");
             }
         }
     }
