@@ -307,6 +307,7 @@ namespace DataModeler.Tests
                 }
                 summary = wizard.ChangeSummary;
                 Assert.False(wizard.hasGeneratedDDL());
+                Assert.True(wizard.commit());
                 return UserInteractionResult_Fields.ok;
             };
             try
@@ -319,6 +320,9 @@ namespace DataModeler.Tests
             Assert.Contains(ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME + ":/NOTE", compared);
             Assert.DoesNotContain(ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME + ":ID/", compared);
             Assert.Contains("NOTE", summary);
+            RoseClass orders = schema.Classes.GetAt(1);
+            Assert.Equal(2, orders.Attributes.Count);
+            Assert.Equal("NOTE", orders.Attributes.GetAt(2).Name);
         }
 
         private static string toDatabase(int language, string languageType, int databaseCategory)

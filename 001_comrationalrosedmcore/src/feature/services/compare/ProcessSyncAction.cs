@@ -4837,7 +4837,7 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			availableAttributeTypeNames[IXMLConstants_Fields.ATTRIBUTE_UNDEFINED] = resourceLoader.queryString((LocalizedResourcesConsts_Fields.COMPARE_SUMMARY_UNDEFINED));
 		}
 
-		private class AnonymousClassIDdlScriptBuilderCallback : com.rational.rose.dm.core.feature.services.engineering.language.builders.IDdlScriptBuilderCallback, com.rational.rose.dm.core.user.messageID.LanguageMessageID
+		private class AnonymousClassIDdlScriptBuilderCallback : com.rational.rose.dm.core.feature.services.engineering.language.IForwardEngineeringCallback, com.rational.rose.dm.core.user.messageID.LanguageMessageID
 		{
 			private bool fq;
 			private bool qi;
@@ -4868,6 +4868,49 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			public virtual bool generateQuotedIdentifiers()
 			{
 				return qi;
+			}
+
+			// The script builders take a forward engineering callback. The synchronization asks
+			// only the two naming options; its script adds no drops or other-schema constraints.
+			public virtual int DatabaseVersion
+			{
+				get { return databaseVersion; }
+				set { databaseVersion = value; }
+			}
+			private int databaseVersion;
+			public virtual bool generateDropStatements() { return false; }
+			public virtual bool generateComments() { return false; }
+			public virtual bool generateTables() { return false; }
+			public virtual bool generateTablespaces() { return false; }
+			public virtual bool generateIndexes() { return false; }
+			public virtual bool generateStoredProcedures() { return false; }
+			public virtual bool generateViews() { return false; }
+			public virtual bool generateTriggers() { return false; }
+			public virtual bool generateConsFromOtherSchemas() { return false; }
+
+			public virtual void update(int percentComplete)
+			{
+				enclosingInstance.executive.wizardInteraction.getStatusCallBack().update(percentComplete);
+			}
+
+			public virtual void updateWithMessage(int percentComplete, int statusMessageIdentity, System.String[] statusMessageParameters)
+			{
+				enclosingInstance.executive.wizardInteraction.getStatusCallBack().updateWithMessage(percentComplete, com.rational.rose.dm.core.engine.FeatureID_Fields.languageFeature, statusMessageIdentity, statusMessageParameters);
+			}
+
+			public virtual void writeLogMessage(System.String message)
+			{
+				enclosingInstance.executive.Service.UserInteractionConnection.writeLogMessage(message);
+			}
+
+			public virtual void writeLogMessage(int id, System.String[] params_Renamed)
+			{
+				enclosingInstance.executive.Service.UserInteractionConnection.writeLogMessage(com.rational.rose.dm.core.engine.FeatureID_Fields.languageFeature, id, params_Renamed);
+			}
+
+			public virtual void writeLogMessage(int id)
+			{
+				writeLogMessage(id, new System.String[]{""});
 			}
 		}
 		

@@ -6,7 +6,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 	/// </summary>
 	public class OrderedDataCollection:AbstractOrderedDataCollection
 	{
-		private IOrderedDataCollectionStore orderedDataCollectionStore;
+		internal IOrderedDataCollectionStore orderedDataCollectionStore;
 
 		public override int ShapeSurfaceSize
 		{

@@ -15,6 +15,14 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 			// Kept separately from the base so name lookups reach the named shape.
 			this.orderedNamedDataCollectionShape = orderedNamedDataCollectionShape;
 		}
+		
+		/// <summary>
+		/// The copy is a named collection too, so it can still be reached by name.
+		/// </summary>
+		public override IOrderedDataCollection copy()
+		{
+			return copy(new OrderedNamedDataCollection(orderedNamedDataCollectionShape), orderedDataCollectionStore);
+		}
 		public virtual bool hasValueChanged(string identifierPositionName)
 		{
 			return hasValueChanged(getPosition(identifierPositionName));

@@ -17,7 +17,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 		/// Every read, write and change query is forwarded to this store. The class itself keeps no
 		/// values.
 		/// </summary>
-		private IOrderedDataCollectionStore orderedDataCollectionStore;
+		internal IOrderedDataCollectionStore orderedDataCollectionStore;
 		
 		public override int ShapeSurfaceSize
 		{

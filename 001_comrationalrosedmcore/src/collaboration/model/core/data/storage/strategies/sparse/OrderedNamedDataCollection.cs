@@ -16,6 +16,14 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 		}
 		
 		/// <summary>
+		/// The copy is a named collection too, so it can still be reached by name.
+		/// </summary>
+		public override IOrderedDataCollection copy()
+		{
+			return copy(new OrderedNamedDataCollection(orderedNamedDataCollectionShape), orderedDataCollectionStore);
+		}
+		
+		/// <summary>
 		/// Each name-based member resolves the name to a position through the shape, and then uses
 		/// the positional member. An unknown name throws DataStorageInvalidPositionNameException.
 		/// </summary>

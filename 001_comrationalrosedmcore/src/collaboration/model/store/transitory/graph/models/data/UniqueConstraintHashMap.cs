@@ -17,8 +17,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		{
 			get
 			{
-				// Throws when no existent primary key is found, because the finder yields null and
-				// getName is then called on it; check containsPrimaryKeyConstraint first.
+				// Null when the table has no existent primary key.
 				return getPrimaryKeyConstraintObject(getFindPrimaryKeyConstraint().PrimaryKeyConstraint);
 			}
 			
@@ -115,6 +114,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		/// </summary>
 		private PrimaryKeyConstraint getPrimaryKeyConstraintObject(IPrimaryKeyConstraint primaryKeyConstraint)
 		{		
+			if (primaryKeyConstraint == null)
+				return null;
 			return (PrimaryKeyConstraint) get_Renamed(primaryKeyConstraint.getName());
 		}
 		
