@@ -9,6 +9,13 @@ using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.model
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.feature.services.engineering;
 using com.rational.rose.dm.core.feature.services.engineering.database;
+using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
+using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
+using com.rational.rose.dm.core.engine;
+using com.rational.rose.dm.platform.dublin.collaboration.interaction.dmApplication;
+using Interop.Rational.RationalRose;
 using Xunit;
 
 namespace DataModeler.Tests
@@ -81,9 +88,11 @@ namespace DataModeler.Tests
         }
 
         /// <summary>What the add-in writes to the user: log lines and message codes; no dialogs.</summary>
-        private class LogOnly : IUserInteraction
+        internal class LogOnly : IUserInteraction
         {
             public readonly List<string> Log = new List<string>();
+            public Func<IReverseEngWizardInteraction, int> OnReverseEngineer;
+            public Func<IForwardEngWizardInteraction, int> OnForwardEngineer;
             public string queryFileName(bool isForSaving, string fileExtension) { throw new NotSupportedException(); }
             public string queryConnectionString(string initialConnection) { throw new NotSupportedException(); }
             public int requestConfirmation(int whichFeature, int requestNumber, object parameters) { Log.Add("confirm " + requestNumber); return UserInteractionResult_Fields.yes; }
@@ -113,8 +122,8 @@ namespace DataModeler.Tests
             public int interactWithView(IViewInteraction configurator) { throw new NotSupportedException(); }
             public int interactWithViewColumn(IViewColumnInteraction configurator) { throw new NotSupportedException(); }
             public int interactWithViewTrigger(ITriggerInteraction configurator) { throw new NotSupportedException(); }
-            public int forwardEngineer(IForwardEngWizardInteraction configurator) { throw new NotSupportedException(); }
-            public int reverseEngineer(IReverseEngWizardInteraction configurator) { throw new NotSupportedException(); }
+            public int forwardEngineer(IForwardEngWizardInteraction configurator) { return OnForwardEngineer(configurator); }
+            public int reverseEngineer(IReverseEngWizardInteraction configurator) { return OnReverseEngineer(configurator); }
             public int transformToDataModel(IOMTransformerInteraction configurator) { throw new NotSupportedException(); }
             public int transformToObjectModel(IDMTransformerInteraction configurator) { throw new NotSupportedException(); }
             public int compare(ICompareAndSyncDMAndDatabaseWizardInteraction configurator) { throw new NotSupportedException(); }
@@ -176,6 +185,103 @@ namespace DataModeler.Tests
             IForeignKeyConstraint foreignKey = emp.getForeignKeyConstraint("EMP_DEPT_FK");
             Assert.Same(emp.getColumn("DEPTNO"), Assert.Single(foreignKey.Columns));
             Assert.NotNull(schema.getTable("DEPT").PrimaryKeyConstraint);
+        }
+
+        internal class Events : IInteractionEvents
+        {
+            public bool ExternalEventHandlingEnabled { get; private set; } = true;
+            public void disableExternalEventHandling() { ExternalEventHandlingEnabled = false; }
+            public void enableExternalEventHandling() { ExternalEventHandlingEnabled = true; }
+        }
+
+        /// <summary>What a command handler hands the engine: the job's (entity, operation) and its operands.</summary>
+        internal class Descriptor : IFeatureDescriptor
+        {
+            private readonly IDataModelerApplication m_application;
+            private readonly IDataModelerItem[] m_items;
+            public Descriptor(IDataModelerApplication application, int entityType, int operation, params IDataModelerItem[] items)
+            {
+                m_application = application;
+                EntityType = entityType;
+                Operation = operation;
+                m_items = items.Length == 0 ? null : items;
+            }
+            public int EntityType { get; private set; }
+            public int Operation { get; private set; }
+            public object RoseApplication { get { return m_application.toRoseApplication(); } }
+            public IDataModelerItem[] DataModelerItems { get { return m_items; } }
+            public object getOperands() { return m_items == null ? null : Array.ConvertAll(m_items, item => item.toRoseItem()); }
+            public IAdditionalInvocationInfo getAdditionalInvocationInfo() { return null; }
+        }
+
+        internal class Status : com.rational.rose.dm.core.collaboration.interaction.modelElements.IStatusCallback
+        {
+            public void update(int percentComplete) { }
+            public void updateWithMessage(int percentComplete, int featureIdentification, int statusMessageIdentity, object statusMessageParameters) { }
+        }
+
+        [Fact]
+        public void ReverseEngineeringAnOracleOwnerThroughTheEngineBuildsItsTablesAndKeysInTheHost()
+        {
+            seedInstallDirectory();
+            AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
+            var host = new RoseApplicationClass();
+            var application = new DublinApplication(host);
+            var user = new LogOnly();
+            bool committed = false;
+            // The user, as the wizard's pages do: the Oracle 8 target, its log-on, the owner, then Finish.
+            user.OnReverseEngineer = delegate(IReverseEngWizardInteraction wizard)
+            {
+                ITargetIterator targets = wizard.querySupportedTargets();
+                while (targets.hasMore())
+                {
+                    ITargetInteraction target = targets.next();
+                    if (target.Name == DatabaseTypeNames_Fields.ORACLE_8x)
+                        wizard.setTarget(target);
+                }
+                wizard.ReverseEngineerType = ReverseEngineerType_Fields.reverseEngineerDatabase;
+                ITargetInteraction chosen = wizard.getTarget();
+                chosen.UserName = "dm";
+                chosen.Password = "dm";
+                chosen.Service = "dm";
+                var owners = new List<ISchemaInteraction>();
+                ISchemaIterator schemas = chosen.Schemas;
+                while (schemas.hasMore())
+                {
+                    ISchemaInteraction schema = schemas.next();
+                    if (schema.Name == OWNER)
+                        owners.Add(schema);
+                }
+                wizard.Schemas = new SchemaArray(owners);
+                committed = wizard.commit(new Status());
+                return UserInteractionResult_Fields.ok;
+            };
+
+            new RoseDataModelerEngine().invoke(new Descriptor(application, EntityType_Fields.database, EntityOperation_Fields.reverseEngineer), user, new Events());
+            Assert.True(committed, string.Join("\n", user.Log));
+
+            var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
+            IDMPackage schemaInHost = new DMFactory(seed).SchemaRoot.getPackage(OWNER);
+            IDMTable emp = schemaInHost.getTable("EMP");
+            var columns = Array.ConvertAll(emp.Columns, c => c.Name);
+            Array.Sort(columns, StringComparer.Ordinal);
+            Assert.Equal(new[] { "DEPTNO", "EMPNO", "ENAME", "SAL" }, columns);
+            Assert.Equal("Table", host.CurrentModelObject.FindClasses("EMP").GetAt(1).Stereotype);
+            IDMConstraint key = Assert.Single(emp.PrimaryKeyConstraints);
+            Assert.Equal(emp.getColumn("EMPNO").UniqueId, Assert.Single(key.KeyListUniqueIdentities));
+            IDMConstraint foreignKey = emp.getConstraint("EMP_DEPT_FK");
+            Assert.True(foreignKey.ForeignKeyConstraint);
+            Assert.Equal(emp.getColumn("DEPTNO").UniqueId, Assert.Single(foreignKey.KeyListUniqueIdentities));
+            Assert.Equal("DEPT", foreignKey.ReferencedUniqueConstraint.Table.Name);
+        }
+
+        private class SchemaArray : ISchemaIterator
+        {
+            private readonly List<ISchemaInteraction> m_schemas;
+            private int m_next;
+            public SchemaArray(List<ISchemaInteraction> schemas) { m_schemas = schemas; }
+            public bool hasMore() { return m_next < m_schemas.Count; }
+            public ISchemaInteraction next() { return m_schemas[m_next++]; }
         }
 
         [Fact]
