@@ -263,9 +263,7 @@ namespace DataModeler.Tests
             var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
             IDMPackage schemaInHost = new DMFactory(seed).SchemaRoot.getPackage(OWNER);
             IDMTable emp = schemaInHost.getTable("EMP");
-            var columns = Array.ConvertAll(emp.Columns, c => c.Name);
-            Array.Sort(columns, StringComparer.Ordinal);
-            Assert.Equal(new[] { "DEPTNO", "EMPNO", "ENAME", "SAL" }, columns);
+            Assert.Equal(new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" }, Array.ConvertAll(emp.Columns, c => c.Name));
             Assert.Equal("Table", host.CurrentModelObject.FindClasses("EMP").GetAt(1).Stereotype);
             IDMConstraint key = Assert.Single(emp.PrimaryKeyConstraints);
             Assert.Equal(emp.getColumn("EMPNO").UniqueId, Assert.Single(key.KeyListUniqueIdentities));

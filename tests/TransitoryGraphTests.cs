@@ -23,13 +23,6 @@ namespace DataModeler.Tests
             public override void visit(IRelationship relationship) { Names.Add("relationship"); }
         }
 
-        static List<string> Reversed(List<string> list)
-        {
-            var copy = new List<string>(list);
-            copy.Reverse();
-            return copy;
-        }
-
         class StatusRecorder : IStatus
         {
             readonly List<int> messages;
@@ -90,17 +83,23 @@ namespace DataModeler.Tests
         }
 
         [Fact]
-        public void DependentFirstVisitsDependentsBeforeGuardiansAndGuardianFirstTheReverse()
+        public void DependentFirstVisitsDependentsBeforeGuardiansAndGuardianFirstGuardiansFirstSiblingsInOrder()
         {
             Model m = Build();
+            m.Parent.addColumn("NAME");
             var dependentFirst = new Recorder();
             m.DataModel.accept((IDataModelDependentFirstVisitor) dependentFirst);
             var guardianFirst = new Recorder();
             m.DataModel.accept((IDataModelGuardianFirstVisitor) guardianFirst);
             // each element once, and the walk can be repeated (visitation memory is cleared)
-            Assert.Equal(10, dependentFirst.Names.Count);   // with the model's void database
+            Assert.Equal(11, dependentFirst.Names.Count);   // with the model's void database
             Assert.Equal(new HashSet<string>(dependentFirst.Names).Count, dependentFirst.Names.Count);
-            Assert.Equal(dependentFirst.Names, Reversed(guardianFirst.Names));
+            Assert.Equal(new HashSet<string>(dependentFirst.Names), new HashSet<string>(guardianFirst.Names));
+            Assert.Equal(dependentFirst.Names.Count, guardianFirst.Names.Count);
+            // siblings in their own order: tables as the schema hands them on, columns by ordinal position
+            foreach (string kind in new[] { "table ", "column " })
+                Assert.Equal(dependentFirst.Names.FindAll(n => n.StartsWith(kind)), guardianFirst.Names.FindAll(n => n.StartsWith(kind)));
+            Assert.True(guardianFirst.Names.IndexOf("column ID") < guardianFirst.Names.IndexOf("column NAME"));
             string[][] dependsOn =
             {
                 new[] { "column ID", "table PARENT" }, new[] { "key PK_PARENT", "column ID" },
