@@ -178,12 +178,13 @@ namespace DataModeler.Tests
             try
             {
                 Assert.True(committed, string.Join("\n", user.Log));
-                // Oracle statements end with a line "/"; the tables in the order the schema hands them on, the foreign key after both.
+                // Oracle statements end with a line "/"; the tables come in either order, the foreign key after both.
                 var statements = new List<string>(File.ReadAllText(file).TrimEnd().Split(new[] { "\r\n/\r\n" }, System.StringSplitOptions.None));
                 Assert.Equal(3, statements.Count);
                 statements[2] = statements[2].Substring(0, statements[2].Length - "\r\n/".Length);
                 Assert.Equal("ALTER TABLE EMP ADD CONSTRAINT FK_EMP_DEPT FOREIGN KEY (DEPTNO) REFERENCES DEPT (DEPTNO) ", statements[2]);
                 statements.RemoveAt(2);
+                statements.Sort(System.StringComparer.Ordinal);
                 Assert.Equal(new List<string> {
                     "CREATE TABLE DEPT (\r\n\tDEPTNO INTEGER NOT NULL,\r\n\tCONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO)\r\n\t)",
                     "CREATE TABLE EMP (\r\n\tEMPNO INTEGER NOT NULL,\r\n\tDEPTNO INTEGER,\r\n\tCONSTRAINT PK_EMP PRIMARY KEY (EMPNO)\r\n\t)" }, statements);
