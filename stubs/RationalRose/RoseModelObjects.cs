@@ -1047,11 +1047,12 @@ namespace Interop.Rational.RationalRose
 		}
 	}
 
-	public class RoseClassDependencyClass : RoseItemBase, RoseClassDependency
+	/// <summary>A relation from its owner class (the context) to a supplier class.</summary>
+	public abstract class RoseClassRelationBase : RoseItemBase
 	{
-		private readonly RoseClassClass m_supplier;
+		protected readonly RoseClassClass m_supplier;
 
-		internal RoseClassDependencyClass(RoseModelClass model, RoseClassClass owner, string name, RoseClassClass supplier) : base(model, owner, name)
+		internal RoseClassRelationBase(RoseModelClass model, RoseClassClass owner, string name, RoseClassClass supplier) : base(model, owner, name)
 		{
 			m_supplier = supplier;
 		}
@@ -1059,11 +1060,6 @@ namespace Interop.Rational.RationalRose
 		internal override RoseItemBase referencedElement()
 		{
 			return m_supplier;
-		}
-
-		public override string IdentifyClass()
-		{
-			return "ClassDependency";
 		}
 
 		public RoseClass GetContextClass()
@@ -1074,6 +1070,18 @@ namespace Interop.Rational.RationalRose
 		public RoseClass GetSupplierClass()
 		{
 			return m_supplier;
+		}
+	}
+
+	public class RoseClassDependencyClass : RoseClassRelationBase, RoseClassDependency
+	{
+		internal RoseClassDependencyClass(RoseModelClass model, RoseClassClass owner, string name, RoseClassClass supplier) : base(model, owner, name, supplier)
+		{
+		}
+
+		public override string IdentifyClass()
+		{
+			return "ClassDependency";
 		}
 
 		public RoseItem GetSupplier()
@@ -1082,33 +1090,15 @@ namespace Interop.Rational.RationalRose
 		}
 	}
 
-	public class RoseInheritRelationClass : RoseItemBase, RoseInheritRelation
+	public class RoseInheritRelationClass : RoseClassRelationBase, RoseInheritRelation
 	{
-		private readonly RoseClassClass m_supplier;
-
-		internal RoseInheritRelationClass(RoseModelClass model, RoseClassClass owner, string name, RoseClassClass supplier) : base(model, owner, name)
+		internal RoseInheritRelationClass(RoseModelClass model, RoseClassClass owner, string name, RoseClassClass supplier) : base(model, owner, name, supplier)
 		{
-			m_supplier = supplier;
-		}
-
-		internal override RoseItemBase referencedElement()
-		{
-			return m_supplier;
 		}
 
 		public override string IdentifyClass()
 		{
 			return "InheritRelation";
-		}
-
-		public RoseClass GetContextClass()
-		{
-			return (RoseClassClass) Owner;
-		}
-
-		public RoseClass GetSupplierClass()
-		{
-			return m_supplier;
 		}
 	}
 
