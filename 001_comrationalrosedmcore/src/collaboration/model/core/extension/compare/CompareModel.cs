@@ -101,21 +101,13 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 				Collector targetTables = new Collector();
 				schemaPair[0].enumerateTables(sourceTables);
 				schemaPair[1].enumerateTables(targetTables);
-				ArrayList matchedTargets = new ArrayList();
-				foreach (ITable sourceTable in sourceTables.elements)
+				comparePairs(sourceTables.elements, targetTables.elements, (sourceTable, targetTable) =>
 				{
-					ITable targetTable = (ITable) findCounterpart(sourceTable, targetTables.elements);
-					if (targetTable != null)
-					{
-						matchedTargets.Add(targetTable);
-						compareTable(sourceTable, targetTable);
-					}
+					if (sourceTable != null && targetTable != null)
+						compareTable((ITable) sourceTable, (ITable) targetTable);
 					else
-						addTableUnique(sourceTable, null);
-				}
-				foreach (ITable targetTable in targetTables.elements)
-					if (!matchedTargets.Contains(targetTable))
-						addTableUnique(null, targetTable);
+						addTableUnique((ITable) sourceTable, (ITable) targetTable);
+				});
 			}
 			return true;
 		}
@@ -147,17 +139,8 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 			Collector targetColumns = new Collector();
 			sourceTable.enumerateColumns(sourceColumns);
 			targetTable.enumerateColumns(targetColumns);
-			ArrayList matchedTargets = new ArrayList();
-			foreach (IColumn sourceColumn in sourceColumns.elements)
-			{
-				IColumn targetColumn = (IColumn) findCounterpart(sourceColumn, targetColumns.elements);
-				if (targetColumn != null)
-					matchedTargets.Add(targetColumn);
-				addColumnDifference(sourceColumn, targetColumn, sourceTable, targetTable);
-			}
-			foreach (IColumn targetColumn in targetColumns.elements)
-				if (!matchedTargets.Contains(targetColumn))
-					addColumnDifference(null, targetColumn, sourceTable, targetTable);
+			comparePairs(sourceColumns.elements, targetColumns.elements, (sourceColumn, targetColumn) =>
+				addColumnDifference((IColumn) sourceColumn, (IColumn) targetColumn, sourceTable, targetTable));
 		}
 		
 		/// <summary> Columns that agree add nothing.</summary>
@@ -273,17 +256,8 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 			Collector targetTriggers = new Collector();
 			sourceTable.enumerateTriggers(sourceTriggers);
 			targetTable.enumerateTriggers(targetTriggers);
-			ArrayList matchedTargets = new ArrayList();
-			foreach (ITrigger sourceTrigger in sourceTriggers.elements)
-			{
-				ITrigger targetTrigger = (ITrigger) findCounterpart(sourceTrigger, targetTriggers.elements);
-				if (targetTrigger != null)
-					matchedTargets.Add(targetTrigger);
-				addTriggerDifference(sourceTrigger, targetTrigger, sourceTable, targetTable);
-			}
-			foreach (ITrigger targetTrigger in targetTriggers.elements)
-				if (!matchedTargets.Contains(targetTrigger))
-					addTriggerDifference(null, targetTrigger, sourceTable, targetTable);
+			comparePairs(sourceTriggers.elements, targetTriggers.elements, (sourceTrigger, targetTrigger) =>
+				addTriggerDifference((ITrigger) sourceTrigger, (ITrigger) targetTrigger, sourceTable, targetTable));
 		}
 		
 		private void  addTriggerDifference(ITrigger sourceTrigger, ITrigger targetTrigger, ITable sourceTable, ITable targetTable)
@@ -312,17 +286,8 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 				Collector targetViews = new Collector();
 				schemaPair[0].enumerateViews(sourceViews);
 				schemaPair[1].enumerateViews(targetViews);
-				ArrayList matchedTargets = new ArrayList();
-				foreach (IView sourceView in sourceViews.elements)
-				{
-					IView targetView = (IView) findCounterpart(sourceView, targetViews.elements);
-					if (targetView != null)
-						matchedTargets.Add(targetView);
-					addViewDifference(sourceView, targetView, ddlParser);
-				}
-				foreach (IView targetView in targetViews.elements)
-					if (!matchedTargets.Contains(targetView))
-						addViewDifference(null, targetView, ddlParser);
+				comparePairs(sourceViews.elements, targetViews.elements, (sourceView, targetView) =>
+					addViewDifference((IView) sourceView, (IView) targetView, ddlParser));
 			}
 			return true;
 		}
@@ -353,17 +318,8 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 				Collector targetPackages = new Collector();
 				schemaPair[0].enumerateStoredProcedurePackages(sourcePackages);
 				schemaPair[1].enumerateStoredProcedurePackages(targetPackages);
-				ArrayList matchedTargets = new ArrayList();
-				foreach (IStoredProcedurePackage sourcePackage in sourcePackages.elements)
-				{
-					IStoredProcedurePackage targetPackage = (IStoredProcedurePackage) findCounterpart(sourcePackage, targetPackages.elements);
-					if (targetPackage != null)
-						matchedTargets.Add(targetPackage);
-					compareStoredProcedures(sourcePackage, targetPackage);
-				}
-				foreach (IStoredProcedurePackage targetPackage in targetPackages.elements)
-					if (!matchedTargets.Contains(targetPackage))
-						compareStoredProcedures(null, targetPackage);
+				comparePairs(sourcePackages.elements, targetPackages.elements, (sourcePackage, targetPackage) =>
+					compareStoredProcedures((IStoredProcedurePackage) sourcePackage, (IStoredProcedurePackage) targetPackage));
 			}
 			return true;
 		}
@@ -377,17 +333,8 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 				sourcePackage.enumerateStoredProcedures(sourceProcedures);
 			if (targetPackage != null)
 				targetPackage.enumerateStoredProcedures(targetProcedures);
-			ArrayList matchedTargets = new ArrayList();
-			foreach (IStoredProcedure sourceProcedure in sourceProcedures.elements)
-			{
-				IStoredProcedure targetProcedure = (IStoredProcedure) findCounterpart(sourceProcedure, targetProcedures.elements);
-				if (targetProcedure != null)
-					matchedTargets.Add(targetProcedure);
-				addStoredProcedureDifference(sourceProcedure, targetProcedure);
-			}
-			foreach (IStoredProcedure targetProcedure in targetProcedures.elements)
-				if (!matchedTargets.Contains(targetProcedure))
-					addStoredProcedureDifference(null, targetProcedure);
+			comparePairs(sourceProcedures.elements, targetProcedures.elements, (sourceProcedure, targetProcedure) =>
+				addStoredProcedureDifference((IStoredProcedure) sourceProcedure, (IStoredProcedure) targetProcedure));
 		}
 		
 		private void  addStoredProcedureDifference(IStoredProcedure sourceProcedure, IStoredProcedure targetProcedure)
@@ -404,6 +351,27 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 		}
 		
 		//---------------- matching ----------------
+		
+		private delegate void PairComparison(IAbstractDataModelElement source, IAbstractDataModelElement target);
+		
+		/// <summary>
+		/// Hands each source element on with its counterpart among the targets (null when there is
+		/// none), then each target that no source matched with a null source.
+		/// </summary>
+		private static void  comparePairs(ArrayList sources, ArrayList targets, PairComparison compare)
+		{
+			ArrayList matchedTargets = new ArrayList();
+			foreach (IAbstractDataModelElement source in sources)
+			{
+				IAbstractDataModelElement target = findCounterpart(source, targets);
+				if (target != null)
+					matchedTargets.Add(target);
+				compare(source, target);
+			}
+			foreach (IAbstractDataModelElement target in targets)
+				if (!matchedTargets.Contains(target))
+					compare(null, target);
+		}
 		
 		/// <summary>
 		/// The element of the other side with the same name, ignoring case; a model element also
