@@ -130,15 +130,6 @@ namespace DataModeler.Tests
             public int compare(ICompareDMAndOMWizardInteraction configurator) { throw new NotSupportedException(); }
         }
 
-        /// <summary>The add-in's install directory (its .ini file: no PDS file) in Mono's registry.</summary>
-        private static void seedInstallDirectory()
-        {
-            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dm-connectivity");
-            System.IO.Directory.CreateDirectory(dir);
-            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "RoseDataModeler.ini"), "[Reverse Engineering Options]\nCreatePDSFile=No\n");
-            Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Rational Software\\Rose\\Addins\\Data Modeler").SetValue("InstallDir", dir);
-        }
-
         private static Target oracleTarget()
         {
             var target = new Target(DatabaseTypeNames_Fields.ORACLE_8x);
@@ -161,7 +152,6 @@ namespace DataModeler.Tests
         /// (and the database compare) have the reverse engineering do it for an Oracle target.</summary>
         private static void loadOwner(IDatabase database, IEngineeringWizardInteraction wizard)
         {
-            seedInstallDirectory();
             var user = new LogOnly();
             bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, wizard.Target.formatConnectionString() + ";Grantor Schema=" + OWNER,
                 new com.rational.rose.dm.core.feature.services.engineering.database.util.Utilities().convertToDBType(wizard.Target.ID),
@@ -223,7 +213,6 @@ namespace DataModeler.Tests
         [Fact]
         public void ReverseEngineeringAnOracleOwnerThroughTheEngineBuildsItsTablesAndKeysInTheHost()
         {
-            seedInstallDirectory();
             AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
             var host = new RoseApplicationClass();
             var application = new DublinApplication(host);

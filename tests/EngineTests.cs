@@ -30,8 +30,6 @@ namespace DataModeler.Tests
 
         public EngineTests()
         {
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT))
-                key.SetValue("InstallDir", AppDomain.CurrentDomain.BaseDirectory);
             m_app = new RoseApplicationClass();
             m_addIn = m_app.AddInManagerObject.Register(RegistryConsts_Fields.DATA_MODELER_TOOL_NAME, new RoseDataModeler());
             m_app.AddInManagerObject.Register(RegistryConsts_Fields.ROSE_2_DM_COMM_TOOL_NAME, new Rose2DMCommunicator());

@@ -21,10 +21,6 @@ namespace DataModeler.Tests
 
         public PlatformHost()
         {
-            // The installer's value; one already there (another test's install directory) is kept.
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT))
-                if (key.GetValue("InstallDir") == null)
-                    key.SetValue("InstallDir", AppDomain.CurrentDomain.BaseDirectory);
             DataModeler = App.AddInManagerObject.Register(RegistryConsts_Fields.DATA_MODELER_TOOL_NAME, new RoseDataModeler());
             Communicator = App.AddInManagerObject.Register(RegistryConsts_Fields.ROSE_2_DM_COMM_TOOL_NAME, new Rose2DMCommunicator());
             DataModeler.Activate();

@@ -94,9 +94,6 @@ namespace DataModeler.Tests
 
         static ResourceLoader Texts()
         {
-            var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(com.rational.rose.dm.core.collaboration.interaction.RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT);
-            if (key.GetValue("InstallDir") == null) key.SetValue("InstallDir", Path.GetTempPath());
-            key.Close();
             return GUIResources.queryGUIResources().queryResourceLoader();
         }
 
