@@ -96,7 +96,8 @@ namespace DataModeler.Tests
             public int interactWithView(IViewInteraction configurator) { throw new NotSupportedException(); }
             public int interactWithViewColumn(IViewColumnInteraction configurator) { throw new NotSupportedException(); }
             public int interactWithViewTrigger(ITriggerInteraction configurator) { throw new NotSupportedException(); }
-            public int forwardEngineer(IForwardEngWizardInteraction configurator) { throw new NotSupportedException(); }
+            public Func<IForwardEngWizardInteraction, int> OnForwardEngineer;
+            public int forwardEngineer(IForwardEngWizardInteraction configurator) { return OnForwardEngineer(configurator); }
             public int reverseEngineer(IReverseEngWizardInteraction configurator) { throw new NotSupportedException(); }
             public int transformToDataModel(IOMTransformerInteraction configurator) { return OnTransformToDataModel(configurator); }
             public Func<IDMTransformerInteraction, int> OnTransformToObjectModel;
@@ -152,13 +153,16 @@ namespace DataModeler.Tests
             var host = new RoseApplicationClass();
             var application = new DublinApplication(host);
             var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
-            new DMFactory(seed).SchemaRoot.addPackage("SALES");
+            var factory = new DMFactory(seed);
+            IDMDatabase database = factory.addDatabase("DB");
+            database.setTargetDatabase(DatabaseTypeNames_Fields.ANSI_SQL_92);
+            factory.SchemaRoot.addPackage("SALES").setDatabaseId(database.UniqueId.Identifier);
             host.CurrentModelObject.DefaultLanguage = "Java";
             RoseCategory package = host.CurrentModelObject.RootCategory.AddCategory("Orders");
             RoseClass customer = package.AddClass("Customer");
             customer.Persistence = true;
             customer.AddAttribute("name", "String", "");
-            customer.AddAttribute("age", "int", "");
+            customer.AddAttribute("age", "int", "18");
             var user = new User();
             user.OnTransformToDataModel = delegate(IOMTransformerInteraction transformer)
             {
@@ -188,6 +192,20 @@ namespace DataModeler.Tests
             // A class without an object identity gets a surrogate key column.
             Assert.Contains("T_Customer_ID", columns.Keys);
             Assert.Empty(user.Log);
+
+            // Forward engineered, only the attribute with an initial value gives a DEFAULT.
+            string file = System.IO.Path.GetTempFileName();
+            user.OnForwardEngineer = delegate(IForwardEngWizardInteraction wizard)
+            {
+                wizard.ScriptPath = file;
+                Assert.True(wizard.commit(new Progress()));
+                return UserInteractionResult_Fields.ok;
+            };
+            run(application, user, EntityType_Fields.schema, EntityOperation_Fields.forwardEngineer, application.fromRoseItem(table.ParentCategory));
+            string ddl = System.IO.File.ReadAllText(file);
+            System.IO.File.Delete(file);
+            Assert.Contains("age INTEGER DEFAULT 18", ddl);
+            Assert.Equal(ddl.IndexOf("DEFAULT"), ddl.LastIndexOf("DEFAULT"));
         }
 
         [Fact]
@@ -267,7 +285,7 @@ namespace DataModeler.Tests
             var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
             var factory = new DMFactory(seed);
             IDMDatabase database = factory.addDatabase("DB");
-            database.setTargetDatabase(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x);
+            database.setTargetDatabase(DatabaseTypeNames_Fields.ANSI_SQL_92);
             IDMPackage sales = factory.SchemaRoot.addPackage("S");
             sales.setDatabaseId(database.UniqueId.Identifier);
             IDMTable ordersTable = sales.addTable("ORDERS");
@@ -276,22 +294,23 @@ namespace DataModeler.Tests
             ordersTable.addPKConstraint("PK_ORDERS").addKey(id.UniqueId, 1);
             RoseCategory schema = host.CurrentModelObject.FindCategories("S").GetAt(1);
             string script = System.IO.Path.GetTempFileName();
-            System.IO.File.WriteAllText(script, "CREATE TABLE S.ORDERS (ID INT NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, NOTE VARCHAR(20))\nGO\n");
+            System.IO.File.WriteAllText(script, "CREATE TABLE S.ORDERS (ID INT NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, NOTE VARCHAR(20));\n");
             var user = new User();
             var progress = new Progress();
             var compared = new List<string>();
             string summary = null;
             user.OnCompare = delegate(ICompareAndSyncDMAndDatabaseWizardInteraction wizard)
             {
-                // The wizard's pages: a DDL script of the chosen DBMS, compared, then every
-                // difference ignored but the new column, which is imported.
+                // The wizard's pages: a DDL script of the chosen DBMS (ANSI SQL-92, which has no
+                // server), compared, then every difference ignored but the new column, which is
+                // imported.
                 wizard.ReverseEngineerType = 1;
                 var engineering = (com.rational.rose.dm.core.feature.invocation.construction.adapters.EngineeringWizardInteractionAdapter) wizard;
                 ITargetIterator targets = engineering.querySupportedTargets();
                 while (targets.hasMore())
                 {
                     ITargetInteraction target = targets.next();
-                    if (target.Name == DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x)
+                    if (target.Name == DatabaseTypeNames_Fields.ANSI_SQL_92)
                         engineering.setTarget(target);
                 }
                 wizard.Target.DataSource = script;

@@ -90,6 +90,7 @@ namespace com.rational.rose.dm.core.feature.services.compare {
 
             switch (wizardInteraction.Target.ID)
             {
+                case 0:
                 case 1:
                 case 2:
                 case 3:

@@ -1382,8 +1382,9 @@ namespace com.rational.rose.dm.core.feature.services.transformation
 			}
 			else
 				column.DefaultValue = initialValue;
-			// The default value type is always STRING, whatever the attribute's type.
-			column.DefaultValueType = DefaultValueType.STRING;
+			// An initial value is a STRING default, whatever the attribute's type; without one the
+			// column has no default.
+			column.DefaultValueType = initialValue.Length > 0 ? DefaultValueType.STRING : DefaultValueType.NOT_SPECIFIED;
 		}
 		
 		private void  addToPostTransformationMap(IAbstractDataModelElement element, System.String parentUniqueID)
