@@ -1,6 +1,7 @@
 // The example host: does the modelling host's part for the add-in, on the in-memory host stand-in
-// (stubs/RationalRose). It writes the installer's registry values, registers the two add-ins,
-// activates them, opens an empty model, and then reads typed commands from standard input.
+// (stubs/RationalRose). It writes the installer's registry values, gives the host the add-in's
+// default property values, registers the two add-ins, activates them, opens an empty model, and
+// then reads typed commands from standard input.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,6 +10,7 @@ using Microsoft.Win32;
 using Interop.Rational.RationalRose;
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.platform.dublin.collaboration.interaction;
+using com.rational.rose.dm.util;
 
 namespace HostExample
 {
@@ -27,7 +29,7 @@ namespace HostExample
   add association <class> <class>   add an association between two classes
   add dependency <class> <class>    add a dependency from the first class to the second
   rename <item> <new name>          rename an item
-  move <item> <new parent>          move a package, class or component
+  move <item> <new parent>          move a package, class, attribute or component
   stereotype <item> <stereotype>    change an item's stereotype
   delete <item>                     delete an item
   addschema | adddomainpackage | reverse    the host's menu entries for the add-in
@@ -45,6 +47,9 @@ namespace HostExample
 			writeInstallerRegistryValues(installDirectory);
 
 			m_app = new RoseApplicationClass();
+			// The default the add-in's property set gives the host: no element is a data-model item
+			// until the add-in marks it.
+			m_app.SetDefaultPropertyValue(Constants_Fields.str_ToolName, Constants_Fields.str_dmItem, Constants_Fields.tv_FALSE);
 			m_app.ErrorLogWritten += delegate(string message) { Console.WriteLine("[error log] " + message); };
 
 			// The host creates both add-in classes from their ProgIds and registers them by name.
@@ -331,12 +336,14 @@ namespace HostExample
 				moved = ((RoseCategoryClass) newParent).RelocateCategory((RoseCategory) item);
 			else if (item is RoseClassClass)
 				moved = ((RoseCategoryClass) newParent).RelocateClass((RoseClass) item);
+			else if (item is RoseAttributeClass)
+				moved = ((RoseClassClass) newParent).RelocateAttribute((RoseAttribute) item);
 			else if (item is RoseModuleClass)
 				moved = ((RoseSubsystemClass) newParent).RelocateModule((RoseModule) item);
 			else if (item is RoseSubsystemClass)
 				moved = ((RoseSubsystemClass) newParent).RelocateSubsystem((IRoseSubsystem) item);
 			else
-				throw new ArgumentException("only packages, classes, subsystems and components move");
+				throw new ArgumentException("only packages, classes, attributes, subsystems and components move");
 			if (!moved)
 				throw new ArgumentException("cannot move " + item.Name + " there");
 			m_app.FireModifiedModelElement(item, 10, oldParent);

@@ -35,6 +35,7 @@ namespace DataModeler.Tests
             m_app = new RoseApplicationClass();
             m_addIn = m_app.AddInManagerObject.Register(RegistryConsts_Fields.DATA_MODELER_TOOL_NAME, new RoseDataModeler());
             m_app.AddInManagerObject.Register(RegistryConsts_Fields.ROSE_2_DM_COMM_TOOL_NAME, new Rose2DMCommunicator());
+            m_app.SetDefaultPropertyValue("Data Modeler", "dmItem", "False");
             m_addIn.Activate();
             m_dmApp = DataModelerApplicationFactory.queryApplication(m_app);
             m_commands = CommandControlCenter.queryCommandControlCenter(m_dmApp);
@@ -98,8 +99,6 @@ namespace DataModeler.Tests
         {
             RoseClassClass omClass = (RoseClassClass) m_app.CurrentModelObject.RootCategory.AddClass("Customer");
             RoseAttributeClass id = (RoseAttributeClass) omClass.AddAttribute("id", "int", "");
-            // The value the add-in's property set gives every element that is no data-model item.
-            id.OverrideProperty("Data Modeler", "dmItem", "False");
 
             m_commands.invokeCommand(CommandControlCenter.SET_ATTRIBUTE_AS_OBJECT_IDENTITY, m_dmApp, m_dmApp.fromRoseItem(id));
             Assert.Equal(EntityType_Fields.attributeAsObjectIdentity, identify(id));

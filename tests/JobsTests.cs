@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Interop.Rational.RationalRose;
 using com.rational.rose.dm.core.collaboration.interaction.dmApplication;
@@ -156,10 +155,7 @@ namespace DataModeler.Tests
                 RoseClassClass[] tables = parentAndChild(host);
                 RoseAttributeClass column = (RoseAttributeClass) host.Find("Logical View::Schemas::S_0::T_0::COL_1");
                 // What the host's browser does when the user drags the attribute onto another class.
-                FieldInfo attributes = typeof(RoseClassClass).GetField("m_attributes", BindingFlags.NonPublic | BindingFlags.Instance);
-                ((List<RoseAttributeClass>) attributes.GetValue(tables[0])).Remove(column);
-                ((List<RoseAttributeClass>) attributes.GetValue(tables[1])).Add(column);
-                typeof(RoseItemBase).GetProperty("Owner").SetValue(column, tables[1]);
+                tables[1].RelocateAttribute(column);
 
                 host.App.FireModifiedModelElement(column, 10, tables[0]);
 

@@ -27,6 +27,7 @@ namespace DataModeler.Tests
                     key.SetValue("InstallDir", AppDomain.CurrentDomain.BaseDirectory);
             DataModeler = App.AddInManagerObject.Register(RegistryConsts_Fields.DATA_MODELER_TOOL_NAME, new RoseDataModeler());
             Communicator = App.AddInManagerObject.Register(RegistryConsts_Fields.ROSE_2_DM_COMM_TOOL_NAME, new Rose2DMCommunicator());
+            App.SetDefaultPropertyValue("Data Modeler", "dmItem", "False");
             DataModeler.Activate();
         }
 

@@ -1,7 +1,8 @@
 // Stand-in for the modelling host's COM interop API: the application object with its current model,
-// error log and add-in manager. Registered add-ins are objects the host calls by method name, as
-// the host does over COM: Activate/Deactivate call their OnActivate/OnDeactivate, and the
-// Fire*/Query*/Select* methods are what the host's browser and menus do when the user acts.
+// error log, the tools' default property values and add-in manager. Registered add-ins are objects
+// the host calls by method name, as the host does over COM: Activate/Deactivate call their
+// OnActivate/OnDeactivate, and the Fire*/Query*/Select* methods are what the host's browser and
+// menus do when the user acts.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,6 +15,7 @@ namespace Interop.Rational.RationalRose
 	{
 		private readonly RoseAddInManagerClass m_addInManager;
 		private readonly List<string> m_errorLog = new List<string>();
+		private readonly Dictionary<string, string> m_defaultProperties = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 		private RoseModelClass m_currentModel;
 
 		public RoseApplicationClass()
@@ -47,6 +49,22 @@ namespace Interop.Rational.RationalRose
 		{
 			m_currentModel = new RoseModelClass(this, name);
 			return m_currentModel;
+		}
+
+		/// <summary>
+		/// Sets a tool's default value of a property, as the property set an add-in installs with
+		/// the host does; items that have not overridden the property answer it.
+		/// </summary>
+		public void SetDefaultPropertyValue(string toolName, string propName, string value)
+		{
+			m_defaultProperties[toolName + "/" + propName] = value ?? "";
+		}
+
+		/// <summary>A tool's default value of a property, "" when the tool has none.</summary>
+		internal string GetDefaultPropertyValue(string toolName, string propName)
+		{
+			string value;
+			return m_defaultProperties.TryGetValue(toolName + "/" + propName, out value) ? value : "";
 		}
 
 		/// <summary>Called with each line the error log receives.</summary>

@@ -1,8 +1,8 @@
 // Stand-in for the modelling host's COM interop API: the in-memory model. One concrete class per
 // element kind implements RoseObject, IRoseItem, RoseItem and its own IRoseX/RoseX, so the same
 // instance is handed out on every call (callers compare roots by reference). Elements keep their
-// owner, unique id, stereotype, documentation and properties by tool and name; qualified names
-// join the owners' names with "::".
+// owner, unique id, stereotype, documentation and properties by tool and name (a property not
+// overridden answers the tool's default); qualified names join the owners' names with "::".
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -139,7 +139,7 @@ namespace Interop.Rational.RationalRose
 		public string GetPropertyValue(string theToolName, string thePropName)
 		{
 			RosePropertyClass p = property(theToolName, thePropName);
-			return p == null ? "" : p.Value;
+			return p == null ? ((RoseApplicationClass) Application).GetDefaultPropertyValue(theToolName, thePropName) : p.Value;
 		}
 
 		public IRoseProperty FindProperty(string theToolName, string thePropName)
@@ -619,6 +619,16 @@ namespace Interop.Rational.RationalRose
 			{
 				return m_attributes.Cast<RoseItemBase>().Concat(m_operations).Concat(m_dependencies).Concat(m_inheritRelations);
 			}
+		}
+
+		/// <summary>Moves an attribute from its class into this one.</summary>
+		public bool RelocateAttribute(RoseAttribute theAttribute)
+		{
+			RoseAttributeClass a = (RoseAttributeClass) theAttribute;
+			a.Owner.forget(a);
+			a.Owner = this;
+			m_attributes.Add(a);
+			return true;
 		}
 
 		internal override void forget(RoseItemBase element)

@@ -167,8 +167,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		}
 		
 		/// <summary>
-		/// True only for an attribute that is explicitly tagged as not a data model item and does
-		/// not carry the Column stereotype. An untagged attribute fails the tag check.
+		/// True only for an attribute whose dmItem tag reads False and that does not carry the
+		/// Column stereotype. An attribute without its own value reads the host's default, False.
 		/// </summary>
 		public virtual bool isOmAttribute(System.Object item)
 		{
