@@ -9,6 +9,9 @@ using System.Windows.Forms;
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
+using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
+using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.user;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.util.resources;
@@ -82,14 +85,6 @@ namespace DataModeler.Tests
                 if (t.IsValueType) return t == typeof(void) ? null : Activator.CreateInstance(t);
                 return t.IsInterface ? new Fake(t).GetTransparentProxy() : null;
             }
-        }
-
-        class Targets : ITargetIterator
-        {
-            ITargetInteraction target;
-            public Targets(ITargetInteraction target) { this.target = target; }
-            public bool hasMore() { return target != null; }
-            public ITargetInteraction next() { var t = target; target = null; return t; }
         }
 
         static ResourceLoader Texts()
@@ -263,36 +258,57 @@ namespace DataModeler.Tests
             }
         }
 
+        /// <summary>The host's Reverse Engineer entry, through the wizard's pages as the user goes:
+        /// a DDL script, first with no path (refused), then picked with its target; Finish.</summary>
         [Fact]
-        public void WizardWalksItsPagesAndRefusesAnEmptyScriptPath()
+        public void ReverseEngineeringWizardReadsTheScriptPickedOnItsPagesIntoTheHostModel()
         {
             var texts = Texts();
-            var target = new Fake(typeof(ITargetInteraction));
-            target.Values["Name"] = "DDL";
-            var wizard = new Fake(typeof(IReverseEngWizardInteraction));
-            wizard.Values["querySupportedTargets"] = new Targets(target.As<ITargetInteraction>());
-            wizard.Values["Target"] = target.As<ITargetInteraction>();
             string script = Path.GetTempFileName();
+            File.WriteAllText(script,
+                "CREATE TABLE DEPT (DEPTNO NUMBER(2) NOT NULL, DNAME VARCHAR2(14), CONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO));\n" +
+                "CREATE TABLE EMP (EMPNO NUMBER(4) PRIMARY KEY, SAL NUMBER(7,2) DEFAULT 0,\n" +
+                "  DEPTNO NUMBER(2) CONSTRAINT FK_EMP_DEPT REFERENCES DEPT ON DELETE CASCADE);\n" +
+                "CREATE INDEX EMP_SAL ON EMP (SAL);\nCOMMENT ON TABLE EMP IS 'Employees';\n");
             var seen = new List<string>();
             int step = 0;
-            Drive(() => new ReverseEngineerUI().displayWizard(wizard.As<IWizardInteraction>(), 0), f =>
+            using (var host = new PlatformHost())
             {
-                if (!(f is WizardSheet)) { seen.Add("refused"); f.Close(); return true; }
-                Func<string, Button> button = key => f.Controls.OfType<Button>().First(b => b.Visible && b.Text == texts.queryString(key));
-                seen.Add(f.Controls.OfType<Label>().Where(l => l.Visible && l.Font.Bold).Select(l => l.Text).FirstOrDefault() ?? "welcome");
-                switch (step++)
+                try
                 {
-                    case 0: break;
-                    case 1: All(f).OfType<RadioButton>().First(r => r.Text == texts.queryString("A_DDL_SCRIPT_RADIOBUTTON_TEXT")).Checked = true; break;
-                    case 2: All(f).OfType<TextBox>().First(t => t.Visible).Text = ""; break;
-                    case 3: All(f).OfType<TextBox>().First(t => t.Visible).Text = script; break;
-                    default: button("CANCEL_BUTTON_TEXT").PerformClick(); return false;
+                    Drive(() => host.App.Invoke(host.DataModeler.ComObject, "OnReverseEngineer", host.App), f =>
+                    {
+                        if (!(f is WizardSheet)) { seen.Add("refused"); f.Close(); return true; }
+                        Func<string, Button> button = key => f.Controls.OfType<Button>().First(b => b.Visible && b.Text == texts.queryString(key));
+                        seen.Add(f.Controls.OfType<Label>().Where(l => l.Visible && l.Font.Bold).Select(l => l.Text).FirstOrDefault() ?? "no header");
+                        switch (step++)
+                        {
+                            case 0: case 2: case 4: break;
+                            case 1: All(f).OfType<RadioButton>().First(r => r.Text == texts.queryString("A_DDL_SCRIPT_RADIOBUTTON_TEXT")).Checked = true; break;
+                            case 3:
+                                var target = All(f).OfType<ComboBox>().First(c => c.Visible);
+                                target.SelectedIndex = target.FindStringExact("Oracle 9.x");
+                                All(f).OfType<TextBox>().First(t => t.Visible).Text = script;
+                                break;
+                            default: button("FINISH_BUTTON_TEXT").PerformClick(); return false;
+                        }
+                        button("NEXT_BUTTON_TEXT").PerformClick();
+                        return true;
+                    });
                 }
-                button("NEXT_BUTTON_TEXT").PerformClick();
-                return true;
-            });
-            Assert.Equal(new[] { "welcome", "Select Type", "Select File", "refused", "Select File", "Select Options" }, seen);
-            Assert.Equal(1, (int) wizard.Values["ReverseEngineerType"]);
+                finally { File.Delete(script); }
+                Assert.Equal(new[] { "no header", "Select Type", "Select File", "refused", "Select File", "Select Options", "no header" }, seen);
+                Assert.Equal("Employees", host.Find("Logical View::Schemas::S_0::EMP").Documentation);
+                Assert.Equal("Oracle 9i", host.Find("Component View::DB_0::DB_0").GetPropertyValue("Data Modeler", "TargetDatabase"));
+                IDMTable emp = new DMFactory(new PersistentModelStoreSeed(host.App)).SchemaRoot.getPackage("S_0").getTable("EMP");
+                Assert.Equal(new[] { "EMPNO", "SAL", "DEPTNO" }, Array.ConvertAll(emp.Columns, c => c.Name));
+                Assert.Equal("NUMBER(7,2) 0", emp.getColumn("SAL").Type + " " + emp.getColumn("SAL").InitialValue);
+                Assert.Equal(emp.getColumn("EMPNO").UniqueId, Assert.Single(Assert.Single(emp.PrimaryKeyConstraints).KeyListUniqueIdentities));
+                IDMConstraint foreignKey = emp.getConstraint("FK_EMP_DEPT");
+                Assert.Equal(emp.getColumn("DEPTNO").UniqueId, Assert.Single(foreignKey.KeyListUniqueIdentities));
+                Assert.Equal("PK_DEPT", foreignKey.ReferencedUniqueConstraint.Name);
+                Assert.Equal("DEPT", foreignKey.ReferencedUniqueConstraint.Table.Name);
+            }
         }
 
         [Fact]

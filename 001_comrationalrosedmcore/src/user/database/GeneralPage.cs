@@ -15,7 +15,7 @@ namespace com.rational.rose.dm.core.user.database
 		private struct PageConsts_Fields
 		{
 			public const int COMMENT_LOC_X = 5;
-			public const int COMMENT_LOC_Y = 40;
+			public const int COMMENT_LOC_Y = 102;
 		}
 		
 		private static int HELP_TOPIC_ID = 315;

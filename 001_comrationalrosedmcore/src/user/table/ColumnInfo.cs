@@ -279,10 +279,8 @@ namespace com.rational.rose.dm.core.user.table
 		/// </summary>
 		public virtual void  columnResized(System.Drawing.Rectangle[] columnWidths)
 		{
-			// Turn off the check boxes first so as not to see them moving.
-			m_notNullCheckBox.Visible = false;
-			m_uniqueCheckBox.Visible = false;
-			
+			// The check boxes are moved where they are: a check box of the list hidden and shown
+			// again goes under the list's rows (Mono stacks it below the list's own parts).
 			// Get the bounding rectangle for this item's row in the table summary.
 			System.Drawing.Rectangle itemBounds = m_realItem.Bounds;
 			// Get the bounding rectangles for the two columns in the table summary

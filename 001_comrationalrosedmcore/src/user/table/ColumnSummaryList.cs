@@ -176,6 +176,7 @@ namespace com.rational.rose.dm.core.user.table
 			DoubleClick += new System.EventHandler(onDoubleClicked);
 			KeyUp += new System.Windows.Forms.KeyEventHandler(onKeyUp);
 			Resize += new System.EventHandler(onResized);
+			HandleCreated += new System.EventHandler(onResized);
 
 			m_asyncCallback = new System.EventHandler(onAsyncCallback);
 			m_columnChangedHandler = new DataChangeEventHandler(onColumnInfoChanged);
@@ -328,10 +329,15 @@ namespace com.rational.rose.dm.core.user.table
 
 		/// <summary>
 		/// Tells every row where the columns now are, so that each row can place its check boxes:
-		/// the header item rectangles, shifted left by the horizontal scroll position.
+		/// the header item rectangles, shifted left by the horizontal scroll position. Asking for
+		/// them needs the window handle, and a handle made before the list is shown (its size is set
+		/// while the sheet is built) leaves the header under the rows, unseen; so the rows wait for
+		/// the handle, whose creation places them.
 		/// </summary>
 		private void fireColumnsResized()
 		{
+			if (!IsHandleCreated)
+				return;
 			int header = Win32Api.User32.SendMessage(Handle.ToInt32(), LVM_GETHEADER, 0, 0);
 			Win32Api.SCROLLINFO si = new Win32Api.SCROLLINFO();
 			si.cbSize = Marshal.SizeOf(si);

@@ -4,16 +4,17 @@ using com.rational.rose.dm.core.feature.invocation.construction;
 namespace com.rational.rose.dm.core.feature.services.engineering
 {
 	/// <summary>
-	/// What the reverse engineering wizard fills in: the target, the kind of source (2 a
-	/// database, 1 a DDL script, whose file is the target's data source), the schemata picked and
-	/// the elements to include. Commit runs the reverse engineering with these settings.
+	/// What the reverse engineering wizard fills in: the target (ANSI SQL 92, the first of the
+	/// supported targets, until a page sets the one picked), the kind of source (2 a database, 1 a
+	/// DDL script, whose file is the target's data source), the schemata picked and the elements to
+	/// include. Commit runs the reverse engineering with these settings.
 	/// </summary>
 	public class ReverseEngineeringWizardInteraction : IReverseEngineeringWizardInteraction
 	{
 		private const int FROM_DDL_SCRIPT = com.rational.rose.dm.core.collaboration.interaction.modelElements.ReverseEngineerType_Fields.reverseEngineerScript;
 
 		private ReverseEngineeringExecutive executive;
-		private ITarget target = null;
+		private ITarget target = new com.rational.rose.dm.core.feature.services.engineering.Target(com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.DatabaseTypeNames_Fields.ANSI_SQL_92);
 		private int reverseEngineerType = com.rational.rose.dm.core.collaboration.interaction.modelElements.ReverseEngineerType_Fields.reverseEngineerDatabase;
 		private bool commentIncluded = true;
 		private bool indicesIncluded = true;
