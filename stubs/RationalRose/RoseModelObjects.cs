@@ -184,6 +184,15 @@ namespace Interop.Rational.RationalRose
 		{
 		}
 
+		/// <summary>Moves an element from its owner into one of this element's lists.</summary>
+		internal bool adopt<T>(T element, List<T> into) where T : RoseItemBase
+		{
+			element.Owner.forget(element);
+			element.Owner = this;
+			into.Add(element);
+			return true;
+		}
+
 		public override string ToString()
 		{
 			return IdentifyClass() + " " + GetQualifiedName();
@@ -494,20 +503,13 @@ namespace Interop.Rational.RationalRose
 			for (RoseItemBase p = this; p != null; p = p.Owner)
 				if (p == c)
 					return false;
-			c.Owner.forget(c);
-			c.Owner = this;
-			m_categories.Add(c);
-			return true;
+			return adopt(c, m_categories);
 		}
 
 		/// <summary>Moves a class from its category into this one.</summary>
 		public bool RelocateClass(RoseClass theClass)
 		{
-			RoseClassClass c = (RoseClassClass) theClass;
-			c.Owner.forget(c);
-			c.Owner = this;
-			m_classes.Add(c);
-			return true;
+			return adopt((RoseClassClass) theClass, m_classes);
 		}
 
 		internal override void forget(RoseItemBase element)
@@ -624,11 +626,7 @@ namespace Interop.Rational.RationalRose
 		/// <summary>Moves an attribute from its class into this one.</summary>
 		public bool RelocateAttribute(RoseAttribute theAttribute)
 		{
-			RoseAttributeClass a = (RoseAttributeClass) theAttribute;
-			a.Owner.forget(a);
-			a.Owner = this;
-			m_attributes.Add(a);
-			return true;
+			return adopt((RoseAttributeClass) theAttribute, m_attributes);
 		}
 
 		internal override void forget(RoseItemBase element)
@@ -1211,10 +1209,7 @@ namespace Interop.Rational.RationalRose
 			RoseModuleClass m = (RoseModuleClass) theModule;
 			if (m.Owner == this)
 				return false;
-			m.Owner.forget(m);
-			m.Owner = this;
-			m_modules.Add(m);
-			return true;
+			return adopt(m, m_modules);
 		}
 
 		/// <summary>Moves a subsystem from wherever it is into this one.</summary>
@@ -1224,10 +1219,7 @@ namespace Interop.Rational.RationalRose
 			for (RoseItemBase p = this; p != null; p = p.Owner)
 				if (p == s)
 					return false;
-			s.Owner.forget(s);
-			s.Owner = this;
-			m_subsystems.Add(s);
-			return true;
+			return adopt(s, m_subsystems);
 		}
 
 		public bool IsControlled()
