@@ -23,25 +23,21 @@ namespace DataModeler.Tests
     [Collection("Host")]
     public class EngineTests : IDisposable
     {
+        private readonly PlatformHost m_host = new PlatformHost();
         private readonly RoseApplicationClass m_app;
-        private readonly RoseAddInClass m_addIn;
         private readonly IDataModelerApplication m_dmApp;
         private readonly CommandControlCenter m_commands;
 
         public EngineTests()
         {
-            m_app = new RoseApplicationClass();
-            m_addIn = m_app.AddInManagerObject.Register(RegistryConsts_Fields.DATA_MODELER_TOOL_NAME, new RoseDataModeler());
-            m_app.AddInManagerObject.Register(RegistryConsts_Fields.ROSE_2_DM_COMM_TOOL_NAME, new Rose2DMCommunicator());
-            m_app.SetDefaultPropertyValue("Data Modeler", "dmItem", "False");
-            m_addIn.Activate();
+            m_app = m_host.App;
             m_dmApp = DataModelerApplicationFactory.queryApplication(m_app);
             m_commands = CommandControlCenter.queryCommandControlCenter(m_dmApp);
         }
 
         public void Dispose()
         {
-            m_addIn.Deactivate();
+            m_host.Dispose();
         }
 
         private IEnumerable<RoseItemBase> elements()
