@@ -338,10 +338,13 @@ namespace DataModeler.Tests
             Assert.Equal(100, progress.Percent);
             Assert.Contains(ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME + ":/NOTE", compared);
             Assert.DoesNotContain(ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME + ":ID/", compared);
+            // The script's types are ANSI SQL-92's as written, not the Oracle layer's.
+            Assert.DoesNotContain(compared, c => c.StartsWith(ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_DATATYPE + ":INT/"));
             Assert.Contains("NOTE", summary);
             RoseClass orders = schema.Classes.GetAt(1);
             Assert.Equal(2, orders.Attributes.Count);
             Assert.Equal("NOTE", orders.Attributes.GetAt(2).Name);
+            Assert.Equal("VARCHAR(20)", orders.Attributes.GetAt(2).Type);
         }
 
         private static string toDatabase(int language, string languageType, int databaseCategory)

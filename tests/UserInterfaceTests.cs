@@ -256,15 +256,18 @@ namespace DataModeler.Tests
         }
 
         /// <summary>The host's Reverse Engineer entry, through the wizard's pages as the user goes:
-        /// a DDL script, first with no path (refused), then picked with its target; Finish.</summary>
-        [Fact]
-        public void ReverseEngineeringWizardReadsTheScriptPickedOnItsPagesIntoTheHostModel()
+        /// a DDL script, first with no path (refused), then picked with its target; Finish. The
+        /// Oracle family takes the Oracle layer's types, another target its own as written.</summary>
+        [Theory]
+        [InlineData("Oracle 9.x", "Oracle 9i", "NUMBER(7,2)")]
+        [InlineData("Microsoft SQL Server 7.x", "SQL Server 7.0", "DECIMAL(7,2)")]
+        public void ReverseEngineeringWizardReadsTheScriptPickedOnItsPagesIntoTheHostModel(string targetName, string targetDatabase, string salType)
         {
             var texts = Texts();
             string script = Path.GetTempFileName();
             File.WriteAllText(script,
                 "CREATE TABLE DEPT (DEPTNO NUMBER(2) NOT NULL, DNAME VARCHAR2(14), CONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO));\n" +
-                "CREATE TABLE EMP (EMPNO NUMBER(4) PRIMARY KEY, SAL NUMBER(7,2) DEFAULT 0,\n" +
+                "CREATE TABLE EMP (EMPNO NUMBER(4) PRIMARY KEY, SAL DECIMAL(7,2) DEFAULT 0,\n" +
                 "  DEPTNO NUMBER(2) CONSTRAINT FK_EMP_DEPT REFERENCES DEPT ON DELETE CASCADE);\n" +
                 "CREATE INDEX EMP_SAL ON EMP (SAL);\nCOMMENT ON TABLE EMP IS 'Employees';\n");
             var seen = new List<string>();
@@ -284,7 +287,7 @@ namespace DataModeler.Tests
                             case 1: All(f).OfType<RadioButton>().First(r => r.Text == texts.queryString("A_DDL_SCRIPT_RADIOBUTTON_TEXT")).Checked = true; break;
                             case 3:
                                 var target = All(f).OfType<ComboBox>().First(c => c.Visible);
-                                target.SelectedIndex = target.FindStringExact("Oracle 9.x");
+                                target.SelectedIndex = target.FindStringExact(targetName);
                                 All(f).OfType<TextBox>().First(t => t.Visible).Text = script;
                                 break;
                             default: button("FINISH_BUTTON_TEXT").PerformClick(); return false;
@@ -296,10 +299,10 @@ namespace DataModeler.Tests
                 finally { File.Delete(script); }
                 Assert.Equal(new[] { "no header", "Select Type", "Select File", "refused", "Select File", "Select Options", "no header" }, seen);
                 Assert.Equal("Employees", host.Find("Logical View::Schemas::S_0::EMP").Documentation);
-                Assert.Equal("Oracle 9i", host.Find("Component View::DB_0::DB_0").GetPropertyValue("Data Modeler", "TargetDatabase"));
+                Assert.Equal(targetDatabase, host.Find("Component View::DB_0::DB_0").GetPropertyValue("Data Modeler", "TargetDatabase"));
                 IDMTable emp = new DMFactory(new PersistentModelStoreSeed(host.App)).SchemaRoot.getPackage("S_0").getTable("EMP");
                 Assert.Equal(new[] { "EMPNO", "SAL", "DEPTNO" }, Array.ConvertAll(emp.Columns, c => c.Name));
-                Assert.Equal("NUMBER(7,2) 0", emp.getColumn("SAL").Type + " " + emp.getColumn("SAL").InitialValue);
+                Assert.Equal(salType + " 0", emp.getColumn("SAL").Type + " " + emp.getColumn("SAL").InitialValue);
                 Assert.Equal(emp.getColumn("EMPNO").UniqueId, Assert.Single(Assert.Single(emp.PrimaryKeyConstraints).KeyListUniqueIdentities));
                 IDMConstraint foreignKey = emp.getConstraint("FK_EMP_DEPT");
                 Assert.Equal(emp.getColumn("DEPTNO").UniqueId, Assert.Single(foreignKey.KeyListUniqueIdentities));

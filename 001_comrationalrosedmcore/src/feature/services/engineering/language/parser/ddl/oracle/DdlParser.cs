@@ -518,7 +518,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		}
 
 		/// <summary>
-		/// An Oracle data type; a name that is not one is a user-defined type.
+		/// An Oracle data type, kept with its text as written; a name that is not one is a
+		/// user-defined type.
 		/// </summary>
 		private SqlDataType parseDataType()
 		{
@@ -648,7 +649,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					break;
 			}
 			if (type != null)
-				return new SqlDataType.LanguageDefined(type);
+				return new SqlDataType.LanguageDefined(type, text.Substring(first.start, ((ScriptToken) tokens[pos - 1]).end - first.start));
 			return new SqlDataType.UserDefined(parseQualifiedIdentifier());
 		}
 

@@ -18,10 +18,12 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				
 			}
 			private InternalDataType languageDefinedDataType_;
+			private string written_;
 			
-			internal LanguageDefined(InternalDataType languageDefinedDataType)
+			internal LanguageDefined(InternalDataType languageDefinedDataType, string written)
 			{
 				languageDefinedDataType_ = languageDefinedDataType;
+				written_ = written;
 			}
 			
 			/// <summary>
@@ -35,8 +37,14 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				return false;
 			}
 			
+			/// <summary>
+			/// The Oracle layer's type in a database of the Oracle family; any other database's
+			/// own resolver takes the type as written, as it does a user-defined type.
+			/// </summary>
 			internal override INativeDataType getINativeDataType(IDatabase database)
 			{
+				if (database.DBMS != DBMSTypeEnumeration_Fields.ORACLE)
+					return database.getDatabaseDataTypeResolver().createNativeDataType(written_);
 				return LanguageDefinedDataType.getINativeDataType(database);
 			}
 			
