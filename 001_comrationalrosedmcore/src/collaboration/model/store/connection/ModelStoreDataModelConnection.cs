@@ -11,7 +11,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.connection
 	using IdentifierCounter = com.rational.rose.dm.core.collaboration.model.core.identifier.IdentifierCounter;
 	
 	/// <summary>
-	/// Connects the data model of the host to a transitory data model. A refresh builds a new
+	/// Connects the data model of the host to a transitory data model. A refresh builds the
 	/// transitory model from the host model, as far as the transitory seed's graph configuration
 	/// reaches; a commit writes the transitory model back to the host and then runs the
 	/// finalizer, if any.
@@ -66,9 +66,12 @@ namespace com.rational.rose.dm.core.collaboration.model.store.connection
 			refreshTransitoryDataModel();
 		}
 		
+		/// <summary>
+		/// Builds into the current transitory model, whose maps keep an element already there, so
+		/// the elements callers hold (a schema to relocate, a table to load) stay in the model.
+		/// </summary>
 		public virtual void  refreshCurrentTransitoryModel(IGraphConfiguration graphConfiguration)
 		{
-			transitoryDataModel = createTransitoryDataModel();
 			transitoryDataModel.resetGraphConfiguration(graphConfiguration);
 			refreshTransitoryDataModel();
 		}

@@ -387,17 +387,18 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		// Relocation
 
 		/// <summary>
-		/// Every other named database of the data model is a candidate.
+		/// Every named database of the data model is a candidate, the owning one too, so that a
+		/// list of them can show the schema's own.
 		/// </summary>
 		public virtual void  enumerateCandidateDatabasesToRelocateTo(IDatabaseConsumer databaseConsumer)
 		{
-			getDataModel().enumerateDatabases(new CandidateDatabaseConsumer(databaseConsumer, this));
+			getDataModel().enumerateDatabases(databaseConsumer);
 		}
 
 		public virtual bool hasCandidateDatabasesToRelocateTo()
 		{
 			CandidateDatabaseCounter candidateDatabaseCounter = new CandidateDatabaseCounter();
-			enumerateCandidateDatabasesToRelocateTo(candidateDatabaseCounter);
+			getDataModel().enumerateDatabases(new CandidateDatabaseConsumer(candidateDatabaseCounter, this));
 			return candidateDatabaseCounter.count > 0;
 		}
 
