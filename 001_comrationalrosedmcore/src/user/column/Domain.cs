@@ -123,8 +123,8 @@ namespace com.rational.rose.dm.core.user.column
 					type = newDomain.DataType;
 				}
 				// ROWID rules: a primary-key column can't take a ROWID domain, and a table allows
-				// only one ROWID column. Reloading on rejection puts the selection back to the
-				// model's domain.
+				// only one ROWID column; a domain has no table. Reloading on rejection puts the
+				// selection back to the model's domain.
 				if (m_interactor.PrimaryKey && type.Equals("ROWID") && 
 					!m_interactor.DataType.Equals(type))
 				{
@@ -135,7 +135,7 @@ namespace com.rational.rose.dm.core.user.column
 						MessageBoxButtons.OK);
 					load(m_interactor);
 				}
-				else if (m_interactor.Table.queryHasROWIDColumn() && 
+				else if (!(m_interactor is DomainInteractionTransitoryAdapter) && m_interactor.Table.queryHasROWIDColumn() && 
 					type.Equals("ROWID") && 
 					!m_interactor.DataType.Equals(type))
 				{

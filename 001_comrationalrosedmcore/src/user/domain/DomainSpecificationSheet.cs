@@ -9,8 +9,8 @@ using com.rational.rose.dm.util.resources;
 namespace com.rational.rose.dm.core.user.domain
 {
 	/// <summary>
-	/// Domain specification dialog: a domain is edited like a column, on the column General page,
-	/// with the Check Constraints page of the domain.
+	/// Domain specification dialog: a domain is edited like a column, on the column General and
+	/// Type pages, with the Check Constraints page of the domain.
 	/// </summary>
 	public class DomainSpecificationSheet : PropertySheet
 	{
@@ -23,6 +23,7 @@ namespace com.rational.rose.dm.core.user.domain
 			Icon = loader.queryIcon(LocalizedResourcesConsts_Fields.COLUMN_SPECIFICATION_FORM_ICON);
 			
 			addPropertyPage(new com.rational.rose.dm.core.user.column.GeneralPage(m_theTabControl));
+			addPropertyPage(new com.rational.rose.dm.core.user.column.TypePage(m_theTabControl, interactor));
 			CHECK_CONSTRAINTS_INDEX = queryPropertyPages().Length;
 			addPropertyPage(new CheckConstraintsPage(m_theTabControl, interactor));
 		}
