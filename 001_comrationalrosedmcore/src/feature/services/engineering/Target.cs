@@ -350,19 +350,14 @@ namespace com.rational.rose.dm.core.feature.services.engineering
 		}
 
 		/// <summary>
-		/// The versions of the target's DBMS family, as target IDs.
+		/// The version numbers of the target's DBMS, for the target whose DDL differs by version
+		/// (DB2 OS/390 7 names the constraints it adds); null for the others.
 		/// </summary>
 		public virtual IDatabaseVersionEnumerable querySupportedDatabaseVersions()
 		{
-			if (isDB2())
-				return new DatabaseVersionEnumerable(new int[]{DatabaseTypeEnumeration_Fields.IBM_DB2_5x, DatabaseTypeEnumeration_Fields.IBM_DB2_6x, DatabaseTypeEnumeration_Fields.IBM_DB2_7x});
-			if (id == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_5x || id == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x)
-				return new DatabaseVersionEnumerable(new int[]{DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_5x, DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x});
-			if (isSQLServer())
-				return new DatabaseVersionEnumerable(new int[]{DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_6x, DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_7x, DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_2000x});
-			if (isOracle())
-				return new DatabaseVersionEnumerable(new int[]{DatabaseTypeEnumeration_Fields.ORACLE_7x, DatabaseTypeEnumeration_Fields.ORACLE_8x, DatabaseTypeEnumeration_Fields.ORACLE_9x});
-			return new DatabaseVersionEnumerable(new int[]{id});
+			if (id == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x)
+				return new DatabaseVersionEnumerable(new int[]{6, 7});
+			return null;
 		}
 
 		private bool isDB2()
