@@ -15,6 +15,7 @@ using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.user;
 using com.rational.rose.dm.core.user.foundation;
 using com.rational.rose.dm.util.resources;
+using Interop.Rational.RationalRose;
 using Xunit;
 
 namespace DataModeler.Tests
@@ -305,6 +306,100 @@ namespace DataModeler.Tests
                 Assert.Equal(emp.getColumn("DEPTNO").UniqueId, Assert.Single(foreignKey.KeyListUniqueIdentities));
                 Assert.Equal("PK_DEPT", foreignKey.ReferencedUniqueConstraint.Name);
                 Assert.Equal("DEPT", foreignKey.ReferencedUniqueConstraint.Table.Name);
+            }
+        }
+
+        /// <summary>A schema's sheet shows the database it has, and OK on another one picked moves
+        /// it there (after the message that it is migrated).</summary>
+        [Fact]
+        public void SchemaSheetShowsItsDatabaseAndMovesTheSchemaToTheOnePicked()
+        {
+            Texts();
+            using (var host = new PlatformHost())
+            {
+                var components = (RoseItemBase) host.Model.RootSubsystem;
+                host.Pick(components, "Database");
+                host.Pick(components, "Database");
+                host.Pick((RoseItemBase) host.Model.RootCategory, "Schema");
+                RoseItemBase schema = host.Find("Logical View::Schemas::S_0");
+                var shown = new List<string>();
+                foreach (string pick in new[] { "DB_1", "DB_0" })
+                    Drive(() => host.App.OpenSpecification(schema), f =>
+                    {
+                        if (!(f is PropertySheet)) { f.Close(); return true; }
+                        var box = All(f).OfType<ComboBox>().Single();
+                        if (box.Text == pick) { ((Button) f.AcceptButton).PerformClick(); return false; }
+                        shown.Add(box.Text);
+                        box.SelectedIndex = box.FindStringExact(pick);
+                        return true;
+                    });
+                Assert.Equal(new[] { "", "DB_1" }, shown);
+                Assert.Equal(host.Find("Component View::DB_0::DB_0").GetUniqueID(), schema.GetPropertyValue("Data Modeler", "DatabaseID"));
+            }
+        }
+
+        [Fact]
+        public void DomainSheetsTypePageChangesTheDomainsType()
+        {
+            Texts();
+            using (var host = new PlatformHost())
+            {
+                Drive(() => host.Pick((RoseItemBase) host.Model.RootCategory, "Domain Package"), f => { f.Close(); return false; });
+                host.Pick(host.Find("Logical View::Global Data Types::DP_0"), "Domain");
+                var domain = (RoseClassClass) host.Find("Logical View::Global Data Types::DP_0::DOM_0");
+                Drive(() => host.App.OpenSpecification(domain), f =>
+                {
+                    var tabs = f.Controls.OfType<TabControl>().Single();
+                    if (tabs.SelectedIndex == 0) { tabs.SelectedIndex = 1; return true; }
+                    var type = All(tabs.SelectedTab).OfType<ComboBox>().First(c => c.FindStringExact("VARCHAR") >= 0);
+                    type.SelectedIndex = type.FindStringExact("VARCHAR");
+                    var length = All(tabs.SelectedTab).OfType<TextBox>().First(t => t.Visible);
+                    length.Focus();
+                    length.Text = "20";
+                    var ok = (Button) f.AcceptButton;
+                    ok.Focus();
+                    ok.PerformClick();
+                    return false;
+                });
+                Assert.Equal("VARCHAR(20)", ((RoseAttributeClass) domain.Attributes.GetAt(1)).Type);
+            }
+        }
+
+        /// <summary>Forward Engineer on a DB2 OS/390 6.x &amp; 7.x schema: the Select Database
+        /// page offers versions 6 and 7, and 7 names the key added by ALTER TABLE.</summary>
+        [Fact]
+        public void ForwardEngineeringWizardOffersTheVersionsTheScriptTellsApart()
+        {
+            var texts = Texts();
+            string file = Path.GetTempFileName();
+            using (var host = new PlatformHost())
+            {
+                var factory = new DMFactory(new PersistentModelStoreSeed(host.App));
+                IDMPackage schema = factory.SchemaRoot.addPackage("S");
+                schema.Database = factory.addDatabase("DB");
+                schema.Database.setTargetDatabase("DB2 OS390 V6");
+                IDMTable table = schema.addTable("T");
+                table.addPKConstraint("PK_T").addKey(table.addColumn("C").UniqueId, 1);
+                string versions = null;
+                Drive(() => host.Pick(host.Find("Logical View::Schemas::S"), "Forward Engineer..."), f =>
+                {
+                    var version = All(f).OfType<ComboBox>().FirstOrDefault(c => c.Visible);
+                    if (version != null)
+                    {
+                        versions = string.Join(",", version.Items.Cast<object>());
+                        version.SelectedIndex = version.FindStringExact("7");
+                        All(f).OfType<TextBox>().First(t => t.Visible).Text = file;
+                    }
+                    var next = f.Controls.OfType<Button>().First(b => b.Visible && b.Enabled && (b.Text == texts.queryString("NEXT_BUTTON_TEXT") || b.Text == texts.queryString("FINISH_BUTTON_TEXT")));
+                    next.PerformClick();
+                    return next.Text == texts.queryString("NEXT_BUTTON_TEXT");
+                });
+                try
+                {
+                    Assert.Equal("6,7", versions);
+                    Assert.Contains("ALTER TABLE T ADD CONSTRAINT PK_T PRIMARY KEY (C)", File.ReadAllText(file));
+                }
+                finally { File.Delete(file); }
             }
         }
 
