@@ -33,18 +33,23 @@ create or replace function dm_oracle.instr(str text, sub text) returns integer l
    select strpos(str, sub)
 $$;
 
--- A PostgreSQL column type as Oracle's DATA_TYPE, DATA_LENGTH, DATA_PRECISION, DATA_SCALE.
-create or replace view dm_oracle.dm_columns as
-   select o.owner, c.oid as relid, upper(c.relname) as table_name, c.relkind, a.attnum,
-          upper(a.attname) as column_name,
-          (row_number() over (partition by c.oid order by a.attnum))::int as column_id,
-          case t.typname
+-- A PostgreSQL type's name as Oracle's.
+create or replace function dm_oracle.dm_data_type(typname name) returns text language sql immutable as $$
+   select case typname
              when 'int2' then 'NUMBER' when 'int4' then 'NUMBER' when 'int8' then 'NUMBER' when 'numeric' then 'NUMBER'
              when 'float4' then 'FLOAT' when 'float8' then 'FLOAT'
              when 'varchar' then 'VARCHAR2' when 'bpchar' then 'CHAR' when 'text' then 'CLOB'
              when 'date' then 'DATE' when 'timestamp' then 'DATE' when 'timestamptz' then 'DATE'
              when 'bytea' then 'BLOB' when 'bool' then 'NUMBER'
-             else upper(t.typname::text) end as data_type,
+             else upper(typname::text) end
+$$;
+
+-- A PostgreSQL column type as Oracle's DATA_TYPE, DATA_LENGTH, DATA_PRECISION, DATA_SCALE.
+create or replace view dm_oracle.dm_columns as
+   select o.owner, c.oid as relid, upper(c.relname) as table_name, c.relkind, a.attnum,
+          upper(a.attname) as column_name,
+          (row_number() over (partition by c.oid order by a.attnum))::int as column_id,
+          dm_oracle.dm_data_type(t.typname) as data_type,
           (case when t.typname in ('varchar', 'bpchar') then case when a.atttypmod > 4 then a.atttypmod - 4 else 4000 end
                 when t.typname in ('date', 'timestamp', 'timestamptz') then 7
                 when t.typname in ('int2', 'int4', 'int8', 'numeric', 'float4', 'float8', 'bool') then 22
@@ -125,12 +130,23 @@ create or replace view dm_oracle.all_views as
    from dm_oracle.dm_owners o join pg_class c on c.relnamespace = o.oid
    where c.relkind in ('v', 'm');
 
+-- A procedure or function as Oracle keeps it: "PROCEDURE NAME (ARG IN type, ...) IS" or "FUNCTION
+-- NAME (...) RETURN type IS", then its body (without PL/pgSQL's DECLARE), a row a line, in order.
+-- A trigger's function is its body (ALL_TRIGGERS), not a unit of its own.
 create or replace view dm_oracle.all_source as
    select o.owner, upper(p.proname) as name, case p.prokind when 'p' then 'PROCEDURE' else 'FUNCTION' end as type,
-          l.line::int as line, l.text || chr(10) as text
+          l.line::int as line, l.text collate "default" || chr(10) as text
    from dm_oracle.dm_owners o
-   join pg_proc p on p.pronamespace = o.oid and p.prokind in ('f', 'p')
-   cross join lateral regexp_split_to_table(rtrim(pg_get_functiondef(p.oid), chr(10)), chr(10)) with ordinality l(text, line);
+   join pg_proc p on p.pronamespace = o.oid and p.prokind in ('f', 'p') and p.prorettype <> 'trigger'::regtype
+   cross join lateral (select coalesce(' (' || string_agg(upper(coalesce(a.name, 'P' || a.n)) || case a.mode when 'o' then ' OUT ' when 'b' then ' IN OUT ' else ' IN ' end
+                                                         || dm_oracle.dm_data_type(t.typname), ', ' order by a.n) || ')', '') as args
+                       from unnest(coalesce(p.proallargtypes, p.proargtypes::oid[]), p.proargnames, p.proargmodes) with ordinality a(type, name, mode, n)
+                       join pg_type t on t.oid = a.type
+                       where coalesce(a.mode, 'i') in ('i', 'o', 'b')) h
+   cross join lateral regexp_split_to_table(case p.prokind when 'p' then 'PROCEDURE ' else 'FUNCTION ' end || upper(p.proname) || h.args
+                                            || case when p.prokind = 'f' then ' RETURN ' || (select dm_oracle.dm_data_type(r.typname) from pg_type r where r.oid = p.prorettype) else '' end
+                                            || ' IS' || chr(10) || regexp_replace(rtrim(p.prosrc, chr(10)), '^\s*(DECLARE\M)?\s*', '', 'i'), chr(10)) with ordinality l(text, line)
+   order by name, line;
 
 create or replace view dm_oracle.all_tab_comments as
    select o.owner, upper(c.relname) as table_name, case when c.relkind in ('v', 'm') then 'VIEW' else 'TABLE' end as table_type,

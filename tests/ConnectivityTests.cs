@@ -43,7 +43,10 @@ namespace DataModeler.Tests
                 "DROP SCHEMA IF EXISTS dmct CASCADE",
                 "CREATE SCHEMA dmct",
                 "CREATE TABLE dmct.dept (deptno INTEGER CONSTRAINT dept_pk PRIMARY KEY, dname VARCHAR(30) NOT NULL)",
-                "CREATE TABLE dmct.emp (empno INTEGER CONSTRAINT emp_pk PRIMARY KEY, ename VARCHAR(40), sal NUMERIC(8,2) CONSTRAINT emp_sal_ck CHECK (sal > 0), deptno INTEGER CONSTRAINT emp_dept_fk REFERENCES dmct.dept (deptno) ON DELETE CASCADE)" })
+                "CREATE TABLE dmct.emp (empno INTEGER CONSTRAINT emp_pk PRIMARY KEY, ename VARCHAR(40), sal NUMERIC(8,2) CONSTRAINT emp_sal_ck CHECK (sal > 0), deptno INTEGER CONSTRAINT emp_dept_fk REFERENCES dmct.dept (deptno) ON DELETE CASCADE)",
+                "CREATE FUNCTION dmct.emp_bi_f() RETURNS trigger LANGUAGE plpgsql AS $$ BEGIN RETURN NEW; END; $$",
+                "CREATE TRIGGER emp_bi BEFORE INSERT ON dmct.emp FOR EACH ROW EXECUTE FUNCTION dmct.emp_bi_f()",
+                "CREATE PROCEDURE dmct.raise_sal(p_empno numeric, p_pct numeric) LANGUAGE plpgsql AS $$ BEGIN UPDATE dmct.emp SET sal = sal * (1 + p_pct / 100) WHERE empno = p_empno; END; $$" })
                 Assert.NotNull(con.executeSQL(ddl));
         }
 
@@ -164,10 +167,15 @@ namespace DataModeler.Tests
         {
             var wizard = new ReverseEngineeringWizardInteraction(null);
             wizard.Target = oracleTarget();
+            wizard.Target.HasTrigger = true;
+            wizard.Target.HasStoredProcedure = true;
             IDatabase database = newDatabase(wizard.Target.ID);
             loadOwner(database, wizard);
 
             ISchema schema = database.getSchema(OWNER);
+            Assert.True(schema.getTable("EMP").getTrigger("EMP_BI").InsertEvent);
+            IStoredProcedure procedure = schema.getStoredProcedurePackage("Oracle Stored Procedures").getStoredProcedure("RAISE_SAL");
+            Assert.NotNull(procedure.getStoredProcedureParameter("P_PCT"));
             ITable emp = schema.getTable("EMP");
             foreach (var name in new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" })
                 Assert.NotNull(emp.getColumn(name));

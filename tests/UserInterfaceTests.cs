@@ -266,7 +266,11 @@ namespace DataModeler.Tests
                 "CREATE TABLE DEPT (DEPTNO NUMBER(2) NOT NULL, DNAME VARCHAR2(14), CONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO));\n" +
                 "CREATE TABLE EMP (EMPNO NUMBER(4) PRIMARY KEY, SAL NUMBER(7,2) DEFAULT 0,\n" +
                 "  DEPTNO NUMBER(2) CONSTRAINT FK_EMP_DEPT REFERENCES DEPT ON DELETE CASCADE);\n" +
-                "CREATE INDEX EMP_SAL ON EMP (SAL);\nCOMMENT ON TABLE EMP IS 'Employees';\n");
+                "CREATE INDEX EMP_SAL ON EMP (SAL);\nCOMMENT ON TABLE EMP IS 'Employees';\n" +
+                "CREATE TRIGGER EMP_BI BEFORE INSERT ON EMP FOR EACH ROW\nBEGIN\n  :NEW.SAL := 0;\nEND;\n/\n" +
+                "CREATE PROCEDURE RAISE_SAL (P_EMPNO IN NUMBER, P_NEW OUT NUMBER) IS\nBEGIN\n  NULL;\nEND;\n/\n" +
+                "CREATE FUNCTION EMP_COUNT RETURN NUMBER AS\nBEGIN\n  RETURN 0;\nEND;\n/\n" +
+                "CREATE PACKAGE EMP_API AS\n  PROCEDURE HIRE (P_ENAME VARCHAR2);\nEND;\n/\n");
             var seen = new List<string>();
             int step = 0;
             using (var host = new PlatformHost())
@@ -296,6 +300,8 @@ namespace DataModeler.Tests
                 finally { File.Delete(script); }
                 Assert.Equal(new[] { "no header", "Select Type", "Select File", "refused", "Select File", "Select Options", "no header" }, seen);
                 Assert.Equal("Employees", host.Find("Logical View::Schemas::S_0::EMP").Documentation);
+                Assert.Equal(new[] { "Index", "Trigger", "SP", "SP" }, new[] { "EMP::EMP_SAL", "EMP::EMP_BI", "Oracle Stored Procedures::EMP_COUNT", "EMP_API::HIRE" }.Select(n => host.Find("Logical View::Schemas::S_0::" + n).Stereotype));
+                Assert.Equal("True", host.Find("Logical View::Schemas::S_0::Oracle Stored Procedures::RAISE_SAL::P_NEW").GetPropertyValue("Data Modeler", "isOutParameter"));
                 Assert.Equal("Oracle 9i", host.Find("Component View::DB_0::DB_0").GetPropertyValue("Data Modeler", "TargetDatabase"));
                 IDMTable emp = new DMFactory(new PersistentModelStoreSeed(host.App)).SchemaRoot.getPackage("S_0").getTable("EMP");
                 Assert.Equal(new[] { "EMPNO", "SAL", "DEPTNO" }, Array.ConvertAll(emp.Columns, c => c.Name));

@@ -16,10 +16,11 @@ using LanguageMessageID_Fields = com.rational.rose.dm.core.user.messageID.Langua
 namespace com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl.oracle
 {
 	/// <summary>
-	/// The Oracle DDL parser. A script's CREATE TABLE, CREATE INDEX, ALTER TABLE ... ADD and
-	/// COMMENT ON statements are read into the symbol tables; the tables with their columns, keys and
-	/// checks are then posted to a new database of the data model, and the foreign keys last, so
-	/// a key may name a table declared further down. Other statements are skipped. A syntax error
+	/// The Oracle DDL parser. A script's CREATE TABLE, CREATE INDEX, ALTER TABLE ... ADD, COMMENT ON,
+	/// CREATE TRIGGER, PROCEDURE, FUNCTION and PACKAGE [BODY] statements are read into the symbol
+	/// tables; the tables with their columns, keys, checks, indexes and triggers, the procedures and
+	/// the packages are then posted to a new database of the data model, and the foreign keys last,
+	/// so a key may name a table declared further down. Other statements are skipped. A syntax error
 	/// goes to DdlParserInteraction.parseError; if that returns true the parser goes on with the
 	/// next statement, otherwise the error is thrown.
 	/// </summary>
@@ -114,20 +115,21 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		}
 
 		/// <summary>
-		/// Posts every table, then every table's foreign keys. Tables of the default schema go
-		/// into a new schema of the database, made only if there are such tables.
+		/// Posts every table, procedure and package, then every table's foreign keys. Those of the
+		/// default schema go into a new schema of the database, made only if there are such.
 		/// </summary>
 		private void postToModel(IDatabase iDatabase)
 		{
 			for (int i = 0; i < tables.Count; i++)
 			{
-				Symbol.Table table = (Symbol.Table) tables[i];
+				Symbol.SchemaObject table = (Symbol.SchemaObject) tables[i];
 				if (table.OwningSchema.ISchema == null)
 					table.OwningSchema.ISchema = iDatabase.addSchema();
 				table.postToModel();
 			}
 			for (int i = 0; i < tables.Count; i++)
-				((Symbol.Table) tables[i]).postTableForeignKeyConstraintToModel();
+				if (tables[i] is Symbol.Table)
+					((Symbol.Table) tables[i]).postTableForeignKeyConstraintToModel();
 		}
 
 		private void parseStatement()
@@ -156,6 +158,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				pos += 2;
 				parseCommentOn();
 			}
+			else if (isKeyword("CREATE") && (isStoredUnit(1) || isKeyword("OR", 1) && isKeyword("REPLACE", 2) && isStoredUnit(3)))
+				parseCreateStoredUnit();
 			else if (isSymbol(";") || isSymbol("/"))
 				pos++;
 			else
@@ -443,6 +447,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				else
 					pos++;
 			}
+			index.Status = Symbol.SYMBOL_VALID;
 			index.postToModel();
 		}
 
@@ -1069,19 +1074,465 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			throw notRead(viewText);
 		}
 
+		/// <summary>
+		/// A trigger as the database readers hand it over (Oracle's is "Create Trigger " with its
+		/// description, WHEN clause and body), added to its table or view in the schema.
+		/// </summary>
 		public virtual ITrigger parseTrigger(string triggerText, ISchema schema)
 		{
-			throw notRead(triggerText);
+			beginDatabaseRun(triggerText, schema);
+			try
+			{
+				int stmtStart = parseCreate();
+				expectKeyword("TRIGGER");
+				Symbol.Trigger trigger = parseCreateTrigger(stmtStart);
+				Symbol.SchemaObject target = trigger.TableQid.findSymbolRegular();
+				if (target == null)
+					throw new UnresolvedTableReferenceException(trigger.TableQid.get1stIdentifier().getIdentifier(), trigger.TableQid.ToString());
+				trigger.setIsTable(target is Symbol.Table);
+				return trigger.postDatabaseTriggerToModel(target.OwningSchema.ISchema, true);
+			}
+			finally
+			{
+				ParserInfo.removeParser();
+			}
 		}
 
+		/// <summary>
+		/// A procedure or function ("create " and its source), added to the package given.
+		/// </summary>
 		public virtual IStoredProcedure parseStoredProcedure(string storedProcedureText, IStoredProcedurePackage storedProcedurePackage)
 		{
-			throw notRead(storedProcedureText);
+			beginDatabaseRun(storedProcedureText, storedProcedurePackage.OwingSchema);
+			try
+			{
+				return parseCreateProcedure(parseCreate()).populateToModel(storedProcedurePackage, true);
+			}
+			finally
+			{
+				ParserInfo.removeParser();
+			}
 		}
 
+		/// <summary>
+		/// A package's specification, followed by its body if it has one, each "CREATE " and its
+		/// source; their procedures and functions are added to the package given.
+		/// </summary>
 		public virtual IStoredProcedurePackage parsePackage(string pkgDdlText, IStoredProcedurePackage storedProcedurePackage)
 		{
-			throw notRead(pkgDdlText);
+			beginDatabaseRun(pkgDdlText, storedProcedurePackage.OwingSchema);
+			try
+			{
+				Symbol.Package package_ = null;
+				while (peek().kind != EOF)
+					package_ = parseCreatePackage(parseCreate());
+				if (package_ == null)
+					throw syntaxError(peek());
+				return package_.populateToModel(storedProcedurePackage);
+			}
+			finally
+			{
+				ParserInfo.removeParser();
+			}
+		}
+
+		/// <summary>
+		/// Opens a parser run over a text of the given schema, whose objects the symbols then find
+		/// in the model.
+		/// </summary>
+		private void beginDatabaseRun(string text, ISchema schema)
+		{
+			ParserInfo.setParser(this, new Stack(), false);
+			ParserInfo.makeDefaultDb(schema.OwningDatabase.getName(), schema.getName());
+			ParserInfo.DefaultDb.IDatabase = schema.OwningDatabase;
+			ParserInfo.DefaultDb.DefaultDbSchema.ISchema = schema;
+			tokenize(text == null ? "" : text);
+		}
+
+		/// <summary>
+		/// CREATE [OR REPLACE] TRIGGER, PROCEDURE, FUNCTION or PACKAGE [BODY] of a script: a trigger
+		/// is handed to its table, which posts it with itself; procedures and packages are posted
+		/// with the tables.
+		/// </summary>
+		private void parseCreateStoredUnit()
+		{
+			int stmtStart = parseCreate();
+			if (acceptKeyword("TRIGGER"))
+			{
+				Symbol.Trigger trigger = parseCreateTrigger(stmtStart);
+				trigger.Status = Symbol.SYMBOL_VALID;
+				trigger.TriggerNeedToBeRegistered = true;
+				trigger.postToModel();
+			}
+			else if (isKeyword("PACKAGE"))
+				parseCreatePackage(stmtStart);
+			else
+				tables.Add(parseCreateProcedure(stmtStart));
+		}
+
+		private bool isStoredUnit(int ahead)
+		{
+			return isKeyword("TRIGGER", ahead) || isKeyword("PROCEDURE", ahead) || isKeyword("FUNCTION", ahead) || isKeyword("PACKAGE", ahead);
+		}
+
+		/// <summary>
+		/// CREATE [OR REPLACE]; gives the start of the statement in the text.
+		/// </summary>
+		private int parseCreate()
+		{
+			int stmtStart = peek().start;
+			expectKeyword("CREATE");
+			if (acceptKeyword("OR"))
+				expectKeyword("REPLACE");
+			return stmtStart;
+		}
+
+		/// <summary>
+		/// After TRIGGER: name [NO CASCADE] BEFORE | AFTER | INSTEAD OF event [OR event ...] ON table
+		/// [REFERENCING OLD [AS] name NEW [AS] name] [FOR EACH ROW | STATEMENT] [MODE DB2SQL]
+		/// [WHEN (condition)] body, an event being INSERT, DELETE or UPDATE [OF columns]; or, as
+		/// SQL Server and Sybase keep it, name ON table [WITH ENCRYPTION] FOR | AFTER | INSTEAD OF
+		/// event, ... [WITH APPEND] [NOT FOR REPLICATION] AS body.
+		/// </summary>
+		private Symbol.Trigger parseCreateTrigger(int stmtStart)
+		{
+			Symbol.Trigger trigger = parseQualifiedIdentifier().createSymbolTrigger(text.Substring(stmtStart, findUnitEnd() - stmtStart));
+			trigger.TriggeringStatements = new ArrayList();
+			trigger.OldRow = new QualifiedIdentifier.Single(new Identifier(ParserInfo.makeToken("OLD")));
+			trigger.NewRow = new QualifiedIdentifier.Single(new Identifier(ParserInfo.makeToken("NEW")));
+			bool onFirst = acceptKeyword("ON");
+			if (onFirst)
+			{
+				trigger.TableQid = parseQualifiedIdentifier();
+				if (acceptKeyword("WITH"))
+					expectKeyword("ENCRYPTION");
+			}
+			if (acceptKeyword("NO"))
+				expectKeyword("CASCADE");
+			if (acceptKeyword("BEFORE"))
+				trigger.TriggerEvent = Symbol.Trigger.TRIGGER_EVENT_BEFORE;
+			else if (acceptKeyword("INSTEAD"))
+			{
+				expectKeyword("OF");
+				trigger.TriggerEvent = Symbol.Trigger.TRIGGER_EVENT_INSTEADOF;
+			}
+			else
+			{
+				if (!acceptKeyword("AFTER"))
+					expectKeyword("FOR");
+				trigger.TriggerEvent = Symbol.Trigger.TRIGGER_EVENT_AFTER;
+			}
+			do
+			{
+				if (acceptKeyword("INSERT"))
+					trigger.TriggeringStatements.Add(new TriggerStatement.Insert());
+				else if (acceptKeyword("DELETE"))
+					trigger.TriggeringStatements.Add(new TriggerStatement.Delete());
+				else
+				{
+					expectKeyword("UPDATE");
+					ArrayList columns = new ArrayList();
+					if (acceptKeyword("OF"))
+						do
+							columns.Add(parseIdentifier());
+						while (acceptSymbol(","));
+					trigger.TriggeringStatements.Add(new TriggerStatement.UpdateColumn(columns));
+				}
+			}
+			while (acceptKeyword("OR") || acceptSymbol(","));
+			if (onFirst)
+				expectBody();
+			else
+			{
+				expectKeyword("ON");
+				trigger.TableQid = parseQualifiedIdentifier();
+				if (acceptKeyword("REFERENCING"))
+					while (isKeyword("OLD") || isKeyword("NEW") || isKeyword("OLD_TABLE") || isKeyword("NEW_TABLE") || isKeyword("PARENT"))
+					{
+						bool oldRow = isKeyword("OLD") && !isKeyword("TABLE", 1);
+						bool newRow = isKeyword("NEW") && !isKeyword("TABLE", 1);
+						pos++;
+						acceptKeyword("TABLE");
+						acceptKeyword("ROW");
+						acceptKeyword("AS");
+						QualifiedIdentifier.Single row = new QualifiedIdentifier.Single(parseIdentifier());
+						if (oldRow)
+							trigger.OldRow = row;
+						else if (newRow)
+							trigger.NewRow = row;
+					}
+				if (acceptKeyword("FOR"))
+				{
+					expectKeyword("EACH");
+					if (acceptKeyword("ROW"))
+						trigger.TriggerType = Symbol.Trigger.TRIGGER_TYPE_FOREACHROW;
+					else
+					{
+						expectKeyword("STATEMENT");
+						trigger.TriggerType = Symbol.Trigger.TRIGGER_TYPE_FOREACHSTATEMENT;
+					}
+				}
+				if (acceptKeyword("MODE"))
+					parseIdentifier();
+				if (acceptKeyword("WHEN"))
+					trigger.TriggerRestrictionCondition = parseParenthesizedText();
+			}
+			trigger.TriggerPlSqlBlock = parseUnitText();
+			return trigger;
+		}
+
+		/// <summary>
+		/// After CREATE [OR REPLACE]: PROCEDURE name [(parameters)] or FUNCTION name [(parameters)]
+		/// RETURN type, [options] IS | AS and the body.
+		/// </summary>
+		private Symbol.StoreProcedure parseCreateProcedure(int stmtStart)
+		{
+			bool function = acceptKeyword("FUNCTION");
+			if (!function)
+				expectKeyword("PROCEDURE");
+			Symbol.StoreProcedure procedure = parseQualifiedIdentifier().createSymbolStoreProcedure(text.Substring(stmtStart, findUnitEnd() - stmtStart));
+			procedure.ReturnType = parseParameters(procedure.Parameters, function);
+			expectBody();
+			procedure.Body = parseUnitText();
+			return procedure;
+		}
+
+		/// <summary>
+		/// After CREATE [OR REPLACE]: PACKAGE [BODY] name [options] IS | AS, its procedures,
+		/// functions and data, and END [name] ; a body may end in an initialization block instead.
+		/// A body goes to the package of its name, made (and in a script kept for posting) if there
+		/// is none; its procedures get their bodies. Other declarations (TYPE, SUBTYPE, CURSOR, PRAGMA) are passed over.
+		/// </summary>
+		private Symbol.Package parseCreatePackage(int stmtStart)
+		{
+			expectKeyword("PACKAGE");
+			acceptKeyword("BODY");
+			QualifiedIdentifier.SingleOrTwins packageQid = parseQualifiedIdentifier();
+			Symbol.Package package_ = packageQid.findSymbolPackage();
+			if (package_ == null)
+			{
+				package_ = packageQid.createSymbolPackage(text.Substring(stmtStart, findUnitEnd() - stmtStart));
+				if (ParserInfo.ReFromScript)
+					tables.Add(package_);
+			}
+			expectBody();
+			while (!acceptKeyword("END"))
+			{
+				if (isKeyword("BEGIN"))
+				{
+					parseBlockText();
+					return package_;
+				}
+				if (isKeyword("PROCEDURE") || isKeyword("FUNCTION"))
+					parsePackageProcedure(package_);
+				else if (isKeyword("TYPE") || isKeyword("SUBTYPE") || isKeyword("CURSOR") || isKeyword("PRAGMA"))
+					skipStatement();
+				else
+				{
+					QualifiedIdentifier.Single dataQid = new QualifiedIdentifier.Single(parseIdentifier());
+					acceptKeyword("CONSTANT");
+					dataQid.createSymbolPackageData(package_, parseDataType());
+					skipStatement();
+				}
+			}
+			parseEndName();
+			return package_;
+		}
+
+		/// <summary>
+		/// PROCEDURE name [(parameters)] or FUNCTION name [(parameters)] RETURN type, then ; or
+		/// IS | AS and its block. A procedure declared before keeps its parameters and gets the
+		/// block as its body.
+		/// </summary>
+		private void parsePackageProcedure(Symbol.Package package_)
+		{
+			bool function = acceptKeyword("FUNCTION");
+			if (!function)
+				expectKeyword("PROCEDURE");
+			QualifiedIdentifier.Single procedureQid = new QualifiedIdentifier.Single(parseIdentifier());
+			ArrayList parameters = new ArrayList();
+			PlSqlDataType returnType = parseParameters(parameters, function);
+			Symbol.PackageStoreProcedure procedure = package_.findPackageMemberStoreProcedure(procedureQid.get1stIdentifier());
+			if (procedure == null)
+			{
+				procedure = procedureQid.createSymbolPackageStoreProcedure(package_);
+				procedure.Parameters = parameters;
+				procedure.ReturnType = returnType;
+			}
+			if (skipToBody())
+				procedure.Body = parseBlockText();
+		}
+
+		/// <summary>
+		/// [( name [IN | OUT | IN OUT] [NOCOPY] type [DEFAULT | := value], ... )], or as SQL Server
+		/// and Sybase keep them, [(] @name type [= value] [OUTPUT], ... [)]; and for a function
+		/// RETURN type, which is given back.
+		/// </summary>
+		private PlSqlDataType parseParameters(ArrayList parameters, bool function)
+		{
+			bool parenthesized = acceptSymbol("(");
+			if (parenthesized || isSymbol("@"))
+			{
+				do
+				{
+					Identifier id = acceptSymbol("@") ? new Identifier(ParserInfo.makeToken("@" + parseIdentifier().IdentifierImage)) : parseIdentifier();
+					Symbol.ProcedureParameter.Mode mode = new Symbol.ProcedureParameter.In();
+					if (acceptKeyword("IN"))
+					{
+						if (acceptKeyword("OUT"))
+							mode = new Symbol.ProcedureParameter.InOut();
+					}
+					else if (acceptKeyword("OUT"))
+						mode = new Symbol.ProcedureParameter.Out();
+					acceptKeyword("NOCOPY");
+					PlSqlDataType type = parsePlSqlDataType();
+					string value = acceptKeyword("DEFAULT") || acceptSymbol(":=") || acceptSymbol("=") ? parseExpressionText() : null;
+					if (acceptKeyword("OUTPUT"))
+						mode = new Symbol.ProcedureParameter.Out();
+					parameters.Add(new Symbol.ProcedureParameter(id, Symbol.SYMBOL_VALID, type, mode, value));
+				}
+				while (acceptSymbol(","));
+				if (parenthesized)
+					expectSymbol(")");
+			}
+			if (!function)
+				return null;
+			expectKeyword("RETURN");
+			return parsePlSqlDataType();
+		}
+
+		/// <summary>
+		/// A PL/SQL type: BOOLEAN, PLS_INTEGER, BINARY_INTEGER, NATURAL[N], POSITIVE[N], SIGNTYPE,
+		/// STRING(n), REF CURSOR, REF type, name%TYPE, name%ROWTYPE, or an Oracle data type.
+		/// </summary>
+		private PlSqlDataType parsePlSqlDataType()
+		{
+			string name = peek().kind == IDENTIFIER ? peek().token.image.ToUpper() : "";
+			pos++;
+			switch (name)
+			{
+				case "BOOLEAN":
+					return new PlSqlDataType.xBoolean();
+				case "PLS_INTEGER":
+					return new PlSqlDataType.PlsInteger();
+				case "BINARY_INTEGER":
+					return new PlSqlDataType.BinaryInteger();
+				case "NATURAL":
+					return new PlSqlDataType.Natural();
+				case "NATURALN":
+					return new PlSqlDataType.NaturalN();
+				case "POSITIVE":
+					return new PlSqlDataType.Positive();
+				case "POSITIVEN":
+					return new PlSqlDataType.PositiveN();
+				case "SIGNTYPE":
+					return new PlSqlDataType.SignType();
+				case "STRING":
+					return new PlSqlDataType.StringExplicitSized(parseSize());
+				case "REF":
+					if (acceptKeyword("CURSOR"))
+						return new PlSqlDataType.RefCursorType();
+					return new PlSqlDataType.RefObjectType(new QualifiedIdentifier.Single(parseIdentifier()));
+			}
+			pos--;
+			SqlDataType type = parseDataType();
+			if (type is SqlDataType.LanguageDefined)
+				return new PlSqlDataType.LanguageDefined(((SqlDataType.LanguageDefined) type).LanguageDefinedDataType);
+			QualifiedIdentifier typeQid = ((SqlDataType.UserDefined) type).UserDefinedTypeId;
+			if (!acceptSymbol("%"))
+				return new PlSqlDataType.UserDefined(typeQid);
+			if (acceptKeyword("ROWTYPE"))
+				return new PlSqlDataType.RowType(typeQid);
+			expectKeyword("TYPE");
+			return new PlSqlDataType.AssociatedObjectType(typeQid);
+		}
+
+		/// <summary>
+		/// Passes over the options of a subprogram or package (AUTHID, DETERMINISTIC, ...) up to IS
+		/// or AS, which start its body (true), or the semicolon that ends a declaration (false).
+		/// </summary>
+		private bool skipToBody()
+		{
+			while (!acceptSymbol(";"))
+			{
+				if (acceptKeyword("IS") || acceptKeyword("AS"))
+					return true;
+				if (peek().kind == EOF)
+					throw syntaxError(peek());
+				pos++;
+			}
+			return false;
+		}
+
+		private void expectBody()
+		{
+			if (!skipToBody())
+				throw syntaxError((ScriptToken) tokens[pos - 1]);
+		}
+
+		/// <summary>
+		/// The text of a block through its END [name] ;, with the BEGIN ... END and CASE ... END
+		/// nested in it; END IF and END LOOP close no block.
+		/// </summary>
+		private string parseBlockText()
+		{
+			int start = peek().start;
+			int depth = 0;
+			while (true)
+			{
+				ScriptToken t = peek();
+				if (t.kind == EOF)
+					throw syntaxError(t);
+				pos++;
+				if (t.kind != IDENTIFIER)
+					continue;
+				string word = t.token.image.ToUpper();
+				if (word == "BEGIN" || word == "CASE")
+					depth++;
+				else if (word == "END" && !acceptKeyword("IF") && !acceptKeyword("LOOP"))
+				{
+					acceptKeyword("CASE");
+					if (--depth <= 0)
+					{
+						parseEndName();
+						return text.Substring(start, ((ScriptToken) tokens[pos - 1]).end - start);
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// After END: [name] ;
+		/// </summary>
+		private void parseEndName()
+		{
+			if (!isSymbol(";"))
+				parseIdentifier();
+			expectSymbol(";");
+		}
+
+		/// <summary>
+		/// The text from the current token to the end of the PL/SQL unit.
+		/// </summary>
+		private string parseUnitText()
+		{
+			int start = peek().start;
+			int end = findUnitEnd();
+			while (peek().start < end)
+				pos++;
+			return text.Substring(start, end - start).Trim();
+		}
+
+		/// <summary>
+		/// The index in the text of the end of the current PL/SQL unit: a line holding only a
+		/// slash, or the end of the text.
+		/// </summary>
+		private int findUnitEnd()
+		{
+			int i = pos;
+			while (((ScriptToken) tokens[i]).kind != EOF && !isSlashLine((ScriptToken) tokens[i]))
+				i++;
+			return ((ScriptToken) tokens[i]).start;
 		}
 
 		public virtual void cleanUpParser()

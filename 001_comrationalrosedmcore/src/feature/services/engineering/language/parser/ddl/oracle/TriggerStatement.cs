@@ -13,8 +13,34 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 	{
 		internal abstract void postTriggerEventToModel(ITrigger iTrigger);
 
+		internal class Insert : TriggerStatement
+		{
+			internal override void postTriggerEventToModel(ITrigger iTrigger)
+			{
+				iTrigger.setAsInsertEvent();
+			}
+
+			public override string ToString()
+			{
+				return "INSERT";
+			}
+		}
+
+		internal class Delete : TriggerStatement
+		{
+			internal override void postTriggerEventToModel(ITrigger iTrigger)
+			{
+				iTrigger.setAsDeleteEvent();
+			}
+
+			public override string ToString()
+			{
+				return "DELETE";
+			}
+		}
+
 		/// <summary>
-		/// UPDATE OF a column list; the named columns of the table become the trigger's update
+		/// UPDATE [OF a column list]; the named columns of the table become the trigger's update
 		/// key list.
 		/// </summary>
 		internal class UpdateColumn : TriggerStatement
@@ -44,7 +70,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 
 			public override string ToString()
 			{
-				string str = "UPDATE OF ";
+				string str = columnIdentifiers.Count > 0 ? "UPDATE OF " : "UPDATE";
 				for (int i = 0; i < columnIdentifiers.Count; i++)
 					str += (i > 0 ? ", " : "") + columnIdentifiers[i].ToString();
 				return str;
