@@ -232,13 +232,29 @@ namespace DataModeler.Tests
                 "CREATE TABLE S.A (X NUMBER(2));\n" +
                 "CREATE TABLE S.B (Y NUMBER(2) BOGUS);\n" +
                 "ALTER TABLE S.C ADD PRIMARY KEY (Z);\n" +
-                "CREATE VIEW V AS SELECT X FROM S.A;\n" +
+                "CREATE VIEW S.V AS SELECT X FROM S.A;\n" +
                 "CREATE TABLE S.D (Z DATE);", interaction);
             Assert.Equal(new[] { "BOGUS", "S" }, interaction.Errors.ConvertAll(e => e.currentToken.image));
             Assert.Equal(2, interaction.Errors[0].currentToken.beginLine);
             ISchema schema = database.getSchema("S");
             Assert.True(schema.containsTable("A") && schema.containsTable("D"));
             Assert.False(schema.containsTable("B"));
+            IView view = schema.getView("V");
+            Assert.Equal("X", view.ViewColumns[0].getName());
+            Assert.Same(schema.getTable("A"), view.getExplicitViewDependency("A").getSupplier());
+        }
+
+        [Fact]
+        public void AViewStatementGivesTheViewItsColumnsTheirTableAndTheWhereClause()
+        {
+            ISchema schema = twoRelatedTables(DatabaseTypeEnumeration_Fields.ORACLE_9x);
+            IView view = schema.addView("V");
+            Assert.False(view.isSQLStatementValid("SELECT FROM EMP"));
+            Assert.True(view.isSQLStatementValid("SELECT E.* FROM EMP E WHERE E.EMPNO > 10"));
+            Assert.Equal(new[] { "EMPNO", "DEPTNO" }, System.Array.ConvertAll(view.ViewColumns, c => c.getName()));
+            Assert.Same(schema.getTable("EMP"), view.getExplicitViewDependency("E").getSupplier());
+            Assert.Equal("WHERE E.EMPNO > 10", view.WhereClause);
+            Assert.True(view.isSqlStatementDecomposeable());
         }
     }
 }

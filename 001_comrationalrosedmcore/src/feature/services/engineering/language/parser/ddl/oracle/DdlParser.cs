@@ -16,12 +16,12 @@ using LanguageMessageID_Fields = com.rational.rose.dm.core.user.messageID.Langua
 namespace com.rational.rose.dm.core.feature.services.engineering.language.parser.ddl.oracle
 {
 	/// <summary>
-	/// The Oracle DDL parser. A script's CREATE TABLE, CREATE INDEX, ALTER TABLE ... ADD and
-	/// COMMENT ON statements are read into the symbol tables; the tables with their columns, keys and
-	/// checks are then posted to a new database of the data model, and the foreign keys last, so
-	/// a key may name a table declared further down. Other statements are skipped. A syntax error
-	/// goes to DdlParserInteraction.parseError; if that returns true the parser goes on with the
-	/// next statement, otherwise the error is thrown.
+	/// The Oracle DDL parser. A script's CREATE TABLE, CREATE INDEX, ALTER TABLE ... ADD, COMMENT
+	/// ON and CREATE VIEW statements are read into the symbol tables; the tables with their columns,
+	/// keys and checks are then posted to a new database of the data model, the views after them and
+	/// the foreign keys last, so a key may name a table declared further down. Other statements are
+	/// skipped. A syntax error goes to DdlParserInteraction.parseError; if that returns true the
+	/// parser goes on with the next statement, otherwise the error is thrown.
 	/// </summary>
 	internal class DdlParser : IDdlParserOracle
 	{
@@ -47,6 +47,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		private ArrayList tokens;
 		private int pos;
 		private ArrayList tables;
+		private ArrayList views;
 
 		internal DdlParser()
 		{
@@ -87,6 +88,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				ParserInfo.makeDefaultDb(iDatabase.getName(), ParserInfo.tempString());
 				ParserInfo.DefaultDb.IDatabase = iDatabase;
 				tables = new ArrayList(10);
+				views = new ArrayList(10);
 				tokenize(script);
 				while (peek().kind != EOF)
 				{
@@ -114,17 +116,19 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		}
 
 		/// <summary>
-		/// Posts every table, then every table's foreign keys. Tables of the default schema go
-		/// into a new schema of the database, made only if there are such tables.
+		/// Posts every table, then every view, then every table's foreign keys. Tables and views of
+		/// the default schema go into a new schema of the database, made only if there are such.
 		/// </summary>
 		private void postToModel(IDatabase iDatabase)
 		{
-			for (int i = 0; i < tables.Count; i++)
+			ArrayList schemaObjects = new ArrayList(tables);
+			schemaObjects.AddRange(views);
+			for (int i = 0; i < schemaObjects.Count; i++)
 			{
-				Symbol.Table table = (Symbol.Table) tables[i];
-				if (table.OwningSchema.ISchema == null)
-					table.OwningSchema.ISchema = iDatabase.addSchema();
-				table.postToModel();
+				Symbol.SchemaObject schemaObject = (Symbol.SchemaObject) schemaObjects[i];
+				if (schemaObject.OwningSchema.ISchema == null)
+					schemaObject.OwningSchema.ISchema = iDatabase.addSchema();
+				schemaObject.postToModel();
 			}
 			for (int i = 0; i < tables.Count; i++)
 				((Symbol.Table) tables[i]).postTableForeignKeyConstraintToModel();
@@ -155,6 +159,12 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			{
 				pos += 2;
 				parseCommentOn();
+			}
+			else if (isCreateView())
+			{
+				Symbol.View view = parseCreateView(null);
+				if (view != null)
+					views.Add(view);
 			}
 			else if (isSymbol(";") || isSymbol("/"))
 				pos++;
@@ -1054,19 +1064,345 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			return new ParseException(peek().token, LanguageMessageID_Fields.LTS_PARSE_ERROR, new string[]{peek().token.image, peek().token.beginLine.ToString(), peek().token.beginColumn.ToString()});
 		}
 
+		private static readonly string[] QUERY_CLAUSES = {"FROM", "WHERE", "GROUP", "HAVING", "ORDER", "UNION", "INTERSECT", "MINUS", "CONNECT", "START", "WITH"};
+
+		/// <summary>
+		/// The query of the view's SQL statement: what follows CREATE VIEW ... AS, or the whole
+		/// statement when it is a query.
+		/// </summary>
 		public virtual string getQuery(IView view)
 		{
-			throw notRead(view.SQLStatement);
+			tokenize(view.SQLStatement == null ? "" : view.SQLStatement);
+			parseViewHead(view.getName(), new ArrayList());
+			bool decomposible;
+			return parseSubquery(out decomposible).SubQueryString;
 		}
 
 		public virtual void loadView(IView view, string sql)
 		{
-			throw notRead(sql);
+			readView(sql, view.getOwningSchema(), view);
 		}
 
 		public virtual IView parseView(string viewText, ISchema schema)
 		{
-			throw notRead(viewText);
+			return readView(viewText, schema, null);
+		}
+
+		/// <summary>
+		/// Reads a view's statement against the tables and views of the model and posts it to the
+		/// given view, in place of its columns and dependencies, or without one to a new view of
+		/// the schema.
+		/// </summary>
+		private IView readView(string sql, ISchema schema, IView view)
+		{
+			ParserInfo.setParser(this, new Stack(), false);
+			ParserInfo.IViewExistsInModel = view != null;
+			try
+			{
+				ParserInfo.makeDefaultDb(database.getName(), schema.getName());
+				ParserInfo.DefaultDb.IDatabase = database;
+				ParserInfo.DefaultDb.DefaultDbSchema.ISchema = schema;
+				tokenize(sql == null ? "" : sql);
+				Symbol.View symbol = parseCreateView(view == null ? null : view.getName());
+				if (view == null)
+					return symbol == null ? null : symbol.postViewToModel(true);
+				view.removeAllTheColumnsAndImplicitViewDependencies();
+				return symbol.postViewToModel(view, true);
+			}
+			finally
+			{
+				ParserInfo.IViewExistsInModel = false;
+				ParserInfo.removeParser();
+			}
+		}
+
+		private bool isCreateView()
+		{
+			int i = pos + 1;
+			if (isKeywordAt(i, "OR"))
+				i += 2;
+			if (isKeywordAt(i, "NO"))
+				i++;
+			if (isKeywordAt(i, "FORCE"))
+				i++;
+			return isKeyword("CREATE") && isKeywordAt(i, "VIEW");
+		}
+
+		/// <summary>
+		/// [CREATE VIEW ... AS] subquery [WITH CHECK OPTION [CONSTRAINT name] | WITH READ ONLY]: the
+		/// view with a column for each select item (or alias), each tied to what it selects. A
+		/// statement that is only a query is the query of the named view. A view already defined
+		/// is reported and skipped, unless it is the view of the model being read.
+		/// </summary>
+		private Symbol.View parseCreateView(string viewName)
+		{
+			int stmtStart = peek().start;
+			ArrayList aliases = new ArrayList();
+			QualifiedIdentifier.SingleOrTwins viewQid = parseViewHead(viewName, aliases);
+			if (!ParserInfo.IViewExistsInModel && viewQid.findSymbolRegular() != null)
+			{
+				Errors.symbolHasBeenDefinedNLine(viewQid);
+				skipStatement();
+				return null;
+			}
+			bool decomposible;
+			Subquery subquery = parseSubquery(out decomposible);
+			CheckOption checkOption = new CheckOption();
+			if (acceptKeyword("WITH"))
+			{
+				if (acceptKeyword("READ"))
+				{
+					expectKeyword("ONLY");
+					checkOption.setReadOnly();
+				}
+				else
+				{
+					expectKeyword("CHECK");
+					expectKeyword("OPTION");
+					checkOption.setSawCheckOption();
+					if (acceptKeyword("CONSTRAINT"))
+						checkOption.CheckConstraintQid = new QualifiedIdentifier.Single(parseIdentifier());
+				}
+			}
+			if (!isQueryEnd(peek()))
+				throw syntaxError(peek());
+			string stmt = text.Substring(stmtStart, ((ScriptToken) tokens[pos - 1]).end - stmtStart);
+			Symbol.View view = viewQid.createSymbolView(stmt);
+			view.Subquery = subquery;
+			view.SubqueryString = stmt;
+			view.Distinct = !(subquery is Subquery.All);
+			view.Decomposible = decomposible;
+			view.SawCheckOption = checkOption.getSawCheckOption();
+			view.CheckConstraintQid = checkOption.CheckConstraintQid;
+			if (checkOption.isReadOnly())
+				view.setCheckOptionReadOnly();
+			subquery.expandSelectItemExpressionStar();
+			for (int i = 0; i < aliases.Count; i++)
+				new QualifiedIdentifier.Single((Identifier) aliases[i]).createSymbolViewColumn(view, false);
+			for (int i = 0; aliases.Count == 0 && i < subquery.SelectItems.Count; i++)
+				((Subquery.SelectItem) subquery.SelectItems[i]).createSymbolColumns(view);
+			view.findDependencyBaseSymbolsForColumns();
+			return view;
+		}
+
+		/// <summary>
+		/// CREATE [OR REPLACE] [[NO] FORCE] VIEW name [(alias, ...)] AS; a statement that starts
+		/// otherwise is taken for the query of the view named viewName.
+		/// </summary>
+		private QualifiedIdentifier.SingleOrTwins parseViewHead(string viewName, ArrayList aliases)
+		{
+			if (viewName != null && !isKeyword("CREATE"))
+				return new QualifiedIdentifier.Single(new Identifier(ParserInfo.makeToken(viewName)));
+			expectKeyword("CREATE");
+			if (acceptKeyword("OR"))
+				expectKeyword("REPLACE");
+			if (acceptKeyword("NO"))
+				expectKeyword("FORCE");
+			else
+				acceptKeyword("FORCE");
+			expectKeyword("VIEW");
+			QualifiedIdentifier.SingleOrTwins viewQid = parseQualifiedIdentifier();
+			if (acceptSymbol("("))
+			{
+				do
+					aliases.Add(parseIdentifier());
+				while (acceptSymbol(","));
+				expectSymbol(")");
+			}
+			expectKeyword("AS");
+			return viewQid;
+		}
+
+		/// <summary>
+		/// SELECT [ALL | DISTINCT | UNIQUE] select item, ... FROM from item, ... [WHERE condition],
+		/// and what follows up to the end of the statement or a WITH: GROUP BY, HAVING, ORDER BY and
+		/// set operators stay only in the query's text, and leave it not decomposible. A name.*
+		/// names a from item by its alias, so it expands to that item's table or view.
+		/// </summary>
+		private Subquery parseSubquery(out bool decomposible)
+		{
+			int start = peek().start;
+			expectKeyword("SELECT");
+			Subquery subquery;
+			if (acceptKeyword("DISTINCT"))
+				subquery = new Subquery.Distinct();
+			else if (acceptKeyword("UNIQUE"))
+				subquery = new Subquery.Unique();
+			else
+			{
+				acceptKeyword("ALL");
+				subquery = new Subquery.All();
+			}
+			do
+				parseSelectItem(subquery);
+			while (acceptSymbol(","));
+			expectKeyword("FROM");
+			do
+				parseFromItem(subquery);
+			while (acceptSymbol(","));
+			subquery.SearchConditionString = "";
+			if (acceptKeyword("WHERE"))
+				subquery.SearchConditionString = "WHERE " + parseExpression(findItemEnd(QUERY_CLAUSES)).ExpressionString;
+			decomposible = true;
+			for (; !isQueryEnd(peek()) && !isKeyword("WITH"); pos++)
+				decomposible = false;
+			subquery.SubQueryString = text.Substring(start, ((ScriptToken) tokens[pos - 1]).end - start);
+			for (int i = 0; i < subquery.SelectItems.Count; i++)
+			{
+				SqlExpression.SchemaObjectStar star = ((Subquery.SelectItem) subquery.SelectItems[i]).SelectItemExpression as SqlExpression.SchemaObjectStar;
+				Symbol.FromItem fromItem = star != null && star.Qid is QualifiedIdentifier.Single ? (Symbol.FromItem) subquery.FromSymbolTable.get_Renamed(star.Qid.get1stIdentifier()) : null;
+				if (fromItem != null)
+					star.qId = (QualifiedIdentifier.SingleOrTwins) ((SqlExprEntry.Identifier_) fromItem.FromItemExpression.ExpressionEntries[0]).getQid();
+			}
+			return subquery;
+		}
+
+		/// <summary>
+		/// *, name.*, or an expression with or without an alias ([AS] name); a column keeps its own
+		/// name, another expression without an alias is named by its text.
+		/// </summary>
+		private void parseSelectItem(Subquery subquery)
+		{
+			int start = pos;
+			if (acceptSymbol("*"))
+			{
+				SqlExpression.Star.addSqlExpressionStar(subquery.SelectItems);
+				return;
+			}
+			int end = findItemEnd(QUERY_CLAUSES);
+			Identifier id = null;
+			if (peek().kind == IDENTIFIER || peek().kind == QUOTED_IDENTIFIER)
+			{
+				QualifiedIdentifier qid = parseName();
+				if (acceptSymbol("."))
+				{
+					expectSymbol("*");
+					if (!(qid is QualifiedIdentifier.SingleOrTwins))
+						throw syntaxError((ScriptToken) tokens[start]);
+					int textStart = ((ScriptToken) tokens[start]).start;
+					SqlExpression.SchemaObjectStar.addSqlExpressionStar(subquery.SelectItems, (QualifiedIdentifier.SingleOrTwins) qid, text.Substring(textStart, ((ScriptToken) tokens[pos - 1]).end - textStart));
+					return;
+				}
+				if (pos == end)
+					id = qid.AliasIdentifier;
+				pos = start;
+			}
+			ScriptToken last = (ScriptToken) tokens[end - 1];
+			ScriptToken before = (ScriptToken) tokens[Math.Max(end - 2, 0)];
+			bool aliased = end - start > 1 && (last.kind == QUOTED_IDENTIFIER || last.kind == IDENTIFIER && !isKeywordAt(end - 1, "END")) && (before.kind != SYMBOL || before.token.image == ")");
+			SqlExpression expression = parseExpression(aliased ? (isKeywordAt(end - 2, "AS") ? end - 2 : end - 1) : end);
+			if (aliased)
+			{
+				pos = end - 1;
+				id = parseIdentifier();
+			}
+			else if (id == null)
+				id = new Identifier(ParserInfo.makeToken(expression.ExpressionString));
+			subquery.SelectItems.Add(new Subquery.SelectItem(id, expression, !aliased));
+		}
+
+		/// <summary>
+		/// A table or view [alias]; without an alias the item is named by the table or view.
+		/// </summary>
+		private void parseFromItem(Subquery subquery)
+		{
+			QualifiedIdentifier.SingleOrTwins qid = parseQualifiedIdentifier();
+			Identifier id = qid.AliasIdentifier;
+			if (peek().kind == QUOTED_IDENTIFIER || peek().kind == IDENTIFIER && Array.IndexOf(QUERY_CLAUSES, peek().token.image.ToUpper()) < 0)
+				id = parseIdentifier();
+			SqlExpression expression = new SqlExpression();
+			expression.addExpressionEntry(new SqlExprEntry.SchemaTabular(qid));
+			expression.ExpressionString = qid.ToString();
+			new Symbol.FromItem(subquery.FromSymbolTable, id, Symbol.SYMBOL_VALID, expression).addToFromSymbolTable(subquery.FromSymbolTable);
+		}
+
+		/// <summary>
+		/// The expression of the tokens up to end, with an entry for each name it refers to and
+		/// each function it calls.
+		/// </summary>
+		private SqlExpression parseExpression(int end)
+		{
+			if (pos >= end)
+				throw syntaxError(peek());
+			SqlExpression expression = new SqlExpression();
+			expression.ExpressionString = text.Substring(peek().start, ((ScriptToken) tokens[end - 1]).end - peek().start);
+			while (pos < end)
+			{
+				if (peek().kind != IDENTIFIER && peek().kind != QUOTED_IDENTIFIER)
+					pos++;
+				else
+				{
+					QualifiedIdentifier qid = parseName();
+					expression.addExpressionEntry(isSymbol("(") ? parseFunctionCall(qid) : new SqlExprEntry.Identifier_(qid));
+				}
+			}
+			return expression;
+		}
+
+		/// <summary>
+		/// ( [DISTINCT | ALL] argument, ... ) after the name of a group function (AVG, COUNT, ...),
+		/// or ( [argument, ...] ) after the name of another function.
+		/// </summary>
+		private SqlExprEntry.FuncCall parseFunctionCall(QualifiedIdentifier qid)
+		{
+			Symbol.Procedure procedure = qid is QualifiedIdentifier.Single ? ((QualifiedIdentifier.Single) qid).findSymbolLanguageDefinedProcedureByDirect() : null;
+			SqlExprEntry.FuncCall call = new SqlExprEntry.Scalar(qid);
+			expectSymbol("(");
+			if (procedure != null && procedure.getIsGroupFunction())
+			{
+				SqlExprEntry.Group group = new SqlExprEntry.Group((QualifiedIdentifier.Single) qid);
+				group.FlagDistinct = acceptKeyword("DISTINCT");
+				if (!group.FlagDistinct)
+					acceptKeyword("ALL");
+				call = group;
+			}
+			if (acceptSymbol(")"))
+				return call;
+			do
+				call.Arguments.Add(parseExpression(findItemEnd()));
+			while (acceptSymbol(","));
+			expectSymbol(")");
+			return call;
+		}
+
+		/// <summary>
+		/// name [. name [. name]], short of a following .*
+		/// </summary>
+		private QualifiedIdentifier parseName()
+		{
+			Identifier id0 = parseIdentifier();
+			if (!isSymbol(".") || ((ScriptToken) tokens[pos + 1]).token.image == "*")
+				return new QualifiedIdentifier.Single(id0);
+			pos++;
+			Identifier id1 = parseIdentifier();
+			if (!isSymbol(".") || ((ScriptToken) tokens[pos + 1]).token.image == "*")
+				return new QualifiedIdentifier.Twins(id0, id1);
+			pos++;
+			return new QualifiedIdentifier.Tripplets(id0, id1, parseIdentifier());
+		}
+
+		/// <summary>
+		/// The index of the first token from the current one, outside parentheses, that is a comma,
+		/// an unmatched closing parenthesis, one of the keywords or the end of the statement.
+		/// </summary>
+		private int findItemEnd(params string[] keywords)
+		{
+			int depth = 0;
+			for (int i = pos; ; i++)
+			{
+				ScriptToken t = (ScriptToken) tokens[i];
+				if (isQueryEnd(t) || depth == 0 && (t.kind == SYMBOL && (t.token.image == "," || t.token.image == ")") || t.kind == IDENTIFIER && Array.IndexOf(keywords, t.token.image.ToUpper()) >= 0))
+					return i;
+				if (t.kind == SYMBOL && t.token.image == "(")
+					depth++;
+				else if (t.kind == SYMBOL && t.token.image == ")")
+					depth--;
+			}
+		}
+
+		private bool isQueryEnd(ScriptToken t)
+		{
+			return t.kind == EOF || t.kind == SYMBOL && (t.token.image == ";" || isSlashLine(t));
 		}
 
 		public virtual ITrigger parseTrigger(string triggerText, ISchema schema)
