@@ -1092,14 +1092,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		/// </summary>
 		private IView readView(string sql, ISchema schema, IView view)
 		{
-			ParserInfo.setParser(this, new Stack(), false);
+			beginDatabaseRun(sql, schema);
 			ParserInfo.IViewExistsInModel = view != null;
 			try
 			{
-				ParserInfo.makeDefaultDb(database.getName(), schema.getName());
-				ParserInfo.DefaultDb.IDatabase = database;
-				ParserInfo.DefaultDb.DefaultDbSchema.ISchema = schema;
-				tokenize(sql == null ? "" : sql);
 				Symbol.View symbol = parseCreateView(view == null ? null : view.getName());
 				if (view == null)
 					return symbol == null ? null : symbol.postViewToModel(true);
