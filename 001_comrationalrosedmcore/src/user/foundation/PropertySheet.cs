@@ -82,6 +82,7 @@ namespace com.rational.rose.dm.core.user.foundation
 			m_theTabControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			m_theTabControl.TabIndex = 0;
 			Controls.Add(m_theTabControl);
+			m_theTabControl.ControlAdded += new ControlEventHandler(onPageAdded);
 			
 			Point initialSize = new Point(sizeX, sizeY);
 			m_okButton = new OKButton(initialSize, new EventHandler(onClickOK));
@@ -96,6 +97,14 @@ namespace com.rational.rose.dm.core.user.foundation
 			
 			FormClosing += new FormClosingEventHandler(onFormClosing);
 			ResumeLayout(false);
+		}
+		
+		/// <summary> A page takes the tab control's display area as it is added, as it does once the
+		/// tab control has a window: the pages lay out their elements by their width as they are built.
+		/// </summary>
+		private void  onPageAdded(object sender, ControlEventArgs e)
+		{
+			e.Control.Bounds = m_theTabControl.DisplayRectangle;
 		}
 		
 		/// <summary> Shows the sheet modally over the window whose handle it was given; the pages
