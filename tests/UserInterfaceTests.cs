@@ -271,7 +271,7 @@ namespace DataModeler.Tests
                 "CREATE TABLE EMP (EMPNO NUMBER(4) PRIMARY KEY, SAL DECIMAL(7,2) DEFAULT 0,\n" +
                 "  DEPTNO NUMBER(2) CONSTRAINT FK_EMP_DEPT REFERENCES DEPT ON DELETE CASCADE);\n" +
                 "CREATE INDEX EMP_SAL ON EMP (SAL);\nCOMMENT ON TABLE EMP IS 'Employees';\n" +
-                "CREATE TRIGGER EMP_BI BEFORE INSERT ON EMP FOR EACH ROW\nBEGIN\n  :NEW.SAL := 0;\nEND;\n/\n" +
+                "CREATE TRIGGER EMP_BI BEFORE INSERT OR UPDATE OF SAL ON EMP FOR EACH ROW\nBEGIN\n  :NEW.SAL := 0;\nEND;\n/\n" +
                 "CREATE PROCEDURE RAISE_SAL (P_EMPNO IN NUMBER, P_NEW OUT NUMBER) IS\nBEGIN\n  NULL;\nEND;\n/\n" +
                 "CREATE FUNCTION EMP_COUNT RETURN NUMBER AS\nBEGIN\n  RETURN 0;\nEND;\n/\n" +
                 "CREATE PACKAGE EMP_API AS\n  PROCEDURE HIRE (P_ENAME VARCHAR2);\nEND;\n/\n");
@@ -306,6 +306,7 @@ namespace DataModeler.Tests
                 Assert.Equal("Employees", host.Find("Logical View::Schemas::S_0::EMP").Documentation);
                 Assert.Equal(new[] { "Index", "Trigger", "SP", "SP" }, new[] { "EMP::EMP_SAL", "EMP::EMP_BI", "Oracle Stored Procedures::EMP_COUNT", "EMP_API::HIRE" }.Select(n => host.Find("Logical View::Schemas::S_0::" + n).Stereotype));
                 Assert.Equal("True", host.Find("Logical View::Schemas::S_0::Oracle Stored Procedures::RAISE_SAL::P_NEW").GetPropertyValue("Data Modeler", "isOutParameter"));
+                Assert.Equal(host.Find("Logical View::Schemas::S_0::EMP::SAL").GetUniqueID(), host.Find("Logical View::Schemas::S_0::EMP::EMP_BI").GetPropertyValue("Data Modeler", "KeyList"));
                 Assert.Equal(targetDatabase, host.Find("Component View::DB_0::DB_0").GetPropertyValue("Data Modeler", "TargetDatabase"));
                 IDMTable emp = new DMFactory(new PersistentModelStoreSeed(host.App)).SchemaRoot.getPackage("S_0").getTable("EMP");
                 Assert.Equal(new[] { "EMPNO", "SAL", "DEPTNO" }, Array.ConvertAll(emp.Columns, c => c.Name));

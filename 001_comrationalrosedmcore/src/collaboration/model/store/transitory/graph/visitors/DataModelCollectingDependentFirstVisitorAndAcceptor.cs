@@ -8,9 +8,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.v
 	/// again as an acceptor: in the recorded order for a dependent-first visitor, and for a
 	/// guardian-first visitor kind by kind, guardian kinds first (model, domain packages, domains,
 	/// databases, tablespaces, schemata, stored procedure packages, procedures, parameters, tables,
-	/// aux tables, tablespace dependencies, views, triggers, columns, unique keys, indexes,
-	/// reference keys, relationships, check constraints, view constraints, view dependencies), each
-	/// kind in the recorded order, so siblings keep their own order (columns by ordinal position).
+	/// aux tables, tablespace dependencies, views, columns, triggers (whose update keys are columns),
+	/// unique keys, indexes, reference keys, relationships, check constraints, view constraints,
+	/// view dependencies), each kind in the recorded order, so siblings keep their own order (columns by ordinal position).
 	/// Replaying the walk reversed would put guardians first too, but siblings last to first.
 	/// Each element is handed on through the visit overload it was recorded with.
 	/// </summary>
@@ -90,7 +90,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.v
 
 		public override void  visit(IColumn column)
 		{
-			collect(14, delegate(IDataModelVisitor dataModelVisitor) { dataModelVisitor.visit(column); });
+			collect(13, delegate(IDataModelVisitor dataModelVisitor) { dataModelVisitor.visit(column); });
 		}
 
 		public override void  visit(IUniqueConstraint uniqueConstraint)
@@ -120,7 +120,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.v
 
 		public override void  visit(ITrigger trigger)
 		{
-			collect(13, delegate(IDataModelVisitor dataModelVisitor) { dataModelVisitor.visit(trigger); });
+			collect(14, delegate(IDataModelVisitor dataModelVisitor) { dataModelVisitor.visit(trigger); });
 		}
 
 		public override void  visit(IStoredProcedurePackage storedProcedurePackage)
