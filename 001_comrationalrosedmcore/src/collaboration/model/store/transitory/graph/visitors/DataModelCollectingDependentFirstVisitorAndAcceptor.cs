@@ -10,8 +10,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.v
 	/// databases, tablespaces, schemata, stored procedure packages, procedures, parameters, tables,
 	/// aux tables, tablespace dependencies, views, columns, triggers (whose update keys are columns),
 	/// unique keys, indexes, reference keys, relationships, check constraints, view constraints,
-	/// view dependencies), each kind in the recorded order, so siblings keep their own order (columns by ordinal position).
-	/// Replaying the walk reversed would put guardians first too, but siblings last to first.
+	/// view dependencies), each kind in the recorded order, so siblings keep their own order
+	/// (columns by ordinal position). Replaying the walk reversed would put guardians first too,
+	/// but siblings last to first.
 	/// Each element is handed on through the visit overload it was recorded with.
 	/// </summary>
 	public class DataModelCollectingDependentFirstVisitorAndAcceptor : DataModelVisitor, IDataModelCollectingDependentFirstVisitorAndAcceptor
