@@ -9,8 +9,10 @@ using System.Windows.Forms;
 using com.rational.rose.dm.core.collaboration.interaction;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements;
 using com.rational.rose.dm.core.collaboration.interaction.modelElements.iterators;
+using com.rational.rose.dm.core.collaboration.model.store.connection;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
+using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration;
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.user;
 using com.rational.rose.dm.core.user.foundation;
@@ -316,6 +318,11 @@ namespace DataModeler.Tests
                 Assert.Equal(emp.getColumn("DEPTNO").UniqueId, Assert.Single(foreignKey.KeyListUniqueIdentities));
                 Assert.Equal("PK_DEPT", foreignKey.ReferencedUniqueConstraint.Name);
                 Assert.Equal("DEPT", foreignKey.ReferencedUniqueConstraint.Table.Name);
+                // Read back from the host, as forward engineering does, the procedure keeps its parameters.
+                IModelStoreDataModelConnection connection = new ModelStoreConnectionFactory().createModelStoreDataModelConnection(
+                    new PersistentModelStoreSeed(host.App, null, new InteractionEventController(new ConnectivityTests.Events())), new TransitoryModelStoreSeed(IGraphConfigurationFactory_Fields.GRAPH_CONFIGURATION_COMPLETE, 0, 25, 0));
+                connection.refreshTransitoryModelStoreFromPersistentModelStore();
+                Assert.NotNull(connection.TransitoryDataModel.getDatabase("DB_0").getSchema("S_0").getStoredProcedurePackage("Oracle Stored Procedures").getStoredProcedure("RAISE_SAL").getStoredProcedureParameter("P_NEW"));
             }
         }
 

@@ -840,8 +840,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 		public virtual void addStoredProcedureParameter(IDMParameter dmParameter) {
 			if (contains(dmParameter))
 				return;
-			addStoredProcedure(dmParameter.ParentStoredProcedure);
-			IStoredProcedure storedProcedure = (IStoredProcedure) find(dmParameter.ParentStoredProcedure);
+			// The builder adds the procedures before their parameters; a parameter read from its
+			// procedure has no parent object, only the operation id it keeps.
+			IStoredProcedure storedProcedure = (IStoredProcedure) find(dmParameter.getOperationId());
 			IStoredProcedureParameter parameter = storedProcedure.addStoredProcedureParameter(dmParameter.Name, dmParameter.UniqueId);
 			register(dmParameter, parameter);
 			loadCommonState(dmParameter, parameter);
