@@ -163,7 +163,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				pos += 2;
 				parseCommentOn();
 			}
-			else if (isKeyword("CREATE") && (isStoredUnit(1) || isKeyword("OR", 1) && isKeyword("REPLACE", 2) && isStoredUnit(3)))
+			else if (isKeyword("CREATE") && isStoredUnit(afterCreate()))
 				parseCreateStoredUnit();
 			else if (isCreateView())
 			{
@@ -771,10 +771,18 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			for (int i = pos; i < tokens.Count; i++)
 			{
 				ScriptToken t = (ScriptToken) tokens[i];
-				if (t.kind == EOF || t.kind == SYMBOL && (t.token.image == ";" || isSlashLine(t)))
+				if (isStatementEnd(t))
 					return t.start;
 			}
 			return text.Length;
+		}
+
+		/// <summary>
+		/// A semicolon, a line holding only a slash, or the end of the text.
+		/// </summary>
+		private bool isStatementEnd(ScriptToken t)
+		{
+			return t.kind == EOF || t.kind == SYMBOL && (t.token.image == ";" || isSlashLine(t));
 		}
 
 		/// <summary>
@@ -783,10 +791,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		/// </summary>
 		private void skipStatement()
 		{
-			int i = pos;
-			if (isKeyword("OR", 1) && isKeyword("REPLACE", 2))
-				i += 2;
-			bool plsql = isKeyword("CREATE") && (isKeywordAt(i + 1, "PROCEDURE") || isKeywordAt(i + 1, "FUNCTION") || isKeywordAt(i + 1, "PACKAGE") || isKeywordAt(i + 1, "TRIGGER") || isKeywordAt(i + 1, "TYPE"));
+			bool plsql = isKeyword("CREATE") && (isStoredUnit(afterCreate()) || isKeywordAt(afterCreate(), "TYPE"));
 			while (peek().kind != EOF)
 			{
 				ScriptToken t = peek();
@@ -1111,9 +1116,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 
 		private bool isCreateView()
 		{
-			int i = pos + 1;
-			if (isKeywordAt(i, "OR"))
-				i += 2;
+			int i = afterCreate();
 			if (isKeywordAt(i, "NO"))
 				i++;
 			if (isKeywordAt(i, "FORCE"))
@@ -1157,7 +1160,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 						checkOption.CheckConstraintQid = new QualifiedIdentifier.Single(parseIdentifier());
 				}
 			}
-			if (!isQueryEnd(peek()))
+			if (!isStatementEnd(peek()))
 				throw syntaxError(peek());
 			string stmt = text.Substring(stmtStart, ((ScriptToken) tokens[pos - 1]).end - stmtStart);
 			Symbol.View view = viewQid.createSymbolView(stmt);
@@ -1186,9 +1189,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		{
 			if (viewName != null && !isKeyword("CREATE"))
 				return new QualifiedIdentifier.Single(new Identifier(ParserInfo.makeToken(viewName)));
-			expectKeyword("CREATE");
-			if (acceptKeyword("OR"))
-				expectKeyword("REPLACE");
+			parseCreate();
 			if (acceptKeyword("NO"))
 				expectKeyword("FORCE");
 			else
@@ -1237,7 +1238,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			if (acceptKeyword("WHERE"))
 				subquery.SearchConditionString = "WHERE " + parseExpression(findItemEnd(QUERY_CLAUSES)).ExpressionString;
 			decomposible = true;
-			for (; !isQueryEnd(peek()) && !isKeyword("WITH"); pos++)
+			for (; !isStatementEnd(peek()) && !isKeyword("WITH"); pos++)
 				decomposible = false;
 			subquery.SubQueryString = text.Substring(start, ((ScriptToken) tokens[pos - 1]).end - start);
 			for (int i = 0; i < subquery.SelectItems.Count; i++)
@@ -1384,18 +1385,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			for (int i = pos; ; i++)
 			{
 				ScriptToken t = (ScriptToken) tokens[i];
-				if (isQueryEnd(t) || depth == 0 && (t.kind == SYMBOL && (t.token.image == "," || t.token.image == ")") || t.kind == IDENTIFIER && Array.IndexOf(keywords, t.token.image.ToUpper()) >= 0))
+				if (isStatementEnd(t) || depth == 0 && (t.kind == SYMBOL && (t.token.image == "," || t.token.image == ")") || t.kind == IDENTIFIER && Array.IndexOf(keywords, t.token.image.ToUpper()) >= 0))
 					return i;
 				if (t.kind == SYMBOL && t.token.image == "(")
 					depth++;
 				else if (t.kind == SYMBOL && t.token.image == ")")
 					depth--;
 			}
-		}
-
-		private bool isQueryEnd(ScriptToken t)
-		{
-			return t.kind == EOF || t.kind == SYMBOL && (t.token.image == ";" || isSlashLine(t));
 		}
 
 		/// <summary>
@@ -1494,9 +1490,17 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				tables.Add(parseCreateProcedure(stmtStart));
 		}
 
-		private bool isStoredUnit(int ahead)
+		private bool isStoredUnit(int i)
 		{
-			return isKeyword("TRIGGER", ahead) || isKeyword("PROCEDURE", ahead) || isKeyword("FUNCTION", ahead) || isKeyword("PACKAGE", ahead);
+			return isKeywordAt(i, "TRIGGER") || isKeywordAt(i, "PROCEDURE") || isKeywordAt(i, "FUNCTION") || isKeywordAt(i, "PACKAGE");
+		}
+
+		/// <summary>
+		/// The index of the token after CREATE [OR REPLACE] at the current token.
+		/// </summary>
+		private int afterCreate()
+		{
+			return isKeyword("OR", 1) && isKeyword("REPLACE", 2) ? pos + 3 : pos + 1;
 		}
 
 		/// <summary>
