@@ -207,7 +207,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		}
 
 		/// <summary>
-		/// name datatype [DEFAULT expr] [column constraints]
+		/// name datatype [DEFAULT expr] [IDENTITY [(seed, increment)]] [column constraints]
 		/// </summary>
 		private void parseColumn(Symbol.Table table)
 		{
@@ -220,6 +220,12 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			{
 				if (acceptKeyword("DEFAULT"))
 					column.DefaultExprString = parseExpressionText();
+				else if (acceptKeyword("IDENTITY"))
+				{
+					column.Identity = true;
+					if (isSymbol("("))
+						parseParenthesizedText();
+				}
 				else if (isKeyword("CONSTRAINT") || isKeyword("NOT") || isKeyword("NULL") || isKeyword("PRIMARY") || isKeyword("UNIQUE") || isKeyword("REFERENCES") || isKeyword("CHECK"))
 					parseColumnConstraint(table, column);
 				else
@@ -408,7 +414,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		/// </summary>
 		private void parseTableOptions(Symbol.Table table)
 		{
-			while (peek().kind != EOF && !isSymbol(";") && !isSymbol("/"))
+			while (!isStatementEnd(peek()) && !isSymbol("/"))
 			{
 				if (acceptKeyword("TABLESPACE"))
 					table.TableSpaceQid = new QualifiedIdentifier.Single(parseIdentifier());
@@ -449,7 +455,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			}
 			while (acceptSymbol(","));
 			expectSymbol(")");
-			while (peek().kind != EOF && !isSymbol(";") && !isSymbol("/"))
+			while (!isStatementEnd(peek()) && !isSymbol("/"))
 			{
 				if (acceptKeyword("TABLESPACE"))
 					index.IndexTableSpace = new QualifiedIdentifier.Single(parseIdentifier());
@@ -778,16 +784,17 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		}
 
 		/// <summary>
-		/// A semicolon, a line holding only a slash, or the end of the text.
+		/// A semicolon, a line holding only a slash or GO, or the end of the text.
 		/// </summary>
 		private bool isStatementEnd(ScriptToken t)
 		{
-			return t.kind == EOF || t.kind == SYMBOL && (t.token.image == ";" || isSlashLine(t));
+			return t.kind == EOF || t.kind == SYMBOL && t.token.image == ";" || isSlashLine(t);
 		}
 
 		/// <summary>
 		/// Skips to the token after the end of the statement: a semicolon, or for a PL/SQL unit
-		/// (procedure, function, package, trigger, type) a line holding only a slash.
+		/// (procedure, function, package, trigger, type) a line holding only a slash; a line
+		/// holding only GO (SQL Server, Sybase) ends either.
 		/// </summary>
 		private void skipStatement()
 		{
@@ -803,13 +810,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 
 		private bool isSlashLine(ScriptToken t)
 		{
-			if (t.kind != SYMBOL || t.token.image != "/")
+			if (!(t.kind == SYMBOL && t.token.image == "/" || t.kind == IDENTIFIER && String.Compare(t.token.image, "GO", true) == 0))
 				return false;
 			int lineStart = text.LastIndexOf('\n', Math.Max(t.start - 1, 0)) + 1;
 			int lineEnd = text.IndexOf('\n', t.end);
 			if (lineEnd < 0)
 				lineEnd = text.Length;
-			return text.Substring(lineStart, lineEnd - lineStart).Trim() == "/";
+			return String.Compare(text.Substring(lineStart, lineEnd - lineStart).Trim(), t.token.image, true) == 0;
 		}
 
 		private ScriptToken peek()
@@ -1765,7 +1772,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			pos--;
 			SqlDataType type = parseDataType();
 			if (type is SqlDataType.LanguageDefined)
-				return new PlSqlDataType.LanguageDefined(((SqlDataType.LanguageDefined) type).LanguageDefinedDataType);
+				return new PlSqlDataType.LanguageDefined(((SqlDataType.LanguageDefined) type).LanguageDefinedDataType, type);
 			QualifiedIdentifier typeQid = ((SqlDataType.UserDefined) type).UserDefinedTypeId;
 			if (!acceptSymbol("%"))
 				return new PlSqlDataType.UserDefined(typeQid);
@@ -1853,7 +1860,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 
 		/// <summary>
 		/// The index in the text of the end of the current PL/SQL unit: a line holding only a
-		/// slash, or the end of the text.
+		/// slash or GO, or the end of the text.
 		/// </summary>
 		private int findUnitEnd()
 		{

@@ -22,10 +22,17 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				
 			}
 			private InternalDataType languageDefinedDataType_;
+			private SqlDataType written_;
 			
 			internal LanguageDefined(InternalDataType languageDefinedDataType)
 			{
 				languageDefinedDataType_ = languageDefinedDataType;
+			}
+			
+			/// <summary> A parameter's type as a column's: as written outside the Oracle family. </summary>
+			internal LanguageDefined(InternalDataType languageDefinedDataType, SqlDataType written):this(languageDefinedDataType)
+			{
+				written_ = written;
 			}
 			
 			internal override bool equals(PlSqlDataType dataType)
@@ -37,6 +44,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			
 			internal override INativeDataType getINativeDataType(IDatabase database)
 			{
+				if (written_ != null)
+					return written_.getINativeDataType(database);
 				return LanguageDefinedDataType_.getINativeDataType(database);
 			}
 			

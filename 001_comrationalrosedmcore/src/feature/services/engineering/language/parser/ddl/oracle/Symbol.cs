@@ -3901,6 +3901,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			
 			private System.Collections.ArrayList bases;
 			private SqlDataType dataType;
+			internal bool Identity;
 			private System.String defaultExprString;
 			private SqlExpression defaultExpr;
 			private IColumn iColumn;
@@ -3948,6 +3949,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				iColumn.setAsNullable();
 				
 				iColumn.NativeDataType = DataType.getINativeDataType(iDatabase);
+				if (Identity)
+					iColumn.setAsIdentity();
 				
 				// Defaults are classified without regard to case: no default is 8, SYSDATE is 0,
 				// USER is 5, UID is 1, NULL is 9, an empty text is 7, and any other expression is
