@@ -73,19 +73,19 @@ namespace DataModeler.Tests
     {
         private class Options : IForwardEngineeringCallback, LanguageMessageID
         {
-            public bool Quoted, Qualified;
+            public bool Quoted, Qualified, Units;
             public readonly List<string> Log = new List<string>();
             public int DatabaseVersion { get; set; }
             public bool generateFullyQualifiedNames() { return Qualified; }
             public bool generateQuotedIdentifiers() { return Quoted; }
             public bool generateDropStatements() { return false; }
-            public bool generateComments() { return false; }
+            public bool generateComments() { return Units; }
             public bool generateTables() { return true; }
             public bool generateTablespaces() { return false; }
             public bool generateIndexes() { return true; }
-            public bool generateStoredProcedures() { return false; }
+            public bool generateStoredProcedures() { return Units; }
             public bool generateViews() { return false; }
-            public bool generateTriggers() { return false; }
+            public bool generateTriggers() { return Units; }
             public bool generateConsFromOtherSchemas() { return true; }
             public void update(int percentComplete) { }
             public void updateWithMessage(int percentComplete, int statusMessageIdentity, string[] statusMessageParameters) { }
@@ -192,12 +192,33 @@ namespace DataModeler.Tests
             finally { File.Delete(file); }
         }
 
+        /// <summary>SQL Server's DDL: an identity column, the delete rule, a trigger, a procedure
+        /// with an OUTPUT parameter and its comment in front, and no COMMENT ON.</summary>
         [Fact]
         public void ForwardEngineeringQuotesAndQualifiesNamesForTheTarget()
         {
-            string ddl = forwardEngineer(twoRelatedTables(DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_2000x), new Options { Quoted = true, Qualified = true });
+            ISchema schema = twoRelatedTables(DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_2000x);
+            ITable emp = schema.getTable("EMP");
+            emp.getColumn("EMPNO").setAsIdentity();
+            emp.getColumn("DEPTNO").setComment("Department");
+            emp.getColumn("DEPTNO").ForeignKeyConstraints[0].getRelationship().ReferentialIntegrityDeleteRuleType = ReferentialIntegrityRuleTypeEnumeration_Fields.CASCADE;
+            emp.getColumn("DEPTNO").ForeignKeyConstraints[0].getRelationship().ReferentialIntegrityUpdateRuleType = ReferentialIntegrityRuleTypeEnumeration_Fields.NO_ACTION;
+            ITrigger trigger = emp.addTrigger("EMP_TU");
+            trigger.setAsUpdateEvent();
+            trigger.ActionBody = "RETURN";
+            IStoredProcedure procedure = schema.addStoredProcedurePackage("P").addStoredProcedure("EMP_COUNT");
+            procedure.setComment("Counts");
+            procedure.ActionBody = "SELECT @CNT = COUNT(*) FROM S.EMP";
+            IStoredProcedureParameter count = procedure.addStoredProcedureParameter("CNT");
+            count.NativeDataType = schema.OwningDatabase.getDatabaseDataTypeResolver().createNativeDataType("INT");
+            count.ParameterDirectionType = 1;
+            string ddl = forwardEngineer(schema, new Options { Quoted = true, Qualified = true, Units = true });
             Assert.StartsWith("CREATE TABLE \"S\".\"DEPT\" (\r\n\t\"DEPTNO\" INTEGER NOT NULL,\r\n\tCONSTRAINT \"PK_DEPT\" PRIMARY KEY (\"DEPTNO\")", ddl);
-            Assert.EndsWith("ALTER TABLE \"S\".\"EMP\" ADD CONSTRAINT \"FK_EMP_DEPT\" FOREIGN KEY (\"DEPTNO\") REFERENCES \"S\".\"DEPT\" (\"DEPTNO\") ;\r\n", ddl);
+            Assert.Contains("\"EMPNO\" INTEGER IDENTITY(1, 1) NOT NULL,", ddl);
+            Assert.Contains("ALTER TABLE \"S\".\"EMP\" ADD CONSTRAINT \"FK_EMP_DEPT\" FOREIGN KEY (\"DEPTNO\") REFERENCES \"S\".\"DEPT\" (\"DEPTNO\")  ON DELETE CASCADE;", ddl);
+            Assert.Contains("CREATE TRIGGER \"S\".\"EMP_TU\" ON \"S\".\"EMP\" FOR INSERT, UPDATE AS\r\nRETURN;", ddl);
+            Assert.Contains("\n/*Counts*/\nCREATE PROCEDURE \"S\".\"EMP_COUNT\" @CNT INT OUTPUT AS\r\nSELECT @CNT = COUNT(*) FROM S.EMP;", ddl);
+            Assert.DoesNotContain("COMMENT ON", ddl);
         }
 
         private class Interaction : IDdlParserInteraction

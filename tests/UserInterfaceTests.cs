@@ -260,15 +260,22 @@ namespace DataModeler.Tests
 
         /// <summary>The host's Reverse Engineer entry, through the wizard's pages as the user goes:
         /// a DDL script, first with no path (refused), then picked with its target; Finish. The
-        /// Oracle family takes the Oracle layer's types, another target its own as written.</summary>
+        /// Oracle family takes the Oracle layer's types, another target its own as written. A SQL
+        /// Server script ends its statements with GO lines and has its trigger and procedure forms.</summary>
         [Theory]
-        [InlineData("Oracle 9.x", "Oracle 9i", "NUMBER(7,2)")]
-        [InlineData("Microsoft SQL Server 7.x", "SQL Server 7.0", "DECIMAL(7,2)")]
-        public void ReverseEngineeringWizardReadsTheScriptPickedOnItsPagesIntoTheHostModel(string targetName, string targetDatabase, string salType)
+        [InlineData("Oracle 9.x", "Oracle 9i", "NUMBER(7,2)", false)]
+        [InlineData("Microsoft SQL Server 7.x", "SQL Server 7.0", "DECIMAL(7,2)", false)]
+        [InlineData("Microsoft SQL Server 2000.x", "SQL Server 2000", "DECIMAL(7,2)", true)]
+        public void ReverseEngineeringWizardReadsTheScriptPickedOnItsPagesIntoTheHostModel(string targetName, string targetDatabase, string salType, bool sqlServerForms)
         {
             var texts = Texts();
             string script = Path.GetTempFileName();
-            File.WriteAllText(script,
+            File.WriteAllText(script, sqlServerForms ?
+                "CREATE TABLE DEPT (DEPTNO NUMERIC(2) NOT NULL, DNAME VARCHAR(14), CONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO))\nGO\n" +
+                "CREATE TABLE EMP (EMPNO INT IDENTITY(1,1) PRIMARY KEY, SAL DECIMAL(7,2) DEFAULT 0,\n  DEPTNO NUMERIC(2) CONSTRAINT FK_EMP_DEPT REFERENCES DEPT ON DELETE CASCADE)\nGO\n" +
+                "CREATE INDEX EMP_SAL ON EMP (SAL)\nGO\n" +
+                "CREATE TRIGGER EMP_BI ON EMP FOR INSERT, UPDATE AS\nUPDATE EMP SET SAL = 0 WHERE EMPNO IN (SELECT EMPNO FROM inserted)\nGO\n" +
+                "CREATE PROCEDURE RAISE_SAL @P_EMPNO INT, @P_NEW DECIMAL(7,2) OUTPUT AS\nSELECT @P_NEW = 0\nGO\n" :
                 "CREATE TABLE DEPT (DEPTNO NUMBER(2) NOT NULL, DNAME VARCHAR2(14), CONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO));\n" +
                 "CREATE TABLE EMP (EMPNO NUMBER(4) PRIMARY KEY, SAL DECIMAL(7,2) DEFAULT 0,\n" +
                 "  DEPTNO NUMBER(2) CONSTRAINT FK_EMP_DEPT REFERENCES DEPT ON DELETE CASCADE);\n" +
@@ -305,10 +312,17 @@ namespace DataModeler.Tests
                 }
                 finally { File.Delete(script); }
                 Assert.Equal(new[] { "no header", "Select Type", "Select File", "refused", "Select File", "Select Options", "no header" }, seen);
-                Assert.Equal("Employees", host.Find("Logical View::Schemas::S_0::EMP").Documentation);
-                Assert.Equal(new[] { "Index", "Trigger", "SP", "SP" }, new[] { "EMP::EMP_SAL", "EMP::EMP_BI", "Oracle Stored Procedures::EMP_COUNT", "EMP_API::HIRE" }.Select(n => host.Find("Logical View::Schemas::S_0::" + n).Stereotype));
-                Assert.Equal("True", host.Find("Logical View::Schemas::S_0::Oracle Stored Procedures::RAISE_SAL::P_NEW").GetPropertyValue("Data Modeler", "isOutParameter"));
-                Assert.Equal(host.Find("Logical View::Schemas::S_0::EMP::SAL").GetUniqueID(), host.Find("Logical View::Schemas::S_0::EMP::EMP_BI").GetPropertyValue("Data Modeler", "KeyList"));
+                string at = sqlServerForms ? "@" : "";
+                Assert.Equal(new[] { "Index", "Trigger", "SP" }, new[] { "EMP::EMP_SAL", "EMP::EMP_BI", "Oracle Stored Procedures::RAISE_SAL" }.Select(n => host.Find("Logical View::Schemas::S_0::" + n).Stereotype));
+                Assert.Equal("True", host.Find("Logical View::Schemas::S_0::Oracle Stored Procedures::RAISE_SAL::" + at + "P_NEW").GetPropertyValue("Data Modeler", "isOutParameter"));
+                if (sqlServerForms)
+                    Assert.Equal("True", host.Find("Logical View::Schemas::S_0::EMP::EMPNO").GetPropertyValue("Data Modeler", "IsIdentity"));
+                else
+                {
+                    Assert.Equal("Employees", host.Find("Logical View::Schemas::S_0::EMP").Documentation);
+                    Assert.Equal(new[] { "SP", "SP" }, new[] { "Oracle Stored Procedures::EMP_COUNT", "EMP_API::HIRE" }.Select(n => host.Find("Logical View::Schemas::S_0::" + n).Stereotype));
+                    Assert.Equal(host.Find("Logical View::Schemas::S_0::EMP::SAL").GetUniqueID(), host.Find("Logical View::Schemas::S_0::EMP::EMP_BI").GetPropertyValue("Data Modeler", "KeyList"));
+                }
                 Assert.Equal(targetDatabase, host.Find("Component View::DB_0::DB_0").GetPropertyValue("Data Modeler", "TargetDatabase"));
                 IDMTable emp = new DMFactory(new PersistentModelStoreSeed(host.App)).SchemaRoot.getPackage("S_0").getTable("EMP");
                 Assert.Equal(new[] { "EMPNO", "SAL", "DEPTNO" }, Array.ConvertAll(emp.Columns, c => c.Name));
@@ -322,7 +336,7 @@ namespace DataModeler.Tests
                 IModelStoreDataModelConnection connection = new ModelStoreConnectionFactory().createModelStoreDataModelConnection(
                     new PersistentModelStoreSeed(host.App, null, new InteractionEventController(new ConnectivityTests.Events())), new TransitoryModelStoreSeed(IGraphConfigurationFactory_Fields.GRAPH_CONFIGURATION_COMPLETE, 0, 25, 0));
                 connection.refreshTransitoryModelStoreFromPersistentModelStore();
-                Assert.NotNull(connection.TransitoryDataModel.getDatabase("DB_0").getSchema("S_0").getStoredProcedurePackage("Oracle Stored Procedures").getStoredProcedure("RAISE_SAL").getStoredProcedureParameter("P_NEW"));
+                Assert.NotNull(connection.TransitoryDataModel.getDatabase("DB_0").getSchema("S_0").getStoredProcedurePackage("Oracle Stored Procedures").getStoredProcedure("RAISE_SAL").getStoredProcedureParameter(at + "P_NEW"));
             }
         }
 
