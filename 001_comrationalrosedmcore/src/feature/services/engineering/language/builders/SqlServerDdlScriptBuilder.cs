@@ -142,7 +142,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			}
 			bool insteadOf = trigger.TriggerType == 2 && definitionOf(trigger.getOwningEntity().getOwningSchema()).supportsInsteadOfTrigger();
 			System.String events = (trigger.InsertEvent ? ", INSERT" : "") + (trigger.UpdateEvent ? ", UPDATE" : "") + (trigger.DeleteEvent ? ", DELETE" : "");
-			DdlStatement statement = new DdlStatement("CREATE TRIGGER " + triggerName + " ON " + tableName + (insteadOf ? " INSTEAD OF " : " FOR ") + events.Substring(2) + " AS\r\n" + trigger.ActionBody, trigger);
+			DdlStatement statement = new DdlStatement("CREATE TRIGGER " + triggerName + " ON " + tableName + (insteadOf ? " INSTEAD OF " : " FOR ") + events.TrimStart(',', ' ') + " AS\r\n" + trigger.ActionBody, trigger);
 			script.addCreateTriggerStatement(statement);
 			completeShortenNameMode();
 			return statement;
