@@ -206,6 +206,7 @@ namespace DataModeler.Tests
             public readonly List<ParseException> Errors = new List<ParseException>();
             public IDataModel DataModel { get { return Model; } }
             public sbyte DatabaseType { get { return DatabaseTypeEnumeration_Fields.ORACLE_9x; } }
+            public string DefaultSchemaName { get { return null; } }
             public bool parseError(ParseException exception) { Errors.Add(exception); return true; }
             public bool parseError(string errorMessage) { return true; }
             public void updateStatus(int percentComplete) { }

@@ -276,8 +276,12 @@ namespace DataModeler.Tests
             public void updateWithMessage(int percentComplete, int featureID, int messageID, object parameters) { Percent = percentComplete; }
         }
 
-        [Fact]
-        public void ComparingASchemaWithAScriptThatHasAnotherColumnListsThatColumn()
+        /// <summary>A script's table qualified with the schema's name, and one it leaves unqualified,
+        /// which belongs to the schema being compared.</summary>
+        [Theory]
+        [InlineData("S.ORDERS")]
+        [InlineData("ORDERS")]
+        public void ComparingASchemaWithAScriptThatHasAnotherColumnListsThatColumn(string tableName)
         {
             AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
             var host = new RoseApplicationClass();
@@ -294,7 +298,7 @@ namespace DataModeler.Tests
             ordersTable.addPKConstraint("PK_ORDERS").addKey(id.UniqueId, 1);
             RoseCategory schema = host.CurrentModelObject.FindCategories("S").GetAt(1);
             string script = System.IO.Path.GetTempFileName();
-            System.IO.File.WriteAllText(script, "CREATE TABLE S.ORDERS (ID INT NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, NOTE VARCHAR(20));\n");
+            System.IO.File.WriteAllText(script, "CREATE TABLE " + tableName + " (ID INT NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, NOTE VARCHAR(20));\n");
             var user = new User();
             var progress = new Progress();
             var compared = new List<string>();

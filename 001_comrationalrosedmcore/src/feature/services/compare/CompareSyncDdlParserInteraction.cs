@@ -36,6 +36,13 @@ namespace com.rational.rose.dm.core.feature.services.compare {
 			}
 		}
 
+		/// <summary> The focal schema, the one being compared.</summary>
+		public virtual string DefaultSchemaName {
+			get {
+				return service.DataModel.schemaHasFocus() ? service.DataModel.FocalSchema.getName() : null;
+			}
+		}
+
 		ICompareWizardInteraction wizard;
 
 		/// <summary> Constructs a parser interaction on the wizard's DDL script file.</summary>

@@ -34,6 +34,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
                 return reverseEngineeringWizardInteraction.Target.ID;
             }
         }
+        virtual public string DefaultSchemaName
+        {
+            get
+            {
+                return null;
+            }
+        }
         protected internal IEngineeringWizardInteraction reverseEngineeringWizardInteraction = null;
         protected internal IDatabase database = null;
         protected internal IReverseEngineeringFromDBCallBack callBack = null;

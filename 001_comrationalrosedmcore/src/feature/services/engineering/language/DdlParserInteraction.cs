@@ -36,6 +36,14 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language
 			}
 			
 		}
+		virtual public string DefaultSchemaName
+		{
+			get
+			{
+				return null;
+			}
+			
+		}
 		private IUserInteractionConnection userInteractionConnection;
 		private System.String script;//string with the path to the DDLfile
 		private LanguageTranslationServices service;

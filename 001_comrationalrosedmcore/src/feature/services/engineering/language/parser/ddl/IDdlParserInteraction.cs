@@ -24,6 +24,15 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			
 		}
 		/// <summary>
+		/// The name of the schema a script's unqualified statements belong to; null puts them in a
+		/// new schema.
+		/// </summary>
+		string DefaultSchemaName
+		{
+			get;
+			
+		}
+		/// <summary>
 		/// Two overloads: one for a ParseException and one for a plain message. Both return a
 		/// Boolean.
 		/// </summary>

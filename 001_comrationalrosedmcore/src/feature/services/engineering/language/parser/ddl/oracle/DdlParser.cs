@@ -86,7 +86,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			ParserInfo.setParser(this, new Stack(), true);
 			try
 			{
-				ParserInfo.makeDefaultDb(iDatabase.getName(), ParserInfo.tempString());
+				string defaultSchemaName = DdlParserInteraction.DefaultSchemaName;
+				ParserInfo.makeDefaultDb(iDatabase.getName(), defaultSchemaName != null ? defaultSchemaName : ParserInfo.tempString());
 				ParserInfo.DefaultDb.IDatabase = iDatabase;
 				tables = new ArrayList(10);
 				views = new ArrayList(10);
@@ -118,8 +119,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 
 		/// <summary>
 		/// Posts every table, procedure and package, then every view, then every table's foreign
-		/// keys. Those of the default schema go into a new schema of the database, made only if
-		/// there are such.
+		/// keys. Those of the default schema go into a schema of the database named as
+		/// DdlParserInteraction.DefaultSchemaName, or else a new one, made only if there are such.
 		/// </summary>
 		private void postToModel(IDatabase iDatabase)
 		{
@@ -129,7 +130,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			{
 				Symbol.SchemaObject schemaObject = (Symbol.SchemaObject) schemaObjects[i];
 				if (schemaObject.OwningSchema.ISchema == null)
-					schemaObject.OwningSchema.ISchema = iDatabase.addSchema();
+					schemaObject.OwningSchema.ISchema = DdlParserInteraction.DefaultSchemaName != null ? iDatabase.addSchema(DdlParserInteraction.DefaultSchemaName) : iDatabase.addSchema();
 				schemaObject.postToModel();
 			}
 			for (int i = 0; i < tables.Count; i++)
