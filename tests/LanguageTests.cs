@@ -73,7 +73,7 @@ namespace DataModeler.Tests
     {
         private class Options : IForwardEngineeringCallback, LanguageMessageID
         {
-            public bool Quoted, Qualified;
+            public bool Quoted, Qualified, Triggers;
             public readonly List<string> Log = new List<string>();
             public int DatabaseVersion { get; set; }
             public bool generateFullyQualifiedNames() { return Qualified; }
@@ -85,7 +85,7 @@ namespace DataModeler.Tests
             public bool generateIndexes() { return true; }
             public bool generateStoredProcedures() { return false; }
             public bool generateViews() { return false; }
-            public bool generateTriggers() { return false; }
+            public bool generateTriggers() { return Triggers; }
             public bool generateConsFromOtherSchemas() { return true; }
             public void update(int percentComplete) { }
             public void updateWithMessage(int percentComplete, int statusMessageIdentity, string[] statusMessageParameters) { }
@@ -198,6 +198,27 @@ namespace DataModeler.Tests
             string ddl = forwardEngineer(twoRelatedTables(DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_2000x), new Options { Quoted = true, Qualified = true });
             Assert.StartsWith("CREATE TABLE \"S\".\"DEPT\" (\r\n\t\"DEPTNO\" INTEGER NOT NULL,\r\n\tCONSTRAINT \"PK_DEPT\" PRIMARY KEY (\"DEPTNO\")", ddl);
             Assert.EndsWith("ALTER TABLE \"S\".\"EMP\" ADD CONSTRAINT \"FK_EMP_DEPT\" FOREIGN KEY (\"DEPTNO\") REFERENCES \"S\".\"DEPT\" (\"DEPTNO\") ;\r\n", ddl);
+        }
+
+        [Fact]
+        public void ForwardEngineeringATriggerEnforcedRelationshipWritesTheShippedTemplatesTriggersAndNoForeignKey()
+        {
+            ISchema schema = twoRelatedTables(DatabaseTypeEnumeration_Fields.ORACLE_9x);
+            IRelationship relationship = schema.getTable("EMP").getReferenceConstraint("FK_EMP_DEPT").getRelationship();
+            relationship.ReferentialIntegrityEnforcementMethod = ReferentialIntegrityEnforcementMethodEnumeration_Fields.THROUGH_TRIGGER;
+            relationship.ReferentialIntegrityDeleteRuleType = ReferentialIntegrityRuleTypeEnumeration_Fields.CASCADE;
+            relationship.ReferentialIntegrityUpdateRuleType = ReferentialIntegrityRuleTypeEnumeration_Fields.RESTRICT;
+            relationship.setWithReferentialIntegrityInsertRestriction();
+
+            string ddl = forwardEngineer(schema, new Options { Triggers = true });
+
+            Assert.DoesNotContain("FOREIGN KEY", ddl);
+            Assert.Contains("AFTER DELETE ON DEPT\r\nFOR EACH ROW\r\nBEGIN\r\n\tDELETE FROM EMP\r\n\tWHERE EMP.DEPTNO = :OLD.DEPTNO;\r\nEND;", ddl);
+            Assert.Contains("BEFORE UPDATE OF DEPTNO ON DEPT\r\n", ddl);
+            Assert.Contains("IF children > 0 AND (:NEW.DEPTNO <> :OLD.DEPTNO) THEN", ddl);
+            Assert.Contains("BEFORE INSERT ON EMP\r\n", ddl);
+            Assert.Contains("WHERE DEPT.DEPTNO = :NEW.DEPTNO;", ddl);
+            Assert.Equal(3, ddl.Split(new[] { "CREATE TRIGGER" }, System.StringSplitOptions.None).Length - 1);
         }
 
         private class Interaction : IDdlParserInteraction

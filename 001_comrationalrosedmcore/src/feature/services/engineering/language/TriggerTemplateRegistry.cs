@@ -156,7 +156,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language
 
             // The check also accepts an existing directory, so an unmatched type code returns the
             // vendor directory itself. For example, database type 9 with type 1 gives
-            // "<InstallDir>\Template\Oracle\ParentRestrictDelete.Template".
+            // "<InstallDir>\Template\Oracle\ParentRestrictDelete.Template", with the system's
+            // directory separator.
+            filename = filename.Replace('\\', System.IO.Path.DirectorySeparatorChar);
             System.IO.FileInfo dir = new System.IO.FileInfo(filename);
             if (System.IO.File.Exists(dir.FullName) || System.IO.Directory.Exists(dir.FullName))
                 return filename;
