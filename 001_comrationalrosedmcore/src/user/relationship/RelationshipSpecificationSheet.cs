@@ -8,7 +8,7 @@ using com.rational.rose.dm.util.resources;
 namespace com.rational.rose.dm.core.user.relationship
 {
 	/// <summary>
-	/// Relationship specification dialog with the General and Migrated Keys pages.
+	/// Relationship specification dialog with the General, Migrated Keys and referential integrity pages.
 	/// </summary>
 	public class RelationshipSpecificationSheet : PropertySheet
 	{
@@ -20,6 +20,7 @@ namespace com.rational.rose.dm.core.user.relationship
 			
 			addPropertyPage(new GeneralPage(m_theTabControl));
 			addPropertyPage(new MigratedKeysPage(m_theTabControl));
+			addPropertyPage(new RITypePage(m_theTabControl));
 		}
 		
 		protected internal override void  updateTitleBarText()

@@ -1913,5 +1913,6 @@ namespace com.rational.rose.dm.util
 		public static readonly System.String FE_COMPLETION_PAGE_TITLE_TEXT = "FE_COMPLETION_PAGE_TITLE_TEXT";
 		public static readonly System.String FE_COMPLETION_PAGE_DESCRIPTION_TEXT = "FE_COMPLETION_PAGE_DESCRIPTION_TEXT";
 		public static readonly System.String COLUMN_TYPE_TAB_TEXT = "COLUMN_TYPE_TAB_TEXT";
+		public static readonly System.String RI_TAB_TEXT = "RI_TAB_TEXT";
 	}
 }
