@@ -355,6 +355,65 @@ namespace DataModeler.Tests
             }
         }
 
+        /// <summary>The relationship sheet's Referential Integrity page: Triggers, parent delete
+        /// Cascade, parent update Restrict and the child restriction, then OK, reach the host model,
+        /// and the sheet opens again with them.</summary>
+        [Fact]
+        public void RelationshipSheetsReferentialIntegrityPageStoresItsChoiceInTheModel()
+        {
+            var texts = Texts();
+            using (var host = new PlatformHost())
+            {
+                var factory = new DMFactory(new PersistentModelStoreSeed(host.App));
+                IDMPackage schema = factory.SchemaRoot.addPackage("S");
+                schema.Database = factory.addDatabase("DB");
+                schema.Database.setTargetDatabase("Oracle 9i");
+                IDMTable dept = schema.addTable("DEPT");
+                IDMColumn deptno = dept.addColumn("DEPTNO");
+                deptno.Type = "INTEGER";
+                deptno.setOrdinal(1);
+                IDMConstraint deptKey = dept.addPKConstraint("PK_DEPT");
+                deptKey.addKey(deptno.UniqueId, 1);
+                IDMTable emp = schema.addTable("EMP");
+                IDMColumn empDept = emp.addColumn("DEPTNO");
+                empDept.Type = "INTEGER";
+                empDept.setOrdinal(1);
+                IDMConstraint foreignKey = emp.addFKConstraint("FK_EMP_DEPT");
+                foreignKey.addKey(empDept.UniqueId, 1);
+                IDMRelationship relationship = dept.addRelationship(emp);
+                relationship.ParentRole.setConstraintUniqueIdentity(deptKey.UniqueId);
+                relationship.ChildRole.setConstraintUniqueIdentity(foreignKey.UniqueId);
+                var item = host.Model.FindItemWithID(relationship.UniqueId.Identifier);
+                string[] shown = null;
+                foreach (bool edit in new[] { true, false })
+                    Drive(() => host.App.OpenSpecification(item), f =>
+                    {
+                        var tabs = f.Controls.OfType<TabControl>().Single();
+                        tabs.SelectedIndex = 2;
+                        if (edit)
+                            All(tabs.SelectedTab).OfType<RadioButton>().First(r => r.Text == texts.queryString("TRIGGERS_LABEL_TEXT")).Checked = true;
+                        var rules = All(tabs.SelectedTab).OfType<ComboBox>().Where(c => c.Enabled).OrderBy(c => c.Top).ToList();
+                        var restrict = All(tabs.SelectedTab).OfType<CheckBox>().Single();
+                        if (edit)
+                        {
+                            rules[0].SelectedIndex = rules[0].FindStringExact(texts.queryString("RI_RESTRICT"));
+                            rules[1].SelectedIndex = rules[1].FindStringExact(texts.queryString("RI_CASCADE"));
+                            restrict.Checked = true;
+                            ((Button) f.AcceptButton).PerformClick();
+                        }
+                        else
+                        {
+                            shown = new[] { tabs.SelectedTab.Text, rules[0].Text, rules[1].Text, restrict.Checked.ToString() };
+                            ((Button) f.CancelButton).PerformClick();
+                        }
+                        return false;
+                    });
+                Assert.Equal(new[] { "Trigger", "Restrict", "Cascade" }, new[] { relationship.getRIMethod(), relationship.getParentUpdateRule(), relationship.getParentDeleteRule() });
+                Assert.True(relationship.getChildInsertRestrict());
+                Assert.Equal(new[] { "Referential Integrity", "RESTRICT", "CASCADE", "True" }, shown);
+            }
+        }
+
         [Fact]
         public void DomainSheetsTypePageChangesTheDomainsType()
         {
