@@ -221,6 +221,27 @@ namespace DataModeler.Tests
             Assert.DoesNotContain("COMMENT ON", ddl);
         }
 
+        [Fact]
+        public void ForwardEngineeringATriggerEnforcedRelationshipWritesTheShippedTemplatesTriggersAndNoForeignKey()
+        {
+            ISchema schema = twoRelatedTables(DatabaseTypeEnumeration_Fields.ORACLE_9x);
+            IRelationship relationship = schema.getTable("EMP").getReferenceConstraint("FK_EMP_DEPT").getRelationship();
+            relationship.ReferentialIntegrityEnforcementMethod = ReferentialIntegrityEnforcementMethodEnumeration_Fields.THROUGH_TRIGGER;
+            relationship.ReferentialIntegrityDeleteRuleType = ReferentialIntegrityRuleTypeEnumeration_Fields.CASCADE;
+            relationship.ReferentialIntegrityUpdateRuleType = ReferentialIntegrityRuleTypeEnumeration_Fields.RESTRICT;
+            relationship.setWithReferentialIntegrityInsertRestriction();
+
+            string ddl = forwardEngineer(schema, new Options { Units = true });
+
+            Assert.DoesNotContain("FOREIGN KEY", ddl);
+            Assert.Contains("AFTER DELETE ON DEPT\r\nFOR EACH ROW\r\nBEGIN\r\n\tDELETE FROM EMP\r\n\tWHERE EMP.DEPTNO = :OLD.DEPTNO;\r\nEND;", ddl);
+            Assert.Contains("BEFORE UPDATE OF DEPTNO ON DEPT\r\n", ddl);
+            Assert.Contains("IF children > 0 AND (:NEW.DEPTNO <> :OLD.DEPTNO) THEN", ddl);
+            Assert.Contains("BEFORE INSERT ON EMP\r\n", ddl);
+            Assert.Contains("WHERE DEPT.DEPTNO = :NEW.DEPTNO;", ddl);
+            Assert.Equal(3, ddl.Split(new[] { "CREATE TRIGGER" }, System.StringSplitOptions.None).Length - 1);
+        }
+
         private class Interaction : IDdlParserInteraction
         {
             public readonly IDataModel Model = newModel();
