@@ -143,9 +143,10 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.definition
 		{
 			return new sbyte[]{ 0, 1, 2};
 		}
+		/// <summary> None and WITH CHECK OPTION, which the parser stores as 1. </summary>
 		public override sbyte[] enumerateCheckOptions()
 		{
-			return new sbyte[]{ 0, 2};
+			return new sbyte[]{ 0, 1};
 		}
 		public override bool supportsSnapshotViews()
 		{
