@@ -133,7 +133,7 @@ namespace DataModeler.Tests
         }
 
         [Fact]
-        public void ForwardEngineeringASchemaOfTheHostWritesItsTablesKeysAndTheRelationshipToAFile()
+        public void ForwardEngineeringASchemaOfTheHostWritesItsTablesKeysRelationshipTriggerProcedureAndPackageToAFile()
         {
             AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
             var host = new RoseApplicationClass();
@@ -159,6 +159,35 @@ namespace DataModeler.Tests
             IDMRelationship relationship = dept.addRelationship(emp);
             relationship.ParentRole.setConstraintUniqueIdentity(deptKey.UniqueId);
             relationship.ChildRole.setConstraintUniqueIdentity(foreignKey.UniqueId);
+            relationship.setParentDeleteRule(TriggerRule_Fields.cascade);
+            // A row trigger, a procedure with an OUT parameter and a package, as a script's reverse engineering leaves them.
+            IDMTrigger trigger = emp.addTrigger("EMP_BU");
+            trigger.setType(com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data.TriggerType_Fields.Before);
+            trigger.setUpdateEvent(true);
+            trigger.addKey(empDept.UniqueId, 1);
+            trigger.setIsRow(true);
+            trigger.RefNewRow = "N";
+            trigger.WhenClause = "WHEN ( N.DEPTNO > 0 )";
+            trigger.TriggerBody = "BEGIN\r\n  :N.DEPTNO := ABS(:N.DEPTNO);\r\nEND;";
+            IDMStoredProcedure procedure = schema.addStoredProcedurePackage("Oracle Stored Procedures").addStoredProcedure("GET_DEPT");
+            procedure.setProcType("Procedure");
+            procedure.StoredProcedureBody = "BEGIN\r\n  SELECT DEPTNO INTO P_DEPT FROM EMP WHERE EMPNO = P_EMPNO;\r\nEND;";
+            IDMParameter inParameter = procedure.addParameter("P_EMPNO", 1);
+            inParameter.Type = "INTEGER";
+            inParameter.setOrdinal(1);
+            IDMParameter outParameter = procedure.addParameter("P_DEPT", 2);
+            outParameter.Type = "INTEGER";
+            outParameter.setOrdinal(2);
+            outParameter.setInParameter(false);
+            outParameter.setOutParameter(true);
+            IDMStoredProcedurePackage package = schema.addStoredProcedurePackage("EMP_API");
+            package.setAsPackage(true);
+            IDMStoredProcedure hire = package.addStoredProcedure("HIRE");
+            hire.setProcType("Procedure");
+            hire.StoredProcedureBody = "BEGIN\r\n  NULL;\r\nEND;";
+            IDMParameter hireParameter = hire.addParameter("P_EMPNO", 1);
+            hireParameter.Type = "INTEGER";
+            hireParameter.setOrdinal(1);
             string file = Path.GetTempFileName();
             var user = new ConnectivityTests.LogOnly();
             bool committed = false;
@@ -167,7 +196,8 @@ namespace DataModeler.Tests
             {
                 wizard.ScriptPath = file;
                 wizard.GenerateComments = false;
-                wizard.GenerateTriggers = false;
+                wizard.GenerateTriggers = true;
+                wizard.GenerateStoredProcedures = true;
                 committed = wizard.commit(new ConnectivityTests.Status());
                 return UserInteractionResult_Fields.ok;
             };
@@ -178,12 +208,20 @@ namespace DataModeler.Tests
             try
             {
                 Assert.True(committed, string.Join("\n", user.Log));
-                // Oracle statements end with a line "/"; the tables come in either order, the foreign key after both.
+                // Oracle statements end with a line "/"; the tables come in either order, the foreign key after both,
+                // then the package, its body and the procedure, the trigger last.
                 var statements = new List<string>(File.ReadAllText(file).TrimEnd().Split(new[] { "\r\n/\r\n" }, System.StringSplitOptions.None));
-                Assert.Equal(3, statements.Count);
-                statements[2] = statements[2].Substring(0, statements[2].Length - "\r\n/".Length);
-                Assert.Equal("ALTER TABLE EMP ADD CONSTRAINT FK_EMP_DEPT FOREIGN KEY (DEPTNO) REFERENCES DEPT (DEPTNO) ", statements[2]);
-                statements.RemoveAt(2);
+                Assert.Equal(7, statements.Count);
+                statements[6] = statements[6].Substring(0, statements[6].Length - "\r\n/".Length);
+                Assert.Equal("ALTER TABLE EMP ADD CONSTRAINT FK_EMP_DEPT FOREIGN KEY (DEPTNO) REFERENCES DEPT (DEPTNO) ON DELETE CASCADE", statements[2]);
+                Assert.Equal("CREATE TRIGGER EMP_BU BEFORE UPDATE OF DEPTNO ON EMP REFERENCING NEW AS N FOR EACH ROW WHEN ( N.DEPTNO > 0 )\r\nBEGIN\r\n  :N.DEPTNO := ABS(:N.DEPTNO);\r\nEND;", statements[6]);
+                var procedures = statements.GetRange(3, 3);
+                procedures.Sort(System.StringComparer.Ordinal);
+                Assert.Equal(new List<string> {
+                    "CREATE PACKAGE BODY EMP_API AS\r\n\tPROCEDURE HIRE (P_EMPNO IN INTEGER) IS\r\nBEGIN\r\n  NULL;\r\nEND;\r\nEND EMP_API;",
+                    "CREATE PACKAGE EMP_API AS\r\n\tPROCEDURE HIRE (P_EMPNO IN INTEGER);\r\nEND EMP_API;",
+                    "CREATE PROCEDURE GET_DEPT (P_EMPNO IN INTEGER, P_DEPT OUT INTEGER) IS\r\nBEGIN\r\n  SELECT DEPTNO INTO P_DEPT FROM EMP WHERE EMPNO = P_EMPNO;\r\nEND;" }, procedures);
+                statements.RemoveRange(2, 5);
                 statements.Sort(System.StringComparer.Ordinal);
                 Assert.Equal(new List<string> {
                     "CREATE TABLE DEPT (\r\n\tDEPTNO INTEGER NOT NULL,\r\n\tCONSTRAINT PK_DEPT PRIMARY KEY (DEPTNO)\r\n\t)",
