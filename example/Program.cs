@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using Microsoft.Win32;
 using Interop.Rational.RationalRose;
 using com.rational.rose.dm.core.collaboration.interaction;
@@ -45,6 +46,7 @@ namespace HostExample
 		public Program(string installDirectory)
 		{
 			writeInstallerRegistryValues(installDirectory);
+			writeDB2DataSource();
 
 			m_app = new RoseApplicationClass();
 			// The default the add-in's property set gives the host: no element is a data-model item
@@ -66,6 +68,19 @@ namespace HostExample
 				key.SetValue("InstallDir", installDirectory);
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConsts_Fields.ROSE_KEY_ROOT))
 				key.SetValue(RegistryConsts_Fields.HELP_DIR_VALUE, installDirectory);
+		}
+
+		/// <summary>What a DB2 client's set-up registers: a machine ODBC data source under the DB2
+		/// driver. It is named after the PostgreSQL database that ADODB_POSTGRESQL names, whose
+		/// SYSCAT and SYSIBM stand-ins answer for DB2 (README).</summary>
+		private static void writeDB2DataSource()
+		{
+			Match database = Regex.Match(Environment.GetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE) ?? "", @"Database=([^;]+)", RegexOptions.IgnoreCase);
+			string name = database.Success ? database.Groups[1].Value.Trim().ToUpperInvariant() : "DM";
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ODBC\ODBC.INI\ODBC Data Sources"))
+				key.SetValue(name, "IBM DB2 ODBC DRIVER");
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ODBC\ODBC.INI\" + name))
+				key.SetValue("Driver", "DB2CLI.DLL");
 		}
 
 		/// <summary>Activates the add-in (it activates its communicator) and opens the empty model.</summary>

@@ -7,6 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using Npgsql;
 
 namespace ADODB
@@ -85,7 +86,17 @@ namespace ADODB
 
         public virtual Recordset Execute(string CommandText, out object RecordsAffected, int Options)
         {
-            return execute(CommandText, null, out RecordsAffected);
+            return execute(db2Dialect(CommandText), null, out RecordsAffected);
+        }
+
+        /// <summary>A statement on DB2's catalog (SYSCAT., SYSIBM.) in PostgreSQL's forms: CHAR(x) and
+        /// LONG_VARCHAR(x) as x, a bare DEFAULT or CHECK in the select list as the quoted column name.</summary>
+        private static string db2Dialect(string sql)
+        {
+            if (sql == null || !Regex.IsMatch(sql, @"\bSYS(CAT|IBM)\.", RegexOptions.IgnoreCase))
+                return sql;
+            sql = Regex.Replace(sql, @"\b(LONG_VARCHAR|CHAR)\(([^()]*)\)", "($2)", RegexOptions.IgnoreCase);
+            return Regex.Replace(sql, @"(?<=[\s,])(DEFAULT|CHECK)(?=\s*(,|\bFROM\b))", m => "\"" + m.Value.ToLowerInvariant() + "\"", RegexOptions.IgnoreCase);
         }
 
         /// <summary>Returns the OLE DB schema rowset of the given kind (a SchemaEnum number),
