@@ -3,11 +3,11 @@
 -- Run it once in the PostgreSQL database the ADODB replacement connects to (see README):
 --   psql -d <database> -f stubs/DB2UDBCatalog.sql
 -- It creates the schema syscat with views of the catalog names and columns that the reader and
--- the wizard query. Every row is computed from
--- PostgreSQL's own catalogue: each PostgreSQL schema that holds the user's objects is a DB2
--- schema, names show in upper case, as DB2 keeps unquoted names, and PostgreSQL's tablespaces
--- are DB2's. The ADODB replacement turns CHAR(x), LONG_VARCHAR(x) and a bare DEFAULT in a select list into
--- PostgreSQL's forms (Connection.db2Dialect).
+-- the wizard query. Every row is computed from PostgreSQL's own catalogue: each PostgreSQL
+-- schema that holds the user's objects is a DB2 schema, names show in upper case, as DB2 keeps
+-- unquoted names, and PostgreSQL's tablespaces are DB2's. The ADODB replacement turns CHAR(x),
+-- LONG_VARCHAR(x) and a bare DEFAULT in a select list into PostgreSQL's forms
+-- (Connection.db2Dialect).
 
 set client_min_messages = warning;
 create schema if not exists syscat;

@@ -28,6 +28,8 @@ namespace DataModeler.Tests
     {
         private const string OWNER = "DMCT";
         private const string ORACLE = "Provider=MSDAORA.1;User ID=" + OWNER + ";Password=dm;Data Source=dm";
+        /// <summary>The PostgreSQL database, which the DB2 OS/390 stand-in gives as the DB2 database.</summary>
+        private static string DATABASE { get { return new Npgsql.NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE)).Database.ToUpperInvariant(); } }
         private const string SQLSERVER = "Provider=SQLOLEDB.1;User ID=dm;Password=dm;Data Source=127.0.0.1;Database=dm;Schema=dmct";
 
         static ConnectivityTests()
@@ -152,30 +154,46 @@ namespace DataModeler.Tests
         }
 
         /// <summary>Reads the owner into the database as PhysicalDatabaseServiceExecutive.execute
-        /// (and the database compare) have the reverse engineering do it for an Oracle target.</summary>
+        /// (and the database compare) have the reverse engineering do it: an Oracle owner as the
+        /// grantor schema, a DB2 schema as the catalog, for DB2 OS/390 the database as the catalog and the creator as table creator.</summary>
         private static void loadOwner(IDatabase database, IEngineeringWizardInteraction wizard)
         {
             var user = new LogOnly();
-            bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, wizard.Target.formatConnectionString() + ";Grantor Schema=" + OWNER,
+            string connection = wizard.Target.formatConnectionString();
+            if (wizard.Target.ID == DatabaseTypeEnumeration_Fields.IBM_DB2_7x)
+                connection += ";Initial Catalog=" + OWNER;
+            else if (wizard.Target.ID == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x)
+                connection += ";Initial Catalog=" + DATABASE + ";TBCREATOR =" + OWNER + ";";
+            else
+                connection += ";Grantor Schema=" + OWNER;
+            bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, connection,
                 new com.rational.rose.dm.core.feature.services.engineering.database.util.Utilities().convertToDBType(wizard.Target.ID),
                 null, new ErrorHandler(null, new UserInteractionConnection(user)), wizard, false, new System.Collections.ArrayList());
             Assert.True(loaded, string.Join("\n", user.Log));
         }
 
-        [Fact]
-        public void ReverseEngineeringAnOracleOwnerBuildsItsTablesColumnsAndKeys()
+        /// <summary>Oracle's dictionary, DB2 UDB's SYSCAT and DB2 OS/390's SYSIBM stand-ins, read as
+        /// the wizard has them read; the trigger and procedure of the two that read them.</summary>
+        [Theory]
+        [InlineData(DatabaseTypeNames_Fields.ORACLE_8x, "Oracle Stored Procedures")]
+        [InlineData(DatabaseTypeNames_Fields.IBM_DB2_7x, "DB2 Stored Procedures")]
+        [InlineData(DatabaseTypeNames_Fields.IBM_DB2_OS390_6x_7x, null)]
+        public void ReverseEngineeringAnOwnerBuildsItsTablesColumnsAndKeys(string targetName, string procedures)
         {
             var wizard = new ReverseEngineeringWizardInteraction(null);
-            wizard.Target = oracleTarget();
+            wizard.Target = new Target(targetName) { UserName = OWNER, Password = "dm", Service = "dm", DataSource = "DM", TableCreator = "" };
             wizard.Target.HasTrigger = true;
             wizard.Target.HasStoredProcedure = true;
             IDatabase database = newDatabase(wizard.Target.ID);
             loadOwner(database, wizard);
 
-            ISchema schema = database.getSchema(OWNER);
-            Assert.True(schema.getTable("EMP").getTrigger("EMP_BI").InsertEvent);
-            IStoredProcedure procedure = schema.getStoredProcedurePackage("Oracle Stored Procedures").getStoredProcedure("RAISE_SAL");
-            Assert.NotNull(procedure.getStoredProcedureParameter("P_PCT"));
+            ISchema schema = database.getSchema(wizard.Target.ID == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x ? DATABASE : OWNER);
+            if (procedures != null)
+            {
+                Assert.True(schema.getTable("EMP").getTrigger("EMP_BI").InsertEvent);
+                IStoredProcedure procedure = schema.getStoredProcedurePackage(procedures).getStoredProcedure("RAISE_SAL");
+                Assert.NotNull(procedure.getStoredProcedureParameter("P_PCT"));
+            }
             ITable emp = schema.getTable("EMP");
             foreach (var name in new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" })
                 Assert.NotNull(emp.getColumn(name));
