@@ -8,7 +8,8 @@
 -- database is the DB2 database (its default tablespace the storage group and table space), each
 -- PostgreSQL schema that holds the user's objects is a creator, and names show in upper case.
 -- The ADODB replacement turns a bare DEFAULT or CHECK in a select list into the quoted column
--- (Connection.db2Dialect).
+-- (Connection.db2Dialect). The reader takes the database for the schema it reads (the wizard lists
+-- the databases) and the creator from the Table creator box.
 
 set client_min_messages = warning;
 create schema if not exists sysibm;
@@ -83,27 +84,29 @@ create or replace view sysibm.syschecks as
    select c.tabschema as tbowner, c.tabschema as creator, db.dbid, c.tabname as tbname, c.constname as checkname, c.text as checkcondition
    from syscat.checks c cross join sysibm.sysdatabase db;
 
+-- Triggers and views as their statements, written with the creator's own names unqualified (the
+-- reader takes them into the schema of the database).
 create or replace view sysibm.systriggers as
    select t.trigname as name, t.trigschema as schema, t.definer as owner, t.tabschema as tbowner, t.tabname as tbname, db.dbid,
-          t.trigtime, t.trigevent, t.granularity, 1 as seqno, t.text, coalesce(t.remarks, '') as remarks
+          t.trigtime, t.trigevent, t.granularity, 1 as seqno, replace(t.text, t.tabschema || '.', '') as text, coalesce(t.remarks, '') as remarks
    from syscat.triggers t cross join sysibm.sysdatabase db;
 
 -- Procedures and functions; PARAMETER_STYLE D is DB2SQL.
 create or replace view sysibm.sysroutines as
-   select r.routineschema as schema, upper(r.definer) as owner, r.routinename as name, case r.prokind when 'p' then 'P' else 'F' end as routinetype,
+   select r.routineschema as schema, r.routineschema as owner, r.routinename as name, case r.prokind when 'p' then 'P' else 'F' end as routinetype,
           r.specificname, r.language, r.deterministic, 'D' as parameter_style, r.nullcall as null_call, r.implementation as external_name,
           r.parm_count as parm_count, coalesce(r.remarks, '') as remarks
    from syscat.dm_routines r;
 
 -- ROWTYPE is P (in), O (out), B (in and out) or C (a function's result, ORDINAL 0).
 create or replace view sysibm.sysparms as
-   select p.routineschema as schema, upper(r.definer) as owner, p.routinename as name, p.specificname, case p.prokind when 'p' then 'P' else 'F' end as routinetype,
+   select p.routineschema as schema, p.routineschema as owner, p.routinename as name, p.specificname, case p.prokind when 'p' then 'P' else 'F' end as routinetype,
           p.parmname, p.typename, p.typeschema, 0 as datatypeid, p.ordinal,
           case p.parm_mode when 'OUT' then 'O' when 'INOUT' then 'B' else 'P' end as rowtype, p.length, p.scale,
           case when p.codepage <> 0 then 'S' else ' ' end as subtype
    from syscat.dm_parms p join syscat.dm_routines r on r.specificname = p.specificname
    union all
-   select r.routineschema, upper(r.definer), r.routinename, r.specificname, 'F', '', ty.typename, ty.typeschema, 0, 0, 'C', ty.length, ty.scale,
+   select r.routineschema, r.routineschema, r.routinename, r.specificname, 'F', '', ty.typename, ty.typeschema, 0, 0, 'C', ty.length, ty.scale,
           case when ty.codepage <> 0 then 'S' else ' ' end
    from syscat.dm_routines r cross join lateral syscat.dm_type(r.prorettype, -1) ty
    where r.prokind = 'f';
@@ -114,5 +117,5 @@ create or replace view sysibm.sysdatatypes as
    from syscat.datatypes d;
 
 create or replace view sysibm.sysviews as
-   select v.viewname as name, v.viewschema as creator, v.seqno, case v.viewcheck when 'N' then 'N' else 'Y' end as "check", v.text
+   select v.viewname as name, v.viewschema as creator, v.seqno, case v.viewcheck when 'N' then 'N' else 'Y' end as "check", replace(v.text, v.viewschema || '.', '') as text
    from syscat.views v;

@@ -28,7 +28,7 @@ namespace DataModeler.Tests
     {
         private const string OWNER = "DMCT";
         private const string ORACLE = "Provider=MSDAORA.1;User ID=" + OWNER + ";Password=dm;Data Source=dm";
-        /// <summary>The PostgreSQL database, which the DB2 OS/390 stand-in gives as the DB2 database.</summary>
+        /// <summary>The PostgreSQL database: DB2 OS/390's database in its stand-in.</summary>
         private static string DATABASE { get { return new Npgsql.NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE)).Database.ToUpperInvariant(); } }
         private const string SQLSERVER = "Provider=SQLOLEDB.1;User ID=dm;Password=dm;Data Source=127.0.0.1;Database=dm;Schema=dmct";
 
@@ -155,7 +155,8 @@ namespace DataModeler.Tests
 
         /// <summary>Reads the owner into the database as PhysicalDatabaseServiceExecutive.execute
         /// (and the database compare) have the reverse engineering do it: an Oracle owner as the
-        /// grantor schema, a DB2 schema as the catalog, for DB2 OS/390 the database as the catalog and the creator as table creator.</summary>
+        /// grantor schema, a DB2 schema as the catalog, for DB2 OS/390 the database as the catalog (the wizard lists
+        /// the databases) and the schema as its table creator.</summary>
         private static void loadOwner(IDatabase database, IEngineeringWizardInteraction wizard)
         {
             var user = new LogOnly();
@@ -173,7 +174,8 @@ namespace DataModeler.Tests
         }
 
         /// <summary>Oracle's dictionary, DB2 UDB's SYSCAT and DB2 OS/390's SYSIBM stand-ins, read as
-        /// the wizard has them read; the trigger and procedure of the two that read them.</summary>
+        /// the wizard has them read (DB2 OS/390 into a schema named after its database); OS/390
+        /// asks for routines of a schema named as the database, which PostgreSQL's schema is not.</summary>
         [Theory]
         [InlineData(DatabaseTypeNames_Fields.ORACLE_8x, "Oracle Stored Procedures")]
         [InlineData(DatabaseTypeNames_Fields.IBM_DB2_7x, "DB2 Stored Procedures")]
@@ -188,9 +190,9 @@ namespace DataModeler.Tests
             loadOwner(database, wizard);
 
             ISchema schema = database.getSchema(wizard.Target.ID == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x ? DATABASE : OWNER);
+            Assert.True(schema.getTable("EMP").getTrigger("EMP_BI").InsertEvent);
             if (procedures != null)
             {
-                Assert.True(schema.getTable("EMP").getTrigger("EMP_BI").InsertEvent);
                 IStoredProcedure procedure = schema.getStoredProcedurePackage(procedures).getStoredProcedure("RAISE_SAL");
                 Assert.NotNull(procedure.getStoredProcedureParameter("P_PCT"));
             }

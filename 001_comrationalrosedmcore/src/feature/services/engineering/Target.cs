@@ -389,7 +389,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering
 		}
 
 		/// <summary>
-		/// The owners of user tables, read from the DBMS catalogue.
+		/// The owners of user tables, read from the DBMS catalogue; for DB2 OS/390 its databases,
+		/// which its reader takes for the schema (the creator is the Table creator).
 		/// </summary>
 		private string[] readOwners()
 		{
@@ -399,7 +400,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering
 			else if (isDB2())
 				sql = "SELECT DISTINCT TABSCHEMA FROM SYSCAT.TABLES WHERE TYPE = 'T'";
 			else if (id == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_5x || id == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x)
-				sql = "SELECT DISTINCT CREATOR FROM SYSIBM.SYSTABLES WHERE TYPE = 'T'";
+				sql = "SELECT NAME FROM SYSIBM.SYSDATABASE WHERE STGROUP <> ' '";
 			else
 				sql = "SELECT DISTINCT u.name FROM sysobjects o, sysusers u WHERE o.uid = u.uid AND o.type = 'U'";
 			string connectionString = formatConnectionString();
