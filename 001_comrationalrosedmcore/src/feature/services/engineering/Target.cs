@@ -239,9 +239,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering
 			return isSQLServer();
 		}
 
+		/// <summary>
+		/// SQL Server's and Sybase's catalog; DB2's schema and DB2 OS/390's database, which the
+		/// database compare reads as the catalog.
+		/// </summary>
 		public virtual bool queryRequireDatabase()
 		{
-			return isSQLServer() || isSybase();
+			return isSQLServer() || isSybase() || isDB2() || queryRequireTableCreator();
 		}
 
 		public virtual bool queryRequireService()
