@@ -202,6 +202,7 @@ namespace DataModeler.Tests
             Assert.Same(emp.getColumn("EMPNO"), Assert.Single(emp.PrimaryKeyConstraint.Columns));
             IForeignKeyConstraint foreignKey = emp.getForeignKeyConstraint("EMP_DEPT_FK");
             Assert.Same(emp.getColumn("DEPTNO"), Assert.Single(foreignKey.Columns));
+            Assert.Equal(ReferentialIntegrityRuleTypeEnum.CASCADE, foreignKey.getRelationship().ReferentialIntegrityDeleteRuleType);
             Assert.NotNull(schema.getTable("DEPT").PrimaryKeyConstraint);
         }
 

@@ -926,43 +926,42 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				if(comment != null)
 					fkConst.setComment(comment);
 
-				// Catalog rule codes map as follows: 0 is NONE, 1 is CASCADE, 2 is RESTRICTED, 3
-				// is SET_DEFAULT and 4 is SET_NULL. Any other code keeps the relationship's
-				// default rule.
+				// The rule codes are findRule's: 0 is CASCADE, 1 SET_NULL, 2 SET_DEFAULT, 3 NO ACTION
+				// (NONE) and 4 RESTRICT. Any other code keeps the relationship's default rule.
 				switch (referentialIntegrityUpdateRuleType)
 				{
-					case 0:
+					case 3:
 						fkRelationship.ReferentialIntegrityUpdateRuleType = ReferentialIntegrityRuleTypeEnum.NONE;
 						break;
-					case 3:
+					case 2:
 						fkRelationship.ReferentialIntegrityUpdateRuleType = ReferentialIntegrityRuleTypeEnum.SET_DEFAULT;
 						break;
-					case 4:
+					case 1:
 						fkRelationship.ReferentialIntegrityUpdateRuleType = ReferentialIntegrityRuleTypeEnum.SET_NULLABLE_COLUMNS;
 						break;
-					case 2:
+					case 4:
 						fkRelationship.ReferentialIntegrityUpdateRuleType = ReferentialIntegrityRuleTypeEnum.RESTRICTED;
 						break;
-					case 1:
+					case 0:
 						fkRelationship.ReferentialIntegrityUpdateRuleType = ReferentialIntegrityRuleTypeEnum.CASCADE;
 						break;
 				}
 
 				switch (referentialIntegrityDeleteRuleType)
 				{
-					case 0:
+					case 3:
 						fkRelationship.ReferentialIntegrityDeleteRuleType = ReferentialIntegrityRuleTypeEnum.NONE;
 						break;
-					case 3:
+					case 2:
 						fkRelationship.ReferentialIntegrityDeleteRuleType = ReferentialIntegrityRuleTypeEnum.SET_DEFAULT;
 						break;
-					case 4:
+					case 1:
 						fkRelationship.ReferentialIntegrityDeleteRuleType = ReferentialIntegrityRuleTypeEnum.SET_NULLABLE_COLUMNS;
 						break;
-					case 2:
+					case 4:
 						fkRelationship.ReferentialIntegrityDeleteRuleType = ReferentialIntegrityRuleTypeEnum.RESTRICTED;
 						break;
-					case 1:
+					case 0:
 						fkRelationship.ReferentialIntegrityDeleteRuleType = ReferentialIntegrityRuleTypeEnum.CASCADE;
 						break;
 				}
