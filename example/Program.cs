@@ -66,6 +66,20 @@ namespace HostExample
 				key.SetValue("InstallDir", installDirectory);
 			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConsts_Fields.ROSE_KEY_ROOT))
 				key.SetValue(RegistryConsts_Fields.HELP_DIR_VALUE, installDirectory);
+			writeSybaseDataSource();
+		}
+
+		/// <summary>What a Sybase client's set-up registers: an ODBC data source of the Sybase driver,
+		/// which the Sybase target lists; the ADODB stand-in serves it from stubs/SybaseCatalog.sql.</summary>
+		private static void writeSybaseDataSource()
+		{
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ODBC\ODBC.INI\ODBC Data Sources"))
+				key.SetValue("Sybase ASE", "Sybase ASE ODBC Driver");
+			using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ODBC\ODBC.INI\Sybase ASE"))
+			{
+				key.SetValue("Driver", @"C:\Sybase\DataAccess\ODBC\dll\sybdrvodb.dll");
+				key.SetValue("Database", "dm");
+			}
 		}
 
 		/// <summary>Activates the add-in (it activates its communicator) and opens the empty model.</summary>

@@ -19,7 +19,7 @@ end $$;
 create or replace view dm_oracle.dm_owners as
    select n.oid, n.nspname, upper(n.nspname) as owner
    from pg_namespace n
-   where n.nspname not in ('pg_catalog', 'information_schema', 'dm_oracle')
+   where n.nspname not in ('pg_catalog', 'information_schema', 'dm_oracle', 'dm_sqlserver', 'dm_sybase')
      and n.nspname not like 'pg\_toast%' and n.nspname not like 'pg\_temp%';
 
 -- Tablespace of a relation (0 is the database's default tablespace).

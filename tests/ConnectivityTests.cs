@@ -152,37 +152,55 @@ namespace DataModeler.Tests
         }
 
         /// <summary>Reads the owner into the database as PhysicalDatabaseServiceExecutive.execute
-        /// (and the database compare) have the reverse engineering do it for an Oracle target.</summary>
-        private static void loadOwner(IDatabase database, IEngineeringWizardInteraction wizard)
+        /// (and the database compare) have the reverse engineering do it: Oracle names the owner as
+        /// Grantor Schema, SQL Server and Sybase as Schema after the database.</summary>
+        private static void loadOwner(IDatabase database, IEngineeringWizardInteraction wizard, string owner = OWNER)
         {
             var user = new LogOnly();
-            bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, wizard.Target.formatConnectionString() + ";Grantor Schema=" + OWNER,
+            // The database is the one the stand-in is on, as the user names it in the wizard.
+            var server = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = Environment.GetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE) };
+            string location = wizard.Target.ID == DatabaseTypeEnumeration_Fields.SYBASE_ADAPTIVE_SERVER_12x ? ";DB=" + server["Database"] + ";Schema=" + owner
+                : wizard.Target.ID >= DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_6x && wizard.Target.ID <= DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_2000x ? ";Initial Catalog='" + server["Database"] + "';Schema=" + owner
+                : ";Grantor Schema=" + owner;
+            bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, wizard.Target.formatConnectionString() + location,
                 new com.rational.rose.dm.core.feature.services.engineering.database.util.Utilities().convertToDBType(wizard.Target.ID),
                 null, new ErrorHandler(null, new UserInteractionConnection(user)), wizard, false, new System.Collections.ArrayList());
             Assert.True(loaded, string.Join("\n", user.Log));
         }
 
-        [Fact]
-        public void ReverseEngineeringAnOracleOwnerBuildsItsTablesColumnsAndKeys()
+        /// <summary>Each server's reader on its catalog stand-in: Oracle's names are upper case, SQL
+        /// Server's and Sybase's keep PostgreSQL's; Sybase goes through its ODBC data source.</summary>
+        [Theory]
+        [InlineData(DatabaseTypeNames_Fields.ORACLE_8x, "Oracle Stored Procedures")]
+        [InlineData(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x, "SQL Server Stored Procedures")]
+        [InlineData(DatabaseTypeNames_Fields.SYBASE_ADAPTIVE_SERVER_12x, "SYBASE Stored Procedures")]
+        public void ReverseEngineeringAnOwnerBuildsItsTablesColumnsAndKeys(string targetName, string procedures)
         {
             var wizard = new ReverseEngineeringWizardInteraction(null);
-            wizard.Target = oracleTarget();
+            wizard.Target = new Target(targetName);
+            wizard.Target.UserName = "dm";
+            wizard.Target.Password = "dm";
+            wizard.Target.Service = "dm";
+            wizard.Target.Server = "127.0.0.1";
+            wizard.Target.DataSource = InstalledAddIn.SYBASE_DATA_SOURCE;
             wizard.Target.HasTrigger = true;
             wizard.Target.HasStoredProcedure = true;
+            bool oracle = targetName == DatabaseTypeNames_Fields.ORACLE_8x;
+            Func<string, string> name = n => oracle ? n : n.ToLowerInvariant();
             IDatabase database = newDatabase(wizard.Target.ID);
-            loadOwner(database, wizard);
+            loadOwner(database, wizard, name(OWNER));
 
-            ISchema schema = database.getSchema(OWNER);
-            Assert.True(schema.getTable("EMP").getTrigger("EMP_BI").InsertEvent);
-            IStoredProcedure procedure = schema.getStoredProcedurePackage("Oracle Stored Procedures").getStoredProcedure("RAISE_SAL");
-            Assert.NotNull(procedure.getStoredProcedureParameter("P_PCT"));
-            ITable emp = schema.getTable("EMP");
-            foreach (var name in new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" })
-                Assert.NotNull(emp.getColumn(name));
-            Assert.Same(emp.getColumn("EMPNO"), Assert.Single(emp.PrimaryKeyConstraint.Columns));
-            IForeignKeyConstraint foreignKey = emp.getForeignKeyConstraint("EMP_DEPT_FK");
-            Assert.Same(emp.getColumn("DEPTNO"), Assert.Single(foreignKey.Columns));
-            Assert.NotNull(schema.getTable("DEPT").PrimaryKeyConstraint);
+            ISchema schema = database.getSchema(name(OWNER));
+            Assert.True(schema.getTable(name("EMP")).getTrigger(name("EMP_BI")).InsertEvent);
+            IStoredProcedure procedure = schema.getStoredProcedurePackage(procedures).getStoredProcedure(name("RAISE_SAL"));
+            Assert.NotNull(procedure.getStoredProcedureParameter(oracle ? "P_PCT" : "@p_pct"));
+            ITable emp = schema.getTable(name("EMP"));
+            foreach (var column in new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" })
+                Assert.NotNull(emp.getColumn(name(column)));
+            Assert.Same(emp.getColumn(name("EMPNO")), Assert.Single(emp.PrimaryKeyConstraint.Columns));
+            IForeignKeyConstraint foreignKey = emp.getForeignKeyConstraint(name("EMP_DEPT_FK"));
+            Assert.Same(emp.getColumn(name("DEPTNO")), Assert.Single(foreignKey.Columns));
+            Assert.NotNull(schema.getTable(name("DEPT")).PrimaryKeyConstraint);
         }
 
         internal class Events : IInteractionEvents

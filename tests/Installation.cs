@@ -19,6 +19,9 @@ namespace DataModeler.Tests
     /// </summary>
     public class InstalledAddIn : XunitTestFramework
     {
+        /// <summary>The ODBC data source a Sybase client's set-up registers, as the example writes it.</summary>
+        public const string SYBASE_DATA_SOURCE = "Sybase ASE";
+
         public InstalledAddIn(IMessageSink messageSink) : base(messageSink)
         {
             string installDirectory = AppDomain.CurrentDomain.BaseDirectory;
@@ -26,6 +29,14 @@ namespace DataModeler.Tests
                 key.SetValue("InstallDir", installDirectory);
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegistryConsts_Fields.ROSE_KEY_ROOT))
                 key.SetValue(RegistryConsts_Fields.HELP_DIR_VALUE, installDirectory);
+            // The Sybase target lists the data sources of the Sybase driver (Target.DataSources).
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ODBC\ODBC.INI\ODBC Data Sources"))
+                key.SetValue(SYBASE_DATA_SOURCE, "Sybase ASE ODBC Driver");
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\ODBC\ODBC.INI\" + SYBASE_DATA_SOURCE))
+            {
+                key.SetValue("Driver", @"C:\Sybase\DataAccess\ODBC\dll\sybdrvodb.dll");
+                key.SetValue("Database", "dm");
+            }
         }
     }
 

@@ -3,10 +3,14 @@
 // comes from the environment variable ADODB_POSTGRESQL (an Npgsql connection string, default
 // Host=127.0.0.1), User ID and Password (and Initial Catalog / Database, if the variable names no
 // database) come from the OLE DB string; every other key, among them the add-in's own pseudo-keys
-// (Schema=, DB=, TBCREATOR, Grantor Schema=), never reaches the server.
+// (Schema=, DB=, TBCREATOR, Grantor Schema=), never reaches the server. A SQL Server provider, or
+// an ODBC data source of the Sybase driver, puts that server's catalog stand-in
+// (stubs/SqlServerCatalog.sql, stubs/SybaseCatalog.sql) first on the search path.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
+using Microsoft.Win32;
 using Npgsql;
 
 namespace ADODB
@@ -55,6 +59,9 @@ namespace ADODB
                 server.Password = Password;
             if (server.Database == null && (oleDb.TryGetValue("initial catalog", out value) || oleDb.TryGetValue("database", out value)))
                 server.Database = value;
+            string catalog = catalogSchema(provider, oleDb);
+            if (catalog != null)
+                server.SearchPath = catalog + ", \"$user\", public, dm_oracle";
             try
             {
                 NpgsqlConnection opened = new NpgsqlConnection(server.ConnectionString);
@@ -88,6 +95,34 @@ namespace ADODB
             return execute(CommandText, null, out RecordsAffected);
         }
 
+        /// <summary>The schema of the server whose system tables the provider reads: dm_sqlserver for
+        /// SQL Server's provider, dm_sybase for an ODBC data source whose driver is Sybase's.</summary>
+        private static string catalogSchema(string provider, Dictionary<string, string> oleDb)
+        {
+            string dataSource;
+            if (provider != null && provider.StartsWith("SQLOLEDB", StringComparison.OrdinalIgnoreCase))
+                return "dm_sqlserver";
+            if (provider == null || !provider.StartsWith("MSDASQL", StringComparison.OrdinalIgnoreCase) || !oleDb.TryGetValue("data source", out dataSource))
+                return null;
+            string driver = (Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\ODBC\ODBC.INI\" + dataSource, "Driver", null)
+                             ?? Registry.GetValue(@"HKEY_CURRENT_USER\SOFTWARE\ODBC\ODBC.INI\" + dataSource, "Driver", null)) as string;
+            return driver != null && driver.ToUpperInvariant().Contains("SYBASE") ? "dm_sybase" : null;
+        }
+
+        /// <summary>Puts what the SQL Server and Sybase readers send that PostgreSQL does not take in its
+        /// form: "use db" (the connection is on its database), "[exec] sp_x @a = v, ..." or
+        /// sp_x "v" (a call of the catalog stand-in's function), "db".INFORMATION_SCHEMA.X (the
+        /// stand-in's view X).</summary>
+        private static string sqlServerToPostgreSql(string sql)
+        {
+            if (Regex.IsMatch(sql, @"^\s*use\s", RegexOptions.IgnoreCase))
+                return "select current_database()";
+            Match call = Regex.Match(sql, @"^\s*(?:exec(?:ute)?\s+)?(sp_\w+)\s*(.*?)\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (call.Success)
+                return "select * from " + call.Groups[1].Value + "(" + Regex.Replace(Regex.Replace(call.Groups[2].Value, @"@(\w+)\s*=", "$1 =>"), "\"([^\"]*)\"", "'$1'") + ")";
+            return Regex.Replace(sql, "\"[^\"]*\"\\.INFORMATION_SCHEMA\\.", "", RegexOptions.IgnoreCase);
+        }
+
         /// <summary>Returns the OLE DB schema rowset of the given kind (a SchemaEnum number),
         /// computed from PostgreSQL's catalogue and narrowed by the restriction values given.</summary>
         public virtual Recordset OpenSchema(object Schema, object Restrictions)
@@ -105,7 +140,7 @@ namespace ADODB
                 throw new COMException("Operation is not allowed when the object is closed.");
             try
             {
-                using (NpgsqlCommand command = new NpgsqlCommand(sql, connection))
+                using (NpgsqlCommand command = new NpgsqlCommand(sqlServerToPostgreSql(sql), connection))
                 {
                     if (parameters != null)
                         for (int i = 0; i < parameters.Count; i++)

@@ -3,7 +3,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity
 	/// <summary>
 	/// The database library's codes that ConnectivityFacade switches on. The connection types are
 	/// the dbType values the readers pass: SQL Server 6.5 (6), 7.0 (7), 2000 MSDE (12) and any
-	/// later version (14); Oracle 7 (8), 8 (9) and 9 (10); DB2 UDB (1). The schema rowset kinds are
+	/// later version (14); Oracle 7 (8), 8 (9) and 9 (10); DB2 UDB (1); Sybase 12 (13). The schema rowset kinds are
 	/// ADO's SchemaEnum numbers.
 	/// </summary>
 	public sealed class ADOConnection
@@ -15,6 +15,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity
 		public const int ORA80 = 9;
 		public const int ORA90 = 10;
 		public const int SS70INPROCESSINTERNAL = 12;
+		public const int SYBASE12 = 13;
 		public const int SS70INPROCESS = 14;
 		public const int USER_DSN = 100;
 		public const int FILE_DSN = 101;

@@ -51,7 +51,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity
         }
         else
            this.catalogName = catalogName;
-        if( dbType == ADOConnection.SS70INTERNAL || dbType == ADOConnection.SS70 || dbType == ADOConnection.SS70INPROCESS || dbType == ADOConnection.USER_DSN || dbType == ADOConnection.SS70INPROCESSINTERNAL)
+        if( dbType == ADOConnection.SS70INTERNAL || dbType == ADOConnection.SS70 || dbType == ADOConnection.SS70INPROCESS || dbType == ADOConnection.USER_DSN || dbType == ADOConnection.SS70INPROCESSINTERNAL || dbType == ADOConnection.SYBASE12)
         {
            // This must run before the truncation below, otherwise the "Schema=" value is gone when
            // it is parsed.
@@ -109,7 +109,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity
          else
             this.catalogName = catalogName;
 
-         if( dbType == ADOConnection.SS70INTERNAL || dbType == ADOConnection.SS70 || dbType == ADOConnection.SS70INPROCESS || dbType == ADOConnection.USER_DSN || dbType == ADOConnection.SS70INPROCESSINTERNAL)
+         if( dbType == ADOConnection.SS70INTERNAL || dbType == ADOConnection.SS70 || dbType == ADOConnection.SS70INPROCESS || dbType == ADOConnection.USER_DSN || dbType == ADOConnection.SS70INPROCESSINTERNAL || dbType == ADOConnection.SYBASE12)
          {
             setSchemaName( util.parseConnectionString( connectionString, SCHEMA ) );   // parsing schema from ConnectionString
             // The schema name was parsed from the full string in the previous line, before this

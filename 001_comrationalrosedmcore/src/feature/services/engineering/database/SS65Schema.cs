@@ -221,7 +221,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					else
 					{
 						dataTypes.Add(userTypeNames.ContainsKey(userType) ? userTypeNames[userType] : "");
-						domainNames.Add(null);
+						domainNames.Add("");
 					}
 					rs.MoveNext();
 				}
@@ -273,6 +273,19 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/// <summary> Reads the relationships (foreign keys) of the schema's tables from
 		/// sysreferences, once. SQL Server 6.5 knows no referential actions, so both rules are NO
 		/// ACTION.</summary>
+		/// <summary>SQL Server 6.x and Sybase have no xusertype: the types join on usertype.</summary>
+		protected internal override string ColumnsForRules
+		{
+			get { return "SELECT c.name,c.colid,t.name,c.length,c.status,t.usertype,c.cdefault,c.domain,c.prec,c.scale, t.allownulls, c.type FROM syscolumns c,systypes t WHERE t.usertype=c.usertype AND c.id= "; }
+		}
+
+		/// <summary>sysreferences' columns: the referenced table, the referencing table, and the
+		/// prefixes of their numbered key columns, as SQL Server names them.</summary>
+		protected internal virtual string[] ReferenceColumns
+		{
+			get { return new string[]{"rkeyid", "fkeyid", "rkey", "fkey"}; }
+		}
+
 		public override void preProcessing()
 		{
 			if (preProcessingDone)
@@ -282,10 +295,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			{
 				for (int t = 0; t < ss65TableIDs.Length; t++)
 				{
-					System.Text.StringBuilder sql = new System.Text.StringBuilder("SELECT OBJECT_NAME(r.rkeyid), OBJECT_NAME(r.fkeyid), r.keycnt");
+					string[] c = ReferenceColumns;
+					System.Text.StringBuilder sql = new System.Text.StringBuilder("SELECT OBJECT_NAME(r." + c[0] + "), OBJECT_NAME(r." + c[1] + "), r.keycnt");
 					for (int k = 1; k <= SQL65_REFERENCE_KEYS; k++)
-						sql.Append(", COL_NAME(r.rkeyid, r.rkey").Append(k).Append("), COL_NAME(r.fkeyid, r.fkey").Append(k).Append(")");
-					sql.Append(" FROM sysreferences r WHERE r.fkeyid=").Append(ss65TableIDs[t]);
+						sql.Append(", COL_NAME(r." + c[0] + ", r." + c[2]).Append(k).Append("), COL_NAME(r." + c[1] + ", r." + c[3]).Append(k).Append(")");
+					sql.Append(" FROM sysreferences r WHERE r." + c[1] + "=").Append(ss65TableIDs[t]);
 					ADODB.Recordset rs = (ADODB.Recordset) con.executeSQL(sql.ToString());
 					if (rs == null)
 						continue;

@@ -648,6 +648,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			return allInformation;
 		}
 		
+		/// <summary> The columns of a table with their types, as getDomainForRule reads them: joined
+		/// on xusertype, which SQL Server 7.0 and later have</summary>
+		protected internal virtual System.String ColumnsForRules
+		{
+			get { return SQL70_SELECT_FOR_COLUMNS; }
+		}
+		
 		/// <summary> This method returns a <tt>ArrayList</tt>  object containing the rules
 		/// bound to the columns of a table and the matching domain names
 		/// </summary>
@@ -663,7 +670,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			int count = 0;
 			try
 			{
-				aRecordset = (ADODB.Recordset) con.executeSQL(SQL70_SELECT_FOR_COLUMNS + getTableIDForSS70(tableName) + SQL_ORDER_BY_COLID);
+				aRecordset = (ADODB.Recordset) con.executeSQL(ColumnsForRules + getTableIDForSS70(tableName) + SQL_ORDER_BY_COLID);
 				try
 				{
 					aRecordset.MoveFirst();

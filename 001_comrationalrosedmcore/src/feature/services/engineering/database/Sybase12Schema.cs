@@ -41,6 +41,12 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
             con = null;
         }
 
+        /// <summary>Sybase's sysreferences names the tables and key columns otherwise.</summary>
+        protected internal override string[] ReferenceColumns
+        {
+            get { return new string[]{"reftabid", "tableid", "refkey", "fokey"}; }
+        }
+
         public override string DatabaseName
         {
             get { return "SQL Server 6.5"; }
@@ -206,10 +212,15 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
                         int fillFactor = 0;
                         bool isClustered = false;
 
-                        referencedTables = getRelatedTables(tableName);
-                        // When other tables are related to this one, a primary key is recorded
-                        // only if its relationship columns are all columns of this table. When no
-                        // tables are related, the key columns come from sp_helpindex instead.
+                        // Only the tables that refer to this one hold its key in their relationships; a
+                        // table this one refers to holds its own key (of the same column names, often).
+                        ArrayList referencing = new ArrayList(getRelatedTables(tableName));
+                        foreach (string primaryTable in getPrimaryKeyTables(tableName))
+                            referencing.Remove(primaryTable);
+                        referencedTables = (string[]) referencing.ToArray(typeof(string));
+                        // When other tables refer to this one, a primary key is recorded only if
+                        // its relationship columns are columns of this table. When none do, the
+                        // key columns come from sp_helpindex instead.
                         if (referencedTables.Length > 0)
                         {//need to find relationship name and referential cols of this table
                             for (int i = 0; i < referencedTables.Length; i++)
