@@ -28,7 +28,13 @@ namespace DataModeler.Tests
     {
         private const string OWNER = "DMCT";
         private const string ORACLE = "Provider=MSDAORA.1;User ID=" + OWNER + ";Password=dm;Data Source=dm";
-        private const string SQLSERVER = "Provider=SQLOLEDB.1;User ID=dm;Password=dm;Data Source=127.0.0.1;Database=dm;Schema=dmct";
+        private static string SQLSERVER { get { return "Provider=SQLOLEDB.1;User ID=dm;Password=dm;Data Source=127.0.0.1;Database=" + DATABASE + ";Schema=dmct"; } }
+
+        /// <summary>The database the stand-in is on, as the user names it to the add-in.</summary>
+        private static string DATABASE
+        {
+            get { return (string) new System.Data.Common.DbConnectionStringBuilder { ConnectionString = Environment.GetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE) }["Database"]; }
+        }
 
         static ConnectivityTests()
         {
@@ -157,10 +163,8 @@ namespace DataModeler.Tests
         private static void loadOwner(IDatabase database, IEngineeringWizardInteraction wizard, string owner = OWNER)
         {
             var user = new LogOnly();
-            // The database is the one the stand-in is on, as the user names it in the wizard.
-            var server = new System.Data.Common.DbConnectionStringBuilder { ConnectionString = Environment.GetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE) };
-            string location = wizard.Target.ID == DatabaseTypeEnumeration_Fields.SYBASE_ADAPTIVE_SERVER_12x ? ";DB=" + server["Database"] + ";Schema=" + owner
-                : wizard.Target.ID >= DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_6x && wizard.Target.ID <= DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_2000x ? ";Initial Catalog='" + server["Database"] + "';Schema=" + owner
+            string location = wizard.Target.ID == DatabaseTypeEnumeration_Fields.SYBASE_ADAPTIVE_SERVER_12x ? ";DB=" + DATABASE + ";Schema=" + owner
+                : wizard.Target.ID >= DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_6x && wizard.Target.ID <= DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_2000x ? ";Initial Catalog='" + DATABASE + "';Schema=" + owner
                 : ";Grantor Schema=" + owner;
             bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, wizard.Target.formatConnectionString() + location,
                 new com.rational.rose.dm.core.feature.services.engineering.database.util.Utilities().convertToDBType(wizard.Target.ID),
