@@ -170,8 +170,8 @@ create or replace view dm_sqlserver.sysreferences as
                        join dm_sqlserver.dm_columns x on x.id = k.confrelid::int8::int4 and x.attnum = u.attnum) rk;
 
 -- An object's text as SQL Server keeps it (CREATE VIEW / TRIGGER ... ON ... FOR ... AS /
--- PROCEDURE name @param type, ... AS / FUNCTION; a check or default as its parenthesized
--- expression), in rows of 4000 characters.
+-- PROCEDURE name @param type, ... AS / FUNCTION, the parameters named @name in the body; a check
+-- or default as its parenthesized expression), in rows of 4000 characters.
 create or replace view dm_sqlserver.dm_text as
    select c.oid::int8::int4 as id, 'CREATE VIEW ' || c.relname || E' AS\r\n' || rtrim(pg_get_viewdef(c.oid), ';') as text
    from dm_sqlserver.dm_owners o join pg_class c on c.relnamespace = o.oid and c.relkind in ('v', 'm')
@@ -190,7 +190,7 @@ create or replace view dm_sqlserver.dm_text as
                                     || case a.mode when 'o' then ' OUTPUT' when 'b' then ' OUTPUT' else '' end, ', ' order by a.n)
                       || case when p.prokind = 'p' then '' else ')' end, case when p.prokind = 'p' then '' else ' ()' end)
           || case when p.prokind = 'f' then ' RETURNS ' || (select coalesce((select m.name from dm_sqlserver.dm_type(r.typname) m), 'varchar') from pg_type r where r.oid = p.prorettype) else '' end
-          || E' AS\r\n' || btrim(p.prosrc, E' \r\n')
+          || E' AS\r\n' || regexp_replace(btrim(p.prosrc, E' \r\n'), coalesce('\m(' || array_to_string(p.proargnames, '|') || ')\M', '^\b$'), '@\1', 'g')
    from dm_sqlserver.dm_owners o
    join pg_proc p on p.pronamespace = o.oid and p.prokind in ('f', 'p') and p.prorettype <> 'trigger'::regtype
    left join lateral unnest(coalesce(p.proallargtypes, p.proargtypes::oid[]), p.proargnames, p.proargmodes) with ordinality a(type, name, mode, n) on coalesce(a.mode, 'i') in ('i', 'o', 'b')
