@@ -177,6 +177,7 @@ namespace DataModeler.Tests
         [Theory]
         [InlineData(DatabaseTypeNames_Fields.ORACLE_8x, "Oracle Stored Procedures")]
         [InlineData(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x, "SQL Server Stored Procedures")]
+        [InlineData(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_6x, "SQL Server Stored Procedures")]
         [InlineData(DatabaseTypeNames_Fields.SYBASE_ADAPTIVE_SERVER_12x, "SYBASE Stored Procedures")]
         public void ReverseEngineeringAnOwnerBuildsItsTablesColumnsAndKeys(string targetName, string procedures)
         {
