@@ -28,9 +28,14 @@ namespace DataModeler.Tests
     {
         private const string OWNER = "DMCT";
         private const string ORACLE = "Provider=MSDAORA.1;User ID=" + OWNER + ";Password=dm;Data Source=dm";
-        /// <summary>The PostgreSQL database: DB2 OS/390's database in its stand-in.</summary>
-        private static string DATABASE { get { return new Npgsql.NpgsqlConnectionStringBuilder(Environment.GetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE)).Database.ToUpperInvariant(); } }
-        private const string SQLSERVER = "Provider=SQLOLEDB.1;User ID=dm;Password=dm;Data Source=127.0.0.1;Database=dm;Schema=dmct";
+        private static string SQLSERVER { get { return "Provider=SQLOLEDB.1;User ID=dm;Password=dm;Data Source=127.0.0.1;Database=" + DATABASE + ";Schema=dmct"; } }
+
+        /// <summary>The database the stand-in is on, as the user names it to the add-in (DB2 OS/390's
+        /// database in its stand-in, in upper case).</summary>
+        private static string DATABASE
+        {
+            get { return (string) new System.Data.Common.DbConnectionStringBuilder { ConnectionString = Environment.GetEnvironmentVariable(ADODB.Connection.SERVER_VARIABLE) }["Database"]; }
+        }
 
         static ConnectivityTests()
         {
@@ -154,56 +159,67 @@ namespace DataModeler.Tests
         }
 
         /// <summary>Reads the owner into the database as PhysicalDatabaseServiceExecutive.execute
-        /// (and the database compare) have the reverse engineering do it: an Oracle owner as the
-        /// grantor schema, a DB2 schema as the catalog, for DB2 OS/390 the database as the catalog (the wizard lists
-        /// the databases) and the schema as its table creator.</summary>
-        private static void loadOwner(IDatabase database, IEngineeringWizardInteraction wizard)
+        /// (and the database compare) have the reverse engineering do it: Oracle names the owner as
+        /// Grantor Schema, SQL Server and Sybase as Schema after the database, DB2 the schema as the
+        /// catalog, DB2 OS/390 the database as the catalog (the wizard lists the databases) and the
+        /// schema as its table creator.</summary>
+        private static void loadOwner(IDatabase database, IEngineeringWizardInteraction wizard, string owner = OWNER)
         {
             var user = new LogOnly();
-            string connection = wizard.Target.formatConnectionString();
-            if (wizard.Target.ID == DatabaseTypeEnumeration_Fields.IBM_DB2_7x)
-                connection += ";Initial Catalog=" + OWNER;
-            else if (wizard.Target.ID == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x)
-                connection += ";Initial Catalog=" + DATABASE + ";TBCREATOR =" + OWNER + ";";
-            else
-                connection += ";Grantor Schema=" + OWNER;
-            bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, connection,
+            sbyte id = wizard.Target.ID;
+            string location = id == DatabaseTypeEnumeration_Fields.SYBASE_ADAPTIVE_SERVER_12x ? ";DB=" + DATABASE + ";Schema=" + owner
+                : id >= DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_6x && id <= DatabaseTypeEnumeration_Fields.MICROSOFT_SQL_SERVER_2000x ? ";Initial Catalog='" + DATABASE + "';Schema=" + owner
+                : id == DatabaseTypeEnumeration_Fields.IBM_DB2_7x ? ";Initial Catalog=" + owner
+                : id == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x ? ";Initial Catalog=" + DATABASE.ToUpperInvariant() + ";TBCREATOR =" + owner + ";"
+                : ";Grantor Schema=" + owner;
+            bool loaded = PhysicalDatabaseServiceExecutive.loadDatabaseModel(database, wizard.Target.formatConnectionString() + location,
                 new com.rational.rose.dm.core.feature.services.engineering.database.util.Utilities().convertToDBType(wizard.Target.ID),
                 null, new ErrorHandler(null, new UserInteractionConnection(user)), wizard, false, new System.Collections.ArrayList());
             Assert.True(loaded, string.Join("\n", user.Log));
         }
 
-        /// <summary>Oracle's dictionary, DB2 UDB's SYSCAT and DB2 OS/390's SYSIBM stand-ins, read as
-        /// the wizard has them read (DB2 OS/390 into a schema named after its database); OS/390
-        /// asks for routines of a schema named as the database, which PostgreSQL's schema is not.</summary>
+        /// <summary>Each server's reader on its catalog stand-in: Oracle's and DB2's names are upper
+        /// case, SQL Server's and Sybase's keep PostgreSQL's; Sybase and DB2 go through their ODBC
+        /// data sources; DB2 OS/390 reads into a schema named after its database, and asks for
+        /// routines of a schema named as the database, which PostgreSQL's schema is not.</summary>
         [Theory]
         [InlineData(DatabaseTypeNames_Fields.ORACLE_8x, "Oracle Stored Procedures")]
+        [InlineData(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x, "SQL Server Stored Procedures")]
+        [InlineData(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_6x, "SQL Server Stored Procedures")]
+        [InlineData(DatabaseTypeNames_Fields.SYBASE_ADAPTIVE_SERVER_12x, "SYBASE Stored Procedures")]
         [InlineData(DatabaseTypeNames_Fields.IBM_DB2_7x, "DB2 Stored Procedures")]
         [InlineData(DatabaseTypeNames_Fields.IBM_DB2_OS390_6x_7x, null)]
         public void ReverseEngineeringAnOwnerBuildsItsTablesColumnsAndKeys(string targetName, string procedures)
         {
             var wizard = new ReverseEngineeringWizardInteraction(null);
-            wizard.Target = new Target(targetName) { UserName = OWNER, Password = "dm", Service = "dm", DataSource = "DM", TableCreator = "" };
+            bool sybase = targetName == DatabaseTypeNames_Fields.SYBASE_ADAPTIVE_SERVER_12x;
+            wizard.Target = new Target(targetName) { Password = "dm", Service = "dm", Server = "127.0.0.1", TableCreator = "" };
+            wizard.Target.UserName = targetName.Contains("DB2") ? OWNER : "dm";
+            wizard.Target.DataSource = sybase ? InstalledAddIn.SYBASE_DATA_SOURCE : "DM";
             wizard.Target.HasTrigger = true;
             wizard.Target.HasStoredProcedure = true;
+            bool upper = targetName == DatabaseTypeNames_Fields.ORACLE_8x || targetName.Contains("DB2");
+            Func<string, string> name = n => upper ? n : n.ToLowerInvariant();
             IDatabase database = newDatabase(wizard.Target.ID);
-            loadOwner(database, wizard);
+            loadOwner(database, wizard, name(OWNER));
 
-            ISchema schema = database.getSchema(wizard.Target.ID == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x ? DATABASE : OWNER);
-            Assert.True(schema.getTable("EMP").getTrigger("EMP_BI").InsertEvent);
+            bool os390 = wizard.Target.ID == DatabaseTypeEnumeration_Fields.IBM_DB2_OS390_6x;
+            ISchema schema = database.getSchema(os390 ? DATABASE.ToUpperInvariant() : name(OWNER));
+            Assert.True(schema.getTable(name("EMP")).getTrigger(name("EMP_BI")).InsertEvent);
             if (procedures != null)
             {
-                IStoredProcedure procedure = schema.getStoredProcedurePackage(procedures).getStoredProcedure("RAISE_SAL");
-                Assert.NotNull(procedure.getStoredProcedureParameter("P_PCT"));
+                IStoredProcedure procedure = schema.getStoredProcedurePackage(procedures).getStoredProcedure(name("RAISE_SAL"));
+                Assert.NotNull(procedure.getStoredProcedureParameter(upper ? "P_PCT" : "@p_pct"));
             }
-            ITable emp = schema.getTable("EMP");
-            foreach (var name in new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" })
-                Assert.NotNull(emp.getColumn(name));
-            Assert.Same(emp.getColumn("EMPNO"), Assert.Single(emp.PrimaryKeyConstraint.Columns));
-            IForeignKeyConstraint foreignKey = emp.getForeignKeyConstraint("EMP_DEPT_FK");
-            Assert.Same(emp.getColumn("DEPTNO"), Assert.Single(foreignKey.Columns));
-            Assert.Equal(ReferentialIntegrityRuleTypeEnum.CASCADE, foreignKey.getRelationship().ReferentialIntegrityDeleteRuleType);
-            Assert.NotNull(schema.getTable("DEPT").PrimaryKeyConstraint);
+            ITable emp = schema.getTable(name("EMP"));
+            foreach (var column in new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" })
+                Assert.NotNull(emp.getColumn(name(column)));
+            Assert.Same(emp.getColumn(name("EMPNO")), Assert.Single(emp.PrimaryKeyConstraint.Columns));
+            IForeignKeyConstraint foreignKey = emp.getForeignKeyConstraint(name("EMP_DEPT_FK"));
+            Assert.Same(emp.getColumn(name("DEPTNO")), Assert.Single(foreignKey.Columns));
+            if (upper)
+                Assert.Equal(ReferentialIntegrityRuleTypeEnum.CASCADE, foreignKey.getRelationship().ReferentialIntegrityDeleteRuleType);
+            Assert.NotNull(schema.getTable(name("DEPT")).PrimaryKeyConstraint);
         }
 
         internal class Events : IInteractionEvents
