@@ -186,6 +186,13 @@ namespace com.rational.rose.dm.core.feature.services.compare {
 				return !compareExecutive.getfailed();
 			}
 			else {
+				// The options go onto the target, where the readers look for them, as reverse
+				// engineering does.
+				target.IndicesIncluded = indicesIncluded;
+				target.HasTrigger = triggersIncluded;
+				target.HasStoredProcedure = storedProcedureIncluded;
+				target.HasView = viewIncluded;
+				target.CommentsIncluded = commentsIncluded;
 				CompareDatabaseExecutive compareExecutive = new CompareDatabaseExecutive(executive.Service, statusCallback, this);
 				compareExecutive.execute();
 				syncItems = compareExecutive.ISyncItem;
