@@ -31,9 +31,8 @@ namespace com.rational.rose.dm.core.user.table
 		
 		private struct PageConsts_Fields
 		{
-			public const int ELEMENT_SPACING = 5;
-			public const int FIRST_ELEMENT_Y = 90;
-			public const int GRANULARITY_OFFSET_FROM_RIGHT = 142;
+			public const int ELEMENT_SPACING = 3;
+			public const int FIRST_ELEMENT_Y = 32;
 			public const int GRANULARITY_HEIGHT = 66;
 		}
 		
@@ -48,20 +47,24 @@ namespace com.rational.rose.dm.core.user.table
 			addGUIElement(m_triggerName = new TriggerName(this, new EventHandler(this.onTriggerChanged)));
 			m_dependentElements = new GUIElement[5];
 			
+			// The events sit below the name, the granularity and the action body beside them (the
+			// body's width, the page's less its resource delta, ends at the page's right margin),
+			// the referencing names and the comment, which fills the rest, below.
 			Point position = new Point(spacing, PageConsts_Fields.FIRST_ELEMENT_Y);
 			MultiSelectTriggerEvent triggerEvent = new MultiSelectTriggerEvent(this, position, interactor);
-			Granularity granularity = new Granularity(this, new Point(Width - PageConsts_Fields.GRANULARITY_OFFSET_FROM_RIGHT, position.Y));
+			Point beside = new Point(position.X + triggerEvent.Width + spacing, position.Y);
+			Granularity granularity = new Granularity(this, beside);
 			addGUIElement(m_dependentElements[0] = triggerEvent);
 			addGUIElement(m_dependentElements[1] = granularity);
-			position.Y += Math.Max(triggerEvent.Height, PageConsts_Fields.GRANULARITY_HEIGHT) + spacing;
+			beside.Y += PageConsts_Fields.GRANULARITY_HEIGHT + spacing;
+			
+			TriggerActionBody actionBody = new TriggerActionBody(this, beside, interactor);
+			addGUIElement(m_dependentElements[3] = actionBody);
+			position.Y = Math.Max(position.Y + triggerEvent.Height, beside.Y + actionBody.Height) + spacing;
 			
 			Referencing referencing = new Referencing(this, position, interactor);
 			addGUIElement(m_dependentElements[2] = referencing);
 			position.Y += referencing.Height + spacing;
-			
-			TriggerActionBody actionBody = new TriggerActionBody(this, position, interactor);
-			addGUIElement(m_dependentElements[3] = actionBody);
-			position.Y += actionBody.Height + spacing;
 			
 			addGUIElement(m_dependentElements[4] = new TriggerComment(this, position));
 			

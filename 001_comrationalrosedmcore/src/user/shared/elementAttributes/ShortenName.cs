@@ -58,7 +58,7 @@ namespace com.rational.rose.dm.core.user.shared.elementAttributes
 			
 			m_edit.Location = new Point(elementPosition.X + labelWidth, elementPosition.Y);
 			m_edit.Size = new Size(editWidth, ElementConsts_Fields.EDIT_HEIGHT);
-			m_edit.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+			m_edit.Anchor = AnchorStyles.Top | AnchorStyles.Left;
 			m_edit.TextChanged += new EventHandler(onDataChange);
 			m_edit.Leave += new EventHandler(onLeaveEdit);
 			
