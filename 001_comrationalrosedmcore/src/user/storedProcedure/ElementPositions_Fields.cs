@@ -20,25 +20,25 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 		public static readonly Point GENERAL_LANGUAGE_POSITION = new Point(90, 43);
 		public static readonly Point GENERAL_EXTERNAL_NAME_POSITION = new Point(90, 73);
 		public static readonly Point GENERAL_TYPE_POSITION = new Point(290, 145);
-		public static readonly Point GENERAL_RETURN_TYPE_POSITION = new Point(295, 169);
+		public static readonly Point GENERAL_RETURN_TYPE_POSITION = new Point(5, 169);
 		public static readonly Point GENERAL_NULL_INPUT_ACTION_POSITION = new Point(410, 190);
 		public static readonly Point GENERAL_PARAMETER_STYLE_POSITION = new Point(225, 213);
 		public static readonly Point GENERAL_NOT_DETERMINISTIC_POSITION = new Point(295, 235);
 		public static readonly Point GENERAL_COMMENT_POSITION = new Point(330, 257);
-		public static readonly Point GENERAL_DATA_TYPE_POSITION = new Point(340, 22);
-		public static readonly Point GENERAL_FOR_BIT_DATA_POSITION = new Point(105, 290);
-		public static readonly Point GENERAL_PRECISION_POSITION = new Point(340, 46);
-		public static readonly Point GENERAL_LENGTH_POSITION = new Point(340, 70);
-		public static readonly Point GENERAL_SCALE_POSITION = new Point(340, 94);
+		public static readonly Point GENERAL_DATA_TYPE_POSITION = new Point(8, 22);
+		public static readonly Point GENERAL_FOR_BIT_DATA_POSITION = new Point(215, 22);
+		public static readonly Point GENERAL_PRECISION_POSITION = new Point(8, 46);
+		public static readonly Point GENERAL_LENGTH_POSITION = new Point(110, 46);
+		public static readonly Point GENERAL_SCALE_POSITION = new Point(215, 46);
 		
 		// Stored Procedure: Parameter Tab Positions
 		public static readonly Point PARAMETERS_VIEWER_POSITION = new Point(0, 40);
-		public static readonly Point PARAMETERS_DATA_TYPE_POSITION = new Point(270, 22);
-		public static readonly Point PARAMETERS_PRECISION_POSITION = new Point(270, 46);
-		public static readonly Point PARAMETERS_SCALE_POSITION = new Point(270, 70);
-		public static readonly Point PARAMETERS_LENGTH_POSITION = new Point(270, 94);
-		public static readonly Point PARAMETERS_FOR_BIT_DATA_POSITION = new Point(105, 118);
-		public static readonly Point PARAMETER_DIRECTION_POSITION = new Point(270, 142);
-		public static readonly Point PARAMETERS_DEFAULT_VALUE_POSITION = new Point(270, 165);
+		public static readonly Point PARAMETERS_DATA_TYPE_POSITION = new Point(5, 207);
+		public static readonly Point PARAMETERS_PRECISION_POSITION = new Point(5, 231);
+		public static readonly Point PARAMETERS_SCALE_POSITION = new Point(110, 231);
+		public static readonly Point PARAMETERS_LENGTH_POSITION = new Point(215, 231);
+		public static readonly Point PARAMETERS_FOR_BIT_DATA_POSITION = new Point(5, 255);
+		public static readonly Point PARAMETER_DIRECTION_POSITION = new Point(5, 279);
+		public static readonly Point PARAMETERS_DEFAULT_VALUE_POSITION = new Point(5, 303);
 	}
 }
