@@ -17,10 +17,10 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 	{
 		// Stored Procedure: General Tab Positions
 		public static readonly Point GENERAL_NAME_POSITION = new Point(55, 20);
-		public static readonly Point GENERAL_LANGUAGE_POSITION = new Point(90, 43);
-		public static readonly Point GENERAL_EXTERNAL_NAME_POSITION = new Point(90, 73);
-		public static readonly Point GENERAL_TYPE_POSITION = new Point(290, 145);
-		public static readonly Point GENERAL_RETURN_TYPE_POSITION = new Point(5, 169);
+		public static readonly Point GENERAL_LANGUAGE_POSITION = new Point(90, 52);
+		public static readonly Point GENERAL_EXTERNAL_NAME_POSITION = new Point(90, 77);
+		public static readonly Point GENERAL_TYPE_POSITION = new Point(90, 102);
+		public static readonly Point GENERAL_RETURN_TYPE_POSITION = new Point(5, 127);
 		public static readonly Point GENERAL_NULL_INPUT_ACTION_POSITION = new Point(410, 190);
 		public static readonly Point GENERAL_PARAMETER_STYLE_POSITION = new Point(225, 213);
 		public static readonly Point GENERAL_NOT_DETERMINISTIC_POSITION = new Point(295, 235);
