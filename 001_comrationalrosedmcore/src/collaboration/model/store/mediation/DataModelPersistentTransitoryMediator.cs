@@ -858,9 +858,11 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 				parameter.NativeDataType = nativeDataType;
 				if (parameter.queryIsLengthConfigurable())
 					getResolver(nativeDataType).setSize(nativeDataType, dmParameter.getLength());
-				if (parameter.queryIsPrecisionConfigurable())
+				// The commit writes length 0 for a parameter without precision (SQL Server's NUMERIC,
+				// say), so that gives it neither precision nor scale.
+				if (parameter.queryIsPrecisionConfigurable() && dmParameter.getLength() > 0)
 					getResolver(nativeDataType).setPrecision(nativeDataType, dmParameter.getLength());
-				if (parameter.queryIsScaleConfigurable())
+				if (parameter.queryIsScaleConfigurable() && dmParameter.getLength() > 0)
 					getResolver(nativeDataType).setScale(nativeDataType, dmParameter.getScale());
 				parameter.NativeDataType = nativeDataType;
 			}
