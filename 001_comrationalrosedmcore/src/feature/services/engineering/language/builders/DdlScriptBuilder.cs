@@ -1392,6 +1392,22 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			return "'" + resultString + "'";
 		}
 		
+		/// <summary>
+		/// The name, quoted and qualified by the schema (when one is given) as the options ask.
+		/// </summary>
+		virtual protected internal System.String getQualifiedName(System.String name, System.String schemaName)
+		{
+			if (callback.generateQuotedIdentifiers())
+			{
+				name = getDoubleQuotedString(name);
+				if (schemaName != null)
+					schemaName = getDoubleQuotedString(schemaName);
+			}
+			if (schemaName != null && callback.generateFullyQualifiedNames())
+				name = schemaName + "." + name;
+			return name;
+		}
+		
 		virtual protected internal System.String getDoubleQuotedString(System.String orignal)
 		{
 			SupportClass.Tokenizer tokenizer = new SupportClass.Tokenizer(orignal, "\"");

@@ -102,7 +102,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			DdlStatement statement = base.buildCreateTableStatement(table);
 			ITableSpace tableSpace = table.AssociatedTableSpace;
 			if (statement != null && tableSpace != null && callback.generateTablespaces() && tableSpace.ShortenName != null && !tableSpace.ShortenName.Equals(""))
-				statement.statementString += "\r\n\tTABLESPACE " + getName(tableSpace.ShortenName, null);
+				statement.statementString += "\r\n\tTABLESPACE " + getQualifiedName(tableSpace.ShortenName, null);
 			return statement;
 		}
 
@@ -117,7 +117,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			if (consumer.ToString().Equals(""))
 				return null;
 			warningDetectorOnName(tablespace);
-			System.String name = getName(tablespace.ShortenName, null);
+			System.String name = getQualifiedName(tablespace.ShortenName, null);
 			System.String scriptStatement;
 			if (tablespace.TableSpaceType == 5)
 				scriptStatement = "CREATE TEMPORARY TABLESPACE " + name + "\r\n\tTEMPFILE ";
@@ -153,8 +153,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			}
 			startShortenNameMode();
 			System.String schemaName = trigger.getOwningEntity().getOwningSchema().ShortenName;
-			System.String triggerName = getName(trigger.ShortenName, schemaName);
-			System.String tableName = getName(trigger.getOwningEntity().ShortenName, schemaName);
+			System.String triggerName = getQualifiedName(trigger.ShortenName, schemaName);
+			System.String tableName = getQualifiedName(trigger.getOwningEntity().ShortenName, schemaName);
 			warningDetectorOnName(trigger);
 
 			System.String events = "";
@@ -165,7 +165,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 				events += (events.Equals("") ? "" : " OR ") + "UPDATE";
 				IColumn[] columns = trigger.getColumns();
 				for (int i = 0; columns != null && i < columns.Length; i++)
-					events += (i == 0 ? " OF " : ", ") + getName(columns[i].ShortenName, null);
+					events += (i == 0 ? " OF " : ", ") + getQualifiedName(columns[i].ShortenName, null);
 			}
 			if (trigger.DeleteEvent)
 				events += (events.Equals("") ? "" : " OR ") + "DELETE";
@@ -206,7 +206,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			else
 			{
 				System.String schemaName = storedProcedure.getOwningStoredProcedurePackage().OwingSchema.ShortenName;
-				scriptStatement = "CREATE " + getProcedureHeading(storedProcedure, getName(storedProcedure.ShortenName, schemaName)) + getProcedureBody(storedProcedure);
+				scriptStatement = "CREATE " + getProcedureHeading(storedProcedure, getQualifiedName(storedProcedure.ShortenName, schemaName)) + getProcedureBody(storedProcedure);
 			}
 			DdlStatement statement = new DdlStatement(scriptStatement, storedProcedure);
 			script.addCreateStoredProcedureStatement(statement);
@@ -226,9 +226,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 				return null;
 			startShortenNameMode();
 			warningDetectorOnName(storedProcedurePackage);
-			System.String packageName = getName(storedProcedurePackage.ShortenName, storedProcedurePackage.OwingSchema.ShortenName);
+			System.String packageName = getQualifiedName(storedProcedurePackage.ShortenName, storedProcedurePackage.OwingSchema.ShortenName);
 			// END takes the package's own name, never qualified.
-			System.String end = "END " + getName(storedProcedurePackage.ShortenName, null) + ";";
+			System.String end = "END " + getQualifiedName(storedProcedurePackage.ShortenName, null) + ";";
 			ProcedureConsumer consumer = new ProcedureConsumer();
 			storedProcedurePackage.enumerateStoredProcedures(consumer);
 			System.String specification = "CREATE PACKAGE " + packageName + " AS\r\n";
@@ -237,7 +237,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			{
 				IStoredProcedure storedProcedure = (IStoredProcedure) consumer.procedures[i];
 				warningDetectorOnName(storedProcedure);
-				System.String heading = getProcedureHeading(storedProcedure, getName(storedProcedure.ShortenName, null));
+				System.String heading = getProcedureHeading(storedProcedure, getQualifiedName(storedProcedure.ShortenName, null));
 				specification += "\t" + heading + ";\r\n";
 				if (!storedProcedurePackage.IsPackageBodyWrapped && storedProcedure.ActionBody != null && !storedProcedure.ActionBody.Equals(""))
 					body += "\t" + heading + getProcedureBody(storedProcedure) + "\r\n";
@@ -252,7 +252,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 
 		public override DdlStatement buildDropStoredProcedurePackageStatement(IStoredProcedurePackage storedProcedurePackage)
 		{
-			DdlStatement statement = new DdlStatement("DROP PACKAGE " + getName(storedProcedurePackage.ShortenName, storedProcedurePackage.OwingSchema.ShortenName), storedProcedurePackage);
+			DdlStatement statement = new DdlStatement("DROP PACKAGE " + getQualifiedName(storedProcedurePackage.ShortenName, storedProcedurePackage.OwingSchema.ShortenName), storedProcedurePackage);
 			script.addDropStoredProcedureStatement(statement);
 			return statement;
 		}
@@ -307,20 +307,6 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			if (language.Equals("C"))
 				return " AS LANGUAGE C " + externalName;
 			return " AS LANGUAGE " + language + " NAME " + externalName;
-		}
-
-		/// <summary> The name, quoted and qualified by the schema as the options ask. </summary>
-		private System.String getName(System.String name, System.String schemaName)
-		{
-			if (callback.generateQuotedIdentifiers())
-			{
-				name = getDoubleQuotedString(name);
-				if (schemaName != null)
-					schemaName = getDoubleQuotedString(schemaName);
-			}
-			if (schemaName != null && callback.generateFullyQualifiedNames())
-				name = schemaName + "." + name;
-			return name;
 		}
 	}
 }

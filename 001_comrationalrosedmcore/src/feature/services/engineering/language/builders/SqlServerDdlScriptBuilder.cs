@@ -42,11 +42,6 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			return schema.OwningDatabase.getDatabaseDefinition();
 		}
 
-		private System.String quoted(System.String name)
-		{
-			return callback.generateQuotedIdentifiers() ? getDoubleQuotedString(name) : name;
-		}
-
 		/// <summary>
 		/// The table's ON filegroup, where tablespaces are generated and the table has one.
 		/// </summary>
@@ -54,7 +49,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 		{
 			DdlStatement statement = base.buildCreateTableStatement(table);
 			if (statement != null && callback.generateTablespaces() && table.AssociatedTableSpace != null && definitionOf(table.getOwningSchema()).supportsTablespaces())
-				statement.statementString += " ON " + quoted(table.AssociatedTableSpace.ShortenName);
+				statement.statementString += " ON " + getQualifiedName(table.AssociatedTableSpace.ShortenName, null);
 			return statement;
 		}
 
@@ -66,8 +61,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			if (!tablespace.OwningDatabase.getDatabaseDefinition().supportsTablespaces())
 				return null;
 			warningDetectorOnName(tablespace);
-			System.String database = quoted(tablespace.OwningDatabase.ShortenName);
-			System.String filegroup = quoted(tablespace.ShortenName);
+			System.String database = getQualifiedName(tablespace.OwningDatabase.ShortenName, null);
+			System.String filegroup = getQualifiedName(tablespace.ShortenName, null);
 			FileConsumer consumer = new FileConsumer(database, filegroup);
 			tablespace.enumerateContainers(consumer);
 			DdlStatement statement = new DdlStatement("ALTER DATABASE " + database + " ADD FILEGROUP " + filegroup + consumer.files, tablespace);
@@ -87,11 +82,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			{
 				if (ShortenNameMode)
 					warningDetectorOnName(column);
-				return quoted(name) + " AS " + column.DerivationExpression;
+				return getQualifiedName(name, null) + " AS " + column.DerivationExpression;
 			}
 			System.String columnString = base.getColumnString(column);
 			if (column.Identity && definition.supportsIdentityColumns())
-				columnString = columnString.Insert(quoted(name).Length + 1 + getDataTypeString(column).Length, getIdentityString(column));
+				columnString = columnString.Insert(getQualifiedName(name, null).Length + 1 + getDataTypeString(column).Length, getIdentityString(column));
 			return columnString;
 		}
 
@@ -131,15 +126,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 		public override DdlStatement buildCreateTriggerStatement(ITrigger trigger)
 		{
 			startShortenNameMode();
-			System.String triggerName = quoted(trigger.ShortenName);
-			System.String tableName = quoted(trigger.getOwningEntity().ShortenName);
-			System.String schemaName = quoted(trigger.getOwningEntity().getOwningSchema().ShortenName);
+			System.String schemaName = trigger.getOwningEntity().getOwningSchema().ShortenName;
+			System.String triggerName = getQualifiedName(trigger.ShortenName, schemaName);
+			System.String tableName = getQualifiedName(trigger.getOwningEntity().ShortenName, schemaName);
 			warningDetectorOnName(trigger);
-			if (callback.generateFullyQualifiedNames())
-			{
-				tableName = schemaName + "." + tableName;
-				triggerName = schemaName + "." + triggerName;
-			}
 			bool insteadOf = trigger.TriggerType == 2 && definitionOf(trigger.getOwningEntity().getOwningSchema()).supportsInsteadOfTrigger();
 			System.String events = (trigger.InsertEvent ? ", INSERT" : "") + (trigger.UpdateEvent ? ", UPDATE" : "") + (trigger.DeleteEvent ? ", DELETE" : "");
 			DdlStatement statement = new DdlStatement("CREATE TRIGGER " + triggerName + " ON " + tableName + (insteadOf ? " INSTEAD OF " : " FOR ") + events.TrimStart(',', ' ') + " AS\r\n" + trigger.ActionBody, trigger);
@@ -160,10 +150,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			if (function && !definitionOf(schema).supportsStoredProcedureReturnType())
 				return null;
 			startShortenNameMode();
-			System.String name = quoted(storedProcedure.ShortenName);
+			System.String name = getQualifiedName(storedProcedure.ShortenName, schema.ShortenName);
 			warningDetectorOnName(storedProcedure);
-			if (callback.generateFullyQualifiedNames())
-				name = quoted(schema.ShortenName) + "." + name;
 			System.String scriptStatement = "";
 			if (MarkedToEmitComment && storedProcedure.getComment() != null && storedProcedure.getComment().Length != 0)
 				scriptStatement += "\n" + parseComment(storedProcedure.getComment()) + "\n";
