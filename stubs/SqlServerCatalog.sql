@@ -67,8 +67,9 @@ create or replace view dm_sqlserver.dm_columns as
    cross join lateral (select * from dm_sqlserver.dm_type(bt.typname) union all select * from dm_sqlserver.dm_type(null) limit 1) m
    left join pg_attrdef d on d.adrelid = c.oid and d.adnum = a.attnum;
 
+-- Every owner a user in the public group (gid 0).
 create or replace view dm_sqlserver.sysusers as
-   select uid, uid::smallint as gid, name, 2 as status, false as issqlrole from dm_sqlserver.dm_owners;
+   select uid, 0::smallint as gid, name, 2 as status, false as issqlrole from dm_sqlserver.dm_owners;
 
 -- Tables (U), views (V), primary and unique keys (K), foreign keys (F), checks (C), defaults (D),
 -- triggers (TR), procedures (P) and functions (FN), each with its PostgreSQL oid as id.
