@@ -210,6 +210,7 @@ namespace DataModeler.Tests
             {
                 IStoredProcedure procedure = schema.getStoredProcedurePackage(procedures).getStoredProcedure(name("RAISE_SAL"));
                 Assert.NotNull(procedure.getStoredProcedureParameter(upper ? "P_PCT" : "@p_pct"));
+                Assert.DoesNotMatch(@"(?i)\sGO;?\s*$", procedure.ActionBody);
             }
             ITable emp = schema.getTable(name("EMP"));
             foreach (var column in new[] { "EMPNO", "ENAME", "SAL", "DEPTNO" })

@@ -820,6 +820,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			return String.Compare(text.Substring(lineStart, lineEnd - lineStart).Trim(), t.token.image, true) == 0;
 		}
 
+		private bool isClosingGo(int i)
+		{
+			ScriptToken t = (ScriptToken) tokens[i];
+			return t.kind == IDENTIFIER && String.Compare(t.token.image, "GO", true) == 0 && t.start > 0
+				&& Char.IsWhiteSpace(text[t.start - 1]) && text.Substring(t.end).Trim().TrimEnd(';').Trim().Length == 0;
+		}
+
 		private ScriptToken peek()
 		{
 			return (ScriptToken) tokens[Math.Min(pos, tokens.Count - 1)];
@@ -1861,12 +1868,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 
 		/// <summary>
 		/// The index in the text of the end of the current PL/SQL unit: a line holding only a
-		/// slash or GO, or the end of the text.
+		/// slash or GO, a GO after white space that ends the text, with or without a semicolon (as
+		/// the SQL Server and Sybase readers end what they read), or the end of the text.
 		/// </summary>
 		private int findUnitEnd()
 		{
 			int i = pos;
-			while (((ScriptToken) tokens[i]).kind != EOF && !isSlashLine((ScriptToken) tokens[i]))
+			while (((ScriptToken) tokens[i]).kind != EOF && !isSlashLine((ScriptToken) tokens[i]) && !isClosingGo(i))
 				i++;
 			return ((ScriptToken) tokens[i]).start;
 		}
