@@ -1317,7 +1317,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		{
 			QualifiedIdentifier.SingleOrTwins qid = parseQualifiedIdentifier();
 			Identifier id = qid.AliasIdentifier;
-			if (peek().kind == QUOTED_IDENTIFIER || peek().kind == IDENTIFIER && Array.IndexOf(QUERY_CLAUSES, peek().token.image.ToUpper()) < 0)
+			if (peek().kind == QUOTED_IDENTIFIER || peek().kind == IDENTIFIER && Array.IndexOf(QUERY_CLAUSES, peek().token.image.ToUpper()) < 0 && !isSlashLine(peek()))
 				id = parseIdentifier();
 			SqlExpression expression = new SqlExpression();
 			expression.addExpressionEntry(new SqlExprEntry.SchemaTabular(qid));
