@@ -729,7 +729,7 @@ public class SupportClass
 	public static System.Char[] ToCharArray(System.SByte[] sByteArray)
 	{
 		System.Char[] byteArray = new System.Char[sByteArray.Length];
-		sByteArray.CopyTo(byteArray,0);
+		ToByteArray(sByteArray).CopyTo(byteArray,0);
 		return byteArray;
 	}
 
@@ -1326,7 +1326,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadInt32();
-				this.Position = myBinaryReader.BaseStream.Position + 4;	
+				this.Position = myBinaryReader.BaseStream.Position;	
 			}
 			return retVal;
 		}
@@ -1459,7 +1459,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadString();
-				this.Position = myBinaryReader.BaseStream.Position + retVal.Length;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1852,7 +1852,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = myBufferedStream.Position;
 				retVal = myBinaryReader.ReadInt32();
-				myBufferedStream.Position = myBinaryReader.BaseStream.Position + 4;
+				myBufferedStream.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
