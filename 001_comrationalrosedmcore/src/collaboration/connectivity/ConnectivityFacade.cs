@@ -914,6 +914,8 @@ namespace com.rational.rose.dm.core.collaboration.connectivity
 						{ toReturn = null;
 								return toReturn;
 							}
+						if(toReturn != null)
+							return toReturn;
 					}
 					if(toReturn == null)
 					{
