@@ -257,9 +257,9 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.data.ad
 
             foreach (ADODB.Parameter commandParameter in commandParameters)
             {
-                adjustParameterSizeForStringParameterValues(commandParameter);
-                
                 commandParameter.Value = commandParameterValues[commandParameterUsageOrder[commandParameterValueIndex++]];
+                
+                adjustParameterSizeForStringParameterValues(commandParameter);
             }
             
             return command;
@@ -267,14 +267,14 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.data.ad
 
         /// <summary>
         /// Sizes string parameters to the text length, with a minimum of 1, since ADO rejects a
-        /// zero size. The length measured is that of the parameter object's ToString().
+        /// zero size. The length measured is that of the parameter's current value as a string.
         /// </summary>
         private void adjustParameterSizeForStringParameterValues(ADODB.Parameter parameter)
         {
             int parameterDataType = (int) parameter.Type;
             if ((parameterDataType == STRING_TYPE) || (parameterDataType == STRING_TYPE_UNICODE))
             {
-                System.String tempString = ((System.Object) parameter).ToString();
+                System.String tempString = System.Convert.ToString(parameter.Value);
                 System.Int32 dataLength = tempString.Length;
 
                 if (dataLength == 0)
