@@ -129,7 +129,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.data.ad
 		}
 		
 		/// <summary>
-		/// Puts the command back under its own Name property, not the name it was offered under.
+		/// Puts the command back under its own Name property, which is set to the name it was offered under.
 		/// </summary>
 		public virtual void  relinquishCommand(ADODB.Command command)
 		{
@@ -146,6 +146,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.data.ad
 		private bool offerCommand(System.String commandName, ADODB.Command command)
 		{
 			System.String commandMapKey = getCommandMapKey(commandName);
+			command.Name = commandName;
 			
 			if (!commandMap.containsKey(commandMapKey))
 				commandMap.put(commandMapKey, command);
