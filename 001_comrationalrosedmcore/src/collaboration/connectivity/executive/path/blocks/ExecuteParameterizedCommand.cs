@@ -54,12 +54,23 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.path.bl
 			return ExecuteParameterizedCommand.UNIQUE_BLOCK_CODE;
 		}
 		
+		/// <returns>The {@link ExecuteParameterizedCommand.UNIQUE_BLOCK_CODE}
+		/// @since 1.0
+		/// </returns>
+		override public sbyte UniqueBlockCode
+		{
+			get
+			{
+				return ExecuteParameterizedCommand.UNIQUE_BLOCK_CODE;
+			}
+		}
+		
 		/// <summary>
 		/// {@link ExecuteParameterizedCommand.accept}
 		/// </summary>
 		/// <param name="executionPathVisitor">
 		/// </param>
-		public new virtual void  accept(IExecutionPathVisitor executionPathVisitor)
+		public override void  accept(IExecutionPathVisitor executionPathVisitor)
 		{
 			// The visit comes first and the pass follows, keeping chain order for the visitor.
 			executionPathVisitor.visit(this);
