@@ -87,15 +87,16 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.path.co
 					try
 					{                        
 						((ADODB._Recordset)r).ActiveConnection=null;
-						// The slot is filled only when detaching succeeds. If a COMException is
-						// raised, the slot stays null and that recordset is left out of the
-						// package.
+						// The slot is filled whether or not detaching succeeds. If a COMException
+						// is raised, the recordset is still placed in the package as it was
+						// supplied.
 						SupportingRecordsetData[i]=r;						
 					}					
 					catch(System.Runtime.InteropServices.COMException)
 					{						
 						// ignore exception throw if Recordset
 						// is for a hierachical recordset or stored proc
+						SupportingRecordsetData[i]=r;
 					}                    
 					finally
 					{
