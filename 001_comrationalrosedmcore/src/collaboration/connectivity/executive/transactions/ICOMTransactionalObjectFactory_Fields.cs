@@ -17,6 +17,6 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.transac
 		/// </summary>
 		public static readonly int CLSCTX_SERVER = 21;
 		public static readonly int CLSCTX_ALL = 23;
-		public static readonly Guid IUNKNOWN_IID = Guid.Empty;
+		public static readonly Guid IUNKNOWN_IID = new Guid("00000000-0000-0000-C000-000000000046");
 	}
 }
