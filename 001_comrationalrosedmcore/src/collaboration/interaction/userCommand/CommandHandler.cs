@@ -50,8 +50,8 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 			}
 			
 			/// <summary>
-			/// Returns null for a null item. An ID with no registrations has no list, so uiVector
-			/// is null and Count throws.
+			/// Returns null for a null item. An ID with no registrations has no list, so an empty
+			/// array is returned.
 			/// </summary>
 			public virtual IUserInteractionAndControl[] lookup(IDataModelerItem item)
 			{
@@ -60,6 +60,8 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 				if (item == null)
 					return null;
 				uiVector = (System.Collections.ArrayList) m_itemMap[(System.Object) item.ID];
+				if (uiVector == null)
+					return new IUserInteractionAndControl[0];
 				IUserInteractionAndControl[] uiAry = new IUserInteractionAndControl[uiVector.Count];
 				uiVector.CopyTo(uiAry);
 				return uiAry;
@@ -241,8 +243,8 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 				// The first call's result is discarded.
 				AddInInfo.queryAddInInfo();
 				engine = (IFeatureExecutor) AddInInfo.queryRoseEngine();
-				// Any exception other than unsupported functionality is swallowed, so
-				// unregistration and cleanup below still run.
+				// Any exception other than unsupported functionality is reported and not rethrown,
+				// so unregistration and cleanup below still run.
 				engine.invoke(featureDescriptor, userInteraction, AddInInfo.queryAddInInfo().queryInteractionEvents());
 			}
 			catch (com.rational.rose.dm.util.UnsupportedFunctionalityException)
@@ -263,8 +265,10 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 				UserInteraction.displayMessage(errorMess);
 				userInteraction.writeLogMessage(errorMess);
 			}
-			catch (System.Exception)
+			catch (System.Exception e)
 			{
+				UserInteraction.displayMessage(e.Message);
+				userInteraction.writeLogMessage(e.Message);
 			}
 			
 			// Remove the registration of userInteraction with any items it may have locked.
