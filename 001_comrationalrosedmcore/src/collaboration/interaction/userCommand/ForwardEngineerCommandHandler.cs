@@ -36,9 +36,11 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 		public override void  invoke(IDataModelerApplication roseApp, IDataModelerItem[] roseItems, IAdditionalInvocationInfo additionalInfo)
 		{
 			// An empty array counts the same as null, and the current selection is used instead.
-			// If that selection is empty too, roseItems[0] below throws.
+			// If that selection is empty too (queryAllSelected then gives null), nothing is done.
 			if (roseItems == null || roseItems.Length <= 0)
 				roseItems = roseApp.queryActiveModel().queryAllSelected();
+			if (roseItems == null || roseItems.Length == 0)
+				return;
 			
 			int prevType = 0, type;
 			bool diff = false;
@@ -52,9 +54,7 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 				prevType = type;
 			}
 			
-			// If every item has the same type, only the first item decides the route. A set of
-			// tables or views matches no branch and nothing happens, because the table and view
-			// handlers are never called here.
+			// If every item has the same type, only the first item decides the route.
 			if (!diff)
 			{
 				if (roseItems[0].Database)
@@ -63,6 +63,10 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 					m_schemaHandler.invoke(roseApp, roseItems, additionalInfo);
 				else if (roseItems[0].Package)
 					m_packageHandler.invoke(roseApp, roseItems, additionalInfo);
+				else if (roseItems[0].Table)
+					m_tableHandler.invoke(roseApp, roseItems, additionalInfo);
+				else if (roseItems[0].View)
+					m_viewHandler.invoke(roseApp, roseItems, additionalInfo);
 			}
 			else
 				m_multipleTypesHandler.invoke(roseApp, roseItems, additionalInfo);
