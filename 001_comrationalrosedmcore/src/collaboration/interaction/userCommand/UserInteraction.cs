@@ -389,7 +389,7 @@ namespace com.rational.rose.dm.core.collaboration.interaction.userCommand
 			// The resource ID is the feature base plus the message offset. The parameters argument
 			// must be a string array or null, or the cast throws.
 			System.String format = AddInInfo.queryAddInInfo().queryGuiResourceLoader().queryString(whichFeature + messageID);
-			format = System.String.Format(format, (System.String[]) parameters);
+			format = System.String.Format(format, (System.String[]) parameters ?? new System.String[0]);
 			writeLogMessage(format);
 		}
 		
