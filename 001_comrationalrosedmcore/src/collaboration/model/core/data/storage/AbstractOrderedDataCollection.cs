@@ -126,9 +126,10 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage
 				case 0:  orderedDataCollectionStore.setString(identifierPosition, stringValue);
 					break;
 				
-				// Text is parsed as an unsigned byte from 0 to 255 and cast, so "200" is stored as
-				// -56.
-				case 1:  orderedDataCollectionStore.setByte(identifierPosition, (sbyte) System.Byte.Parse(stringValue));
+				// Text is parsed as a signed byte when it fits; otherwise as an unsigned byte from
+				// 0 to 255 and cast, so "200" is stored as -56.
+				case 1:  sbyte parsedByte;
+					orderedDataCollectionStore.setByte(identifierPosition, System.SByte.TryParse(stringValue, out parsedByte) ? parsedByte : (sbyte) System.Byte.Parse(stringValue));
 					break;
 				
 				case 2:  orderedDataCollectionStore.setShort(identifierPosition, System.Int16.Parse(stringValue));
