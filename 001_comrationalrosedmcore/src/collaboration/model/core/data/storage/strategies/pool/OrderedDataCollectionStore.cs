@@ -76,9 +76,9 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 		/// </summary>
 		public virtual void  setString(int identifierPosition, string stringValue)
 		{
-			// Marks a change only when the value differs; if the stored value is null and the new
-			// one is also null, the second test calls Equals on null and throws.
-			if (((System.Object) (getString(identifierPosition)) == null && (System.Object) stringValue != null) || (!getString(identifierPosition).Equals(stringValue)))
+			// Marks a change only when the value differs; a null stored value matches only a null
+			// new value.
+			if (((System.Object) (getString(identifierPosition)) == null && (System.Object) stringValue != null) || ((System.Object) (getString(identifierPosition)) != null && !getString(identifierPosition).Equals(stringValue)))
 			{
 				orderedDataCollectionShape.getDataPool(identifierPosition).setString(getStorageIndice(identifierPosition), stringValue);
 				// The bit is set only after the pool write, so an unchanged value never flags the
