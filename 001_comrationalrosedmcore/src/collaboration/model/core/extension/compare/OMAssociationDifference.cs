@@ -210,9 +210,9 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 
                 // writing role
                 if (ChildDiffOnly)
-                    side = omAssociation.ClientName;
+                    side = omAssociation.ClientRoleName;
                 else if (ParentDiffOnly)
-                    side = omAssociation.SupplierName;
+                    side = omAssociation.SupplierRoleName;
                 else
                     side = getRelationItemInfo(omAssociation, (sbyte)12);
                 if (!side.Equals(""))
@@ -313,7 +313,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 
 
                 // writing aggregate difference (denotes the association type in ERWin
-                if (dmAssociation.ElementType == 6 && omAssociation.Composite) //erwin is a generalization, om is ideneitfying attribute
+                if (dmAssociation.ElementType == 6 && omAssociation.ElementType != 6) //erwin is a generalization, om is not
                 {
                     td = new TransformationDifferenceItem();
                     td.OMValue = "Generalization";
