@@ -262,11 +262,18 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 			}
 			System.String databaseQuery = null;
 			System.String DMQuery = null;
-			// If the target query fails to parse, the source query is never read. Both then stay
-			// null, and the comparison below treats them as equal.
+			// Each query is read on its own; one that fails to parse stays null and so differs
+			// from a query read from the other side.
 			try
 			{
 				databaseQuery = ddlParser.getQuery(trgView).Trim(); 
+			}
+			catch (ParseException parseException)
+			{
+				System.Console.Error.WriteLine(parseException.Message);
+			}
+			try
+			{
 				DMQuery = ddlParser.getQuery(srcView).Trim();
 			}
 			catch (ParseException parseException)
