@@ -340,6 +340,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.migration
 		{
 			if (supportTriggerInTartgetDatabase())
 				return ;
+			relationship.ReferentialIntegrityEnforcementMethod = 0;
 			relationship.ReferentialIntegrityInsertRestriction = false;
 			if (!supportUpdateRuleInTartgetDatabase(relationship.ReferentialIntegrityUpdateRuleType))
 				relationship.ReferentialIntegrityUpdateRuleType = 2;
