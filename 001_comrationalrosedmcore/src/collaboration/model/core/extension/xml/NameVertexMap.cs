@@ -32,11 +32,11 @@ namespace com.rational.rose.dm.core.collaboration.model.core.@extension.xml
 		
 		/// <summary>
 		/// Hashtable.Contains checks keys, not values, so here the vertex is looked up among the
-		/// name keys.
+		/// stored values.
 		/// </summary>
 		public virtual bool contains(IDirectedGraphVertex directedGraphVertex)
 		{
-			return hashtable.Contains(directedGraphVertex);
+			return hashtable.ContainsValue(directedGraphVertex);
 		}
 	}
 }
