@@ -104,9 +104,11 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 				completeAction();
 				interactionEventController.enableExternalEventHandling();
 			} catch (System.SystemException exception) {
-				// On a SystemException the action is still completed before the exception
-				// propagates.
+				// On a SystemException the action is still completed, and browser visibility and
+				// event handling are restored, before the exception propagates.
+				resetActionVisibility();
 				completeAction();
+				interactionEventController.enableExternalEventHandling();
 				throw exception;
 			}
 		}
