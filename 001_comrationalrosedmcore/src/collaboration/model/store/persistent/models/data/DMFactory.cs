@@ -127,12 +127,11 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		}
 		
 		/// <summary>
-		/// This passes the value to setRemovedObjectOwner, the same call that setRemovedObjectOwner
-		/// makes.
+		/// This passes the value to the UML factory's setRemovedObject.
 		/// </summary>
 		public virtual void setRemovedObject(System.Object removedObject)
 		{
-			theIUMLFactory.setRemovedObjectOwner(removedObject);
+			theIUMLFactory.setRemovedObject(removedObject);
 		}
 		public virtual void setRemovedObjectOwner(System.Object removedObjectOwner)
 		{
