@@ -105,7 +105,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
     /// Two items are equal when their wrapped elements have the same unique identifier.
     /// </summary>
     public override bool Equals(System.Object item){
-      return this.UniqueId.Identifier.Equals(((DMItem) item).UniqueId.Identifier);
+      return item is DMItem && this.UniqueId.Identifier.Equals(((DMItem) item).UniqueId.Identifier);
     }
     
     /// <summary>
