@@ -121,9 +121,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 				}
 				return m_database;
 			}
-			// The setter writes only the id tag and leaves the cached database as it is. A getter
-			// that already resolved keeps returning the old database on this instance.
-			set {	setTagValue( Tags_Fields.IDMPackage_DatabaseID, value.UniqueId.Identifier ); }
+			// The setter writes the id tag and replaces the cached database, so later reads on
+			// this instance return the newly assigned database.
+			set {	setTagValue( Tags_Fields.IDMPackage_DatabaseID, value.UniqueId.Identifier ); m_database = value; }
 		}
 
 		//-----------------------------------------------------------------------------------------
@@ -304,9 +304,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		public virtual IDMTable addTable(string tableName, IUniqueIdentity databaseIdentity)
 		{
 			IDMTable table = addTable(tableName);
-			// The cast expects the factory lookup to return a database wrapper. An unknown id or
-			// an item of another kind fails here.
-			IDMDatabase database = (IDMDatabase)m_factory.findItemWithId(databaseIdentity.Identifier);
+			// The item found by the factory lookup is wrapped as a database, as the Database
+			// getter does.
+			IDMDatabase database = new DMDatabase(m_factory.findItemWithId(databaseIdentity.Identifier), m_factory);
 			table.Database = database;
 			System.GC.Collect();
 			return table;
@@ -323,7 +323,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		{
 			// The element is resolved by id but removed by name. With two classes of the same
 			// name, removeClass gets that name and not the identity.
-			IDMTable table = (IDMTable)m_factory.findItemWithId(identity.Identifier);
+			IUMLItem table = m_factory.findItemWithId(identity.Identifier);
 			return removeTable(table.Name);
 		}
 	
@@ -354,7 +354,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		public virtual IDMTable addAuxTable(string auxtableName, IUniqueIdentity databaseIdentity)
 		{
 			IDMAUXTable table = addAuxTable(auxtableName);
-			IDMDatabase database = (IDMDatabase)m_factory.findItemWithId(databaseIdentity.Identifier);
+			IDMDatabase database = new DMDatabase(m_factory.findItemWithId(databaseIdentity.Identifier), m_factory);
 			table.Database = database;
 			System.GC.Collect();
 			return table;
@@ -369,7 +369,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		//-----------------------------------------------------------------------------------------
 		public virtual bool removeAuxTable(IUniqueIdentity identity)
 		{
-			IDMAUXTable table = (IDMAUXTable)m_factory.findItemWithId(identity.Identifier);
+			IUMLItem table = m_factory.findItemWithId(identity.Identifier);
 			return removeAuxTable(table.Name);
 		}
 	
@@ -401,7 +401,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		//-----------------------------------------------------------------------------------------
 		public virtual bool removeView(IUniqueIdentity identity)
 		{
-			IDMView view = (IDMView)m_factory.findItemWithId(identity.Identifier);
+			IUMLItem view = m_factory.findItemWithId(identity.Identifier);
 			return removeView(view.Name);
 		}
 		//-----------------------------------------------------------------------------------------
@@ -434,7 +434,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		//-----------------------------------------------------------------------------------------
 		public virtual bool removePackage(IUniqueIdentity identity)
 		{
-			IDMPackage schema = (IDMPackage)m_factory.findItemWithId(identity.Identifier);
+			IUMLItem schema = m_factory.findItemWithId(identity.Identifier);
 			return removePackage(schema.Name);
 		}
 	
@@ -475,7 +475,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		public virtual IDMStoredProcedurePackage addStoredProcedurePackage(string storedProcedurePackageName, IUniqueIdentity databaseIdentity)
 		{
 			IDMStoredProcedurePackage storedProcedurePackage = addStoredProcedurePackage(storedProcedurePackageName);
-			IDMDatabase database = (IDMDatabase)m_factory.findItemWithId(databaseIdentity.Identifier);
+			IDMDatabase database = new DMDatabase(m_factory.findItemWithId(databaseIdentity.Identifier), m_factory);
 			storedProcedurePackage.Database = database;
 			return storedProcedurePackage;
 		}
@@ -489,7 +489,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		//-----------------------------------------------------------------------------------------
 		public virtual bool removeStoredProcedurePackage(IUniqueIdentity identity)
 		{
-			IDMStoredProcedurePackage storedProcedurePackage = (IDMStoredProcedurePackage)m_factory.findItemWithId(identity.Identifier);
+			IUMLItem storedProcedurePackage = m_factory.findItemWithId(identity.Identifier);
 			return removeStoredProcedurePackage(storedProcedurePackage.Name);
 
 		}
