@@ -92,8 +92,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 			
 			numTokens = st.Count;
 			
-			// A single bound such as "1" makes the role required; "0" makes it optional. The upper
-			// limit is still left as 0, meaning unbounded, even for "1".
+			// A single bound such as "1" makes the role required; "0" makes it optional. A numeric
+			// bound such as "1" is also the upper limit; "0", "n" and "*" leave it 0, meaning
+			// unbounded.
 			if (numTokens == 1)
 			{
 				szOptional = st.NextToken();
@@ -102,7 +103,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 				else
 					m_optionality = false;
 				
-				m_upperLimit = 0;
+				int singleBound;
+				m_upperLimit = (!m_optionality && System.Int32.TryParse(szOptional, out singleBound)) ? singleBound : 0;
 			}
 			else if (numTokens == 2)
 			{
