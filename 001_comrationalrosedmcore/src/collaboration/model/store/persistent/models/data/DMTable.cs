@@ -515,11 +515,10 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		/// </summary>
 		public virtual IDMConstraint getConstraint(string constraintName)
 		{
-			// While an operation owned by this table is the factory's removed object, that object
-			// is returned whatever name was asked for, and it is wrapped without this table as
-			// owner.
-			if (m_factory.hasRemovedObject() && (m_factory.getRemovedObject() is IUMLOperation) && m_factory.getRemovedObjectOwner().UniqueId.Equals(UniqueId.Identifier))
-				return new DMConstraint(m_factory.getRemovedObject(), m_factory);
+			// While an operation owned by this table with the asked-for name is the factory's
+			// removed object, that object is returned, wrapped with this table as owner.
+			if (m_factory.hasRemovedObject() && (m_factory.getRemovedObject() is IUMLOperation) && m_factory.getRemovedObjectOwner().UniqueId.Equals(UniqueId.Identifier) && ((IUMLOperation) m_factory.getRemovedObject()).Name.ToUpper().Equals(constraintName.ToUpper()))
+				return new DMConstraint((IUMLOperation) m_factory.getRemovedObject(), m_factory, this);
 			else
 				return new DMConstraint(IUMLClass.getOperation(constraintName), m_factory, this);
 		}
