@@ -113,8 +113,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
                 }
                 else 
                 {
+                    IOMRole childRole = ChildRole;
                     getParentRole().Aggregate = false;
-                    ChildRole.setContainmentByReference();
+                    childRole.setContainmentByReference();
                 }    
             }
         }
