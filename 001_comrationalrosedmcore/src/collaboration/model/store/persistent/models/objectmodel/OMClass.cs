@@ -226,9 +226,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		/// </summary>
 		public virtual IOMOperation getOperation(string operationName)
 		{
-			// Looks the name up among attributes, not operations, and wraps the result as an
-			// operation.
-			return new OMOperation(IUMLClass.getAttribute(operationName));
+			// Looks the name up among operations and wraps the result as an operation.
+			return new OMOperation(IUMLClass.getOperation(operationName));
 		}
 		
 		/// <summary>
@@ -337,9 +336,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		/// </summary>
 		public virtual bool removeGeneralization(IOMGeneralization generalization)
 		{
-			// The cast needs an object that implements IUMLGeneralization itself; the OM wrappers
-			// shown here do not, so passing one of them throws InvalidCastException.
-			return IUMLClass.removeGeneralization((IUMLGeneralization)generalization);
+			// The OM wrapper does not implement IUMLGeneralization, so the wrapped UML item is
+			// passed instead.
+			return IUMLClass.removeGeneralization((IUMLGeneralization)((OMItem)generalization).UMLItem);
 		}		
 			
 		/// <summary>
@@ -379,9 +378,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		/// </summary>
 		public virtual bool removeDependency(IOMDependency dependency)
 		{
-			// Same cast rule as removeGeneralization: an OMDependency wrapper does not implement
-			// IUMLDependency, so passing one throws.
-			return IUMLClass.removeDependency((IUMLDependency)dependency);
+			// Same rule as removeGeneralization: an OMDependency wrapper does not implement
+			// IUMLDependency, so the wrapped UML item is passed instead.
+			return IUMLClass.removeDependency((IUMLDependency)((OMItem)dependency).UMLItem);
 		}		
 
 		
