@@ -206,7 +206,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.d
 		
 		public virtual void  removed()
 		{
-			if (!this.state.Removed)
+			if (!this.state.Removed && !this.state.Void)
 			{
 				// Removing an element that was only added in this session cancels out to Void,
 				// because it never existed in the store; an Initial element becomes Removed
@@ -220,9 +220,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.d
 						this.state = OwningStateGraph.StateRemoved;
 					else
 						this.state = OwningStateGraph.StateVoid;
-				// Removal cascades to every adjacent vertex. The Removed check above stops the
-				// recursion on vertices already removed, so cycles end there. A vertex that is
-				// already Void is still re-entered, though, because Void is not Removed.
+				// Removal cascades to every adjacent vertex. The Removed and Void check above stops
+				// the recursion on vertices already removed or voided, so cycles end there.
 				enumerateAdjacentDirectedGraphVertexSet(new AnonymousClassIDirectedGraphVertexConsumer(this));
 			}
 		}
@@ -990,6 +989,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.d
 		{
 			set
 			{
+				if (value.Value >= this.markerBitSet.Length)
+					this.markerBitSet.Length = value.Value + 1;
 				this.markerBitSet.Set(value.Value, true);
 			}
 			
@@ -997,23 +998,24 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.d
 		private System.Collections.BitArray markerBitSet;
 		
 		/// <summary>
-		/// Markers are indexed 0 to 63. Setting or testing a marker with index 64 or higher throws,
-		/// because BitArray does not grow on Set or Get.
+		/// Markers start with room for indices 0 to 63. Setting a higher index grows the bit set,
+		/// and testing an index beyond its length reads as unset.
 		/// </summary>
 		internal MarkerSet()
 		{
-			// The number of markers that we are supporting.  Currently this is set to 64
+			// The initial number of markers that we are supporting.  Currently this is set to 64
 			markerBitSet = new System.Collections.BitArray(64);
 		}
 		
 		public virtual bool isMarkSet(Marker marker)
 		{
-			return markerBitSet.Get(marker.Value);
+			return marker.Value < markerBitSet.Length && markerBitSet.Get(marker.Value);
 		}
 		
 		public virtual void  clearMark(Marker marker)
 		{
-			markerBitSet.Set(marker.Value,false);
+			if (marker.Value < markerBitSet.Length)
+				markerBitSet.Set(marker.Value,false);
 		}
 	}
 }
