@@ -179,9 +179,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.d
 		/// </returns>
 		virtual public bool contains(StateGraphVertex stateGraphVertex)
 		{
-			// Hashtable.Contains tests keys, not values. Passing a vertex object compares it
-			// against the lower-cased name strings rather than the stored vertices.
-			return hashtable.Contains(stateGraphVertex);
+			// Hashtable.Contains tests keys, not values, so the stored vertices are searched
+			// with ContainsValue instead of comparing against the lower-cased name strings.
+			return hashtable.ContainsValue(stateGraphVertex);
 		}
 		/*
 		* Change the key associated with a StateGraphVertex
