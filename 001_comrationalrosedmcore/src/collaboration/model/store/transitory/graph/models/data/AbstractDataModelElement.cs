@@ -217,6 +217,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
             InitBlock();
             setDataModelElementNameData(dataModelElementName, IDataGraphVertex_Fields.INITIALIZE_VALUE);
             this.dataModelElementUniqueIdentity = dataModelElementUniqueIdentity;
+            this.dataModelElementTraceabilityLink = owningDataModel.VoidTraceabilityLink;
             this.shortenName = dataModelElementName;
         }
 
@@ -271,7 +272,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
         }
 
         /// <summary>
-        /// Unlike the single-owner path above, this one also starts the traceability link as the
+        /// Like the single-owner path above, this one also starts the traceability link as the
         /// model's void link, so hasTraceabilityLink can read Defined on it.
         /// </summary>
         internal AbstractDataModelElement(string dataModelElementName, IUniqueIdentity dataModelElementUniqueIdentity, DataModel owningDataModel, DataGraphVertex[] owningDataGraphVertices, IOrderedNamedDataCollectionShape orderedNamedDataCollectionShape)
@@ -491,10 +492,12 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
                 {
                     // The old entry is removed before the conflict check so that this element does
                     // not conflict with its own code name; if the check throws, the old entry is
-                    // not put back.
-                    removeSQLNameFromNameMap();
+                    // put back first, keyed by the code name, or by the short name if there is none.
+                    bool removed = removeSQLNameFromNameMap();
                     if (!canChangeShortennameTo(name))
                     {
+                        if (removed)
+                            addSQLNameToNameMap(codeName.Equals("") ? ShortenName : codeName, getName());
                         throw createInvalidOperationException(EditingMessageID_Fields.ABBRNAME_NAMESPACE_CONFLICT);
                     }
                     codeName = name;
