@@ -157,9 +157,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 			
 			set
 			{
-				// This setter goes through the variant that does not record a state change, unlike
-				// Nullable and DefaultValue.
-				columnDomainDataType.DefaultValueTypeWithoutStateChange = value;
+				// Like Nullable and DefaultValue, a changed value marks the domain modified.
+				columnDomainDataType.DefaultValueType = value;
 			}
 			
 		}
