@@ -1398,16 +1398,21 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 				IKeyConstraint aConstraint = (IKeyConstraint) removedElements[0][count];
 				IUniqueConstraint uniqueConstraint = null;
 				IIndexConstraint indexConstraint = null;
+				IReferenceConstraint referenceConstraint = null;
 				if (aConstraint != null)
 				{
-					// A stored key constraint is looked up both as a unique constraint and as an
-					// index constraint. Whichever map holds that name gets its element forced back
-					// to removed.
+					// A stored key constraint is looked up as a unique constraint, as a reference
+					// constraint and as an index constraint. Whichever map holds that name gets its
+					// element forced back to removed.
 					uniqueConstraint = getUniqueConstraint(aConstraint.getName());
+					referenceConstraint = getReferenceConstraint(aConstraint.getName());
 					indexConstraint = getIndexConstraint(aConstraint.getName());
 				}
 				if (uniqueConstraint != null)
 					uniqueConstraint.forceToRemoved();
+				
+				if (referenceConstraint != null)
+					referenceConstraint.forceToRemoved();
 				
 				if (indexConstraint != null)
 					indexConstraint.forceToRemoved();
