@@ -313,7 +313,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 				if (relationship.IdentifyingRelationship)
 				{
 					IPrimaryKeyConstraint primaryKeyConstraint = owningTable.PrimaryKeyConstraint;
-					if (!((System.Object) primaryKeyConstraint == (System.Object) this))
+					if (!((System.Object) primaryKeyConstraint == (System.Object) Enclosing_Instance))
 					{
 						PrimaryKeyConstraint referencePrimaryKeyConstraint = (PrimaryKeyConstraint) Enclosing_Instance.owningTable.owningSchema.getUniqueConstraint(primaryKeyConstraint);
 						// Anchors on the child column just before the insert point, then inserts
