@@ -151,23 +151,23 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		
 		public virtual void  decomposeExpression(System.String expression)
 		{
-			Tokenizer temp_tokenizer = new Tokenizer(expression, ";");
+			System.String[] temp_fields = expression.Split(';');
 			// Any other field count is ignored and leaves every property unchanged.
-			if (temp_tokenizer.Count == 5)
+			if (temp_fields.Length == 5)
 			{
 				// A parse failure stops partway, so fields set before it keep their new values and
 				// the rest keep their old ones.
 				try
 				{
-					System.String token = temp_tokenizer.NextToken();
+					System.String token = temp_fields[0];
 					// Any kind other than VCAT, compared case-insensitively, is stored as 0, the
 					// storage-group setting.
 					if (token.ToUpper().Equals("VCAT".ToUpper()))
 						DataSet = 1;
 					else
 						DataSet = 0;
-					DataSetName = temp_tokenizer.NextToken();
-					int tempPrimaryQty = System.Int32.Parse(temp_tokenizer.NextToken());
+					DataSetName = temp_fields[1];
+					int tempPrimaryQty = temp_fields[2].Length == 0 ? 0 : System.Int32.Parse(temp_fields[2]);
 					// Negative quantities are clamped to 0, which Expression then writes as an
 					// empty field.
 					if (tempPrimaryQty < 0)
@@ -175,13 +175,13 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 						tempPrimaryQty = 0;
 					}
 					PrimaryQuantity = tempPrimaryQty;
-					int tempSecondaryQty = System.Int32.Parse(temp_tokenizer.NextToken());
+					int tempSecondaryQty = temp_fields[3].Length == 0 ? 0 : System.Int32.Parse(temp_fields[3]);
 					if (tempSecondaryQty < 0)
 					{
 						tempSecondaryQty = 0;
 					}
 					SecondaryQuantity = tempSecondaryQty;
-					System.String power = temp_tokenizer.NextToken();
+					System.String power = temp_fields[4];
 					if (power.ToUpper().Equals("YES".ToUpper()))
 						Erase = 2;
 					else if (power.ToUpper().Equals("NO".ToUpper()))
