@@ -224,9 +224,11 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
                         "                                 ." + e.StackTrace);
                 }
                 // If queryApplication or fromRoseItem threw, dmItem or dmApp is still null here,
-                // and this line throws NullReferenceException out of the event handler.
-                dmItem.cleanUp();
-                dmApp.cleanUp();
+                // so each is cleaned up only when it was obtained.
+                if (dmItem != null)
+                    dmItem.cleanUp();
+                if (dmApp != null)
+                    dmApp.cleanUp();
 
                 addedInfo = null;
                 dmItem = null;
@@ -476,9 +478,9 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
                 catch (System.Exception)
                 {
                 }
-                // If queryApplication threw, dmApp is null here and this line throws
-                // NullReferenceException out of the handler.
-                dmApp.cleanUp();
+                // If queryApplication threw, dmApp is null here and is not cleaned up.
+                if (dmApp != null)
+                    dmApp.cleanUp();
                 addedInfo = null;
                 dmApp = null;
                 m_addInHelper.performSystemCleanup();
