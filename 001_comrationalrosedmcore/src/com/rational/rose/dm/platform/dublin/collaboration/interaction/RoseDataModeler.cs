@@ -323,7 +323,14 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
 			IDataModelerApplication
 				dmApp = DataModelerApplicationFactory.queryApplication(roseApp);
 
-			this.m_menuControl.updateContextMenuState(dmApp, itemType);
+			try
+			{
+				this.m_menuControl.updateContextMenuState(dmApp, itemType);
+			}
+			catch (Exception)
+			{
+				//ignore ...
+			}
 
 			dmApp.cleanUp();
 			dmApp = null;
