@@ -28,8 +28,9 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 	
 	/// <summary>
 	/// Keeps a design model consistent when columns, key or unique constraints and relationships
-	/// are deleted. The three from* flags are set by the public entry points and never cleared in
-	/// this class, so each stays true for the rest of this instance's life once its method has run.
+	/// are deleted. The from* flags are set by the public entry points. fromRelationship and
+	/// fromConstraint are never cleared in this class, so each stays true for the rest of this
+	/// instance's life once its method has run; fromColumn holds only while deleteColumn runs.
 	/// </summary>
 	public class DeleteEventHandler
 	{
@@ -62,6 +63,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 		
 		public virtual void  deleteColumn(IDMColumn column, IDMTable parentTable)
 		{
+			bool wasFromColumn = fromColumn;
 			fromColumn = true;
 			
 			string colId = column.UniqueId.Identifier;
@@ -342,6 +344,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					parTableTriggers[j].setTagValue(Tags_Fields.KeyList, newKeyList);
 				}
 			}
+			fromColumn = wasFromColumn;
 		}
 		
 		public virtual void  deleteConstraint(IDMConstraint constraint, IDMTable parentTable)
@@ -681,7 +684,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 			{
 				col.setDependOnDomainName(pkcol.getDependOnDomainName());
 				col.setDependOnDomainID(pkcol.getDependOnDomainID());
-				col.setDefaultValueType(pkcol.getDefaultValue());
+				col.setDefaultValueType(pkcol.getDefaultValueType());
 			}
 			
 			if (!pkcol.getDependOnDomainName().Equals(""))
