@@ -599,7 +599,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 			m_dmApplication = dmApp;
 			m_roseItem = roseItem;
 			m_itemType = com.rational.rose.dm.platform.dublin.collaboration.model.store.persistent.interfaces.DublinTags_Renamed.DUBLINITEM;
-			m_id = "null";
+			m_id = null;
 			
 			if (roseItem != null)
 			{
