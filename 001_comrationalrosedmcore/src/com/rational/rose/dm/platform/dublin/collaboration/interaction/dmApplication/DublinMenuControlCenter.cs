@@ -414,9 +414,9 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
         private static DublinMenuControlCenter s_menuControlCenter = null;
 
         /// <summary>
-        /// Drops every menu and clears the shared instance under the same type lock used by
-        /// queryMenuControlCenter, so the next query builds a new controller from the dmApp passed
-        /// then.
+        /// Drops every menu and, if the shared instance is this one, clears it under the same type
+        /// lock used by queryMenuControlCenter, so the next query builds a new controller from the
+        /// dmApp passed then.
         /// </summary>
         public virtual void  cleanUp()
         {
@@ -427,13 +427,14 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             m_attributeMenu = null;
             lock (typeof(DublinMenuControlCenter))
             {
-                s_menuControlCenter = null;
+                if (s_menuControlCenter == this)
+                    s_menuControlCenter = null;
             }
         }
 
         /// <summary>
         /// The finalizer runs the same teardown, so a collected instance also clears the static
-        /// reference.
+        /// reference if it still points at that instance.
         /// </summary>
         ~DublinMenuControlCenter()
         {
@@ -471,6 +472,8 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
         public virtual System.String translateToCommandName(IDataModelerApplication dmApp, System.String commandID)
         {
             System.String commandName = null;
+            if (null == m_classMenu)
+                throw new NoSuchCommandException("commandID " + commandID + " doesn't exist!");
             if ((commandName = searchForCommandID(commandID, m_classMenu.queryMenuItems())) == null)
             {
                 if ((commandName = searchForCommandID(commandID, m_componentMenu.queryMenuItems())) == null)
@@ -493,6 +496,8 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
         /// </summary>
         public virtual void  updateContextMenuState(IDataModelerApplication dmApp, int menuType)
         {
+            if (null == m_classMenu)
+                return ;
             if (menuType == m_classMenu.queryRoseMenuType())
             {
                 m_classMenu.updateMenuState(dmApp);
