@@ -118,9 +118,9 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 			IDataModelerItem[] allSelected = this.queryAllSelected();
 			System.Collections.ArrayList selectedCompViewPackages = new System.Collections.ArrayList(10);
 
-            // queryAllSelected returns null when nothing is selected, so this line then throws
-            // NullReferenceException.
-            int allSelLen = allSelected.Length;
+            // queryAllSelected returns null when nothing is selected, which is treated as an
+            // empty selection.
+            int allSelLen = allSelected == null ? 0 : allSelected.Length;
 			for (int i = 0; i < allSelLen; i++)
 			{
 				IDataModelerItem dmItem = allSelected[i];
