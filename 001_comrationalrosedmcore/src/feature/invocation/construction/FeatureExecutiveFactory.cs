@@ -239,10 +239,8 @@ namespace com.rational.rose.dm.core.feature.invocation.construction {
 							case ActionEntityTypes._DELETE_RELATIONSHIP:
 								return featureExecutiveFactory.deleteRelationshipFeatureExecutive ( );
 							
-							// This delete case returns the executive built by the add method for
-							// non-identifying relationships.
 							case ActionEntityTypes._DELETE_NON_IDENTIFYING_RELATIONSHIP:
-								return featureExecutiveFactory.addNonIdentifyingRelationshipFeatureExecutive ( );
+								return featureExecutiveFactory.deleteNonIdentifyingRelationshipFeatureExecutive ( );
 							
 							case ActionEntityTypes._DELETE_IDENTIFYING_RELATIONSHIP:
 								return featureExecutiveFactory.deleteIdentifyingRelationshipFeatureExecutive ( );
