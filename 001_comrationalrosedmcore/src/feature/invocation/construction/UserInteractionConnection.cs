@@ -447,7 +447,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction
 		/// @roseuid 3FAD14B50239 </returns>
 		public virtual IUserInteractionReturnResult requestConfirmation(com.rational.rose.dm.core.feature.services.editing.IModelEditingServices featureIdentity, int confirmationMessageIdentity, string[] confirmationMessageParameters)
 		{
-			return this.requestConfirmation(com.rational.rose.dm.core.engine.FeatureID_Fields.languageFeature, confirmationMessageIdentity, confirmationMessageParameters);
+			return this.requestConfirmation(com.rational.rose.dm.core.engine.FeatureID_Fields.editingFeature, confirmationMessageIdentity, confirmationMessageParameters);
 		}
 
 		/// <returns> com.rational.rose.dm.core.feature.invocation.construction.IUserInteractionReturnResult
