@@ -679,8 +679,8 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 					{
 						// Compared by name with case-sensitive Equals, so a column whose domain is
 						// another domain with the same name is also counted; a column with no
-						// domain throws here.
-						if (column.DependingOnDomain.getName().Equals(Enclosing_Instance.Enclosing_Instance.Enclosing_Instance.Domain.getName()))
+						// domain is skipped.
+						if (column.DependingOnDomain != null && column.DependingOnDomain.getName().Equals(Enclosing_Instance.Enclosing_Instance.Enclosing_Instance.Domain.getName()))
 							columnVector.Add(column);
 					}
 				}
