@@ -87,6 +87,9 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 						case IKeyConstraintInteraction_Fields.INDEX :
 							newConstraint = table.addIndexConstraint(columns);
 							break;
+
+						default :
+							return;
 					}
 					// Transfer Relevant Properties
 					if (original.InitiallyDeferred)
