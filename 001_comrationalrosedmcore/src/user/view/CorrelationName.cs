@@ -120,7 +120,15 @@ namespace com.rational.rose.dm.core.user.view
 			// keystroke.
 			if (m_interactor != null)
 			{
-				m_interactor.CorrelationName = m_edit.Text;
+				try
+				{
+					m_interactor.CorrelationName = m_edit.Text;
+				}
+				catch (com.rational.rose.dm.util.InvalidOperationException e)
+				{
+					MessageBox.Show(m_edit.FindForm(), e.Message, GUIResources.queryGUIResources().queryResourceLoader().queryString(LocalizedResourcesConsts_Fields.MESSAGE_TITLE));
+					m_edit.Text = m_interactor.CorrelationName;
+				}
 			}
 		}
 	}

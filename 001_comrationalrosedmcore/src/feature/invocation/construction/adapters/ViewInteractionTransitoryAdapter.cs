@@ -383,8 +383,9 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 		}
 		
 		/// <summary>
-		/// Renames the implicit or explicit dependency with that name. A name conflict is swallowed
-		/// and the old name kept, yet the view is still marked modified and rebuilt either way.
+		/// Renames the implicit or explicit dependency with that name. A name conflict is passed on
+		/// to the caller as an editing error and the old name kept; otherwise the view is marked
+		/// modified and rebuilt.
 		/// </summary>
 		public virtual void dependencyNameChange(System.String originalName, System.String newName)
 		{
@@ -397,6 +398,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				}
 				catch (com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ElementNamespaceConflictException)
 				{
+					throw createInvalidOperationException(com.rational.rose.dm.core.user.messageID.EditingMessageID_Fields.ELEMENT_NAMESPACE_CONFLICT);
 				}
 			}
 			else if (View.containsExplicitViewDependency(originalName))
@@ -408,6 +410,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				}
 				catch (com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ElementNamespaceConflictException)
 				{
+					throw createInvalidOperationException(com.rational.rose.dm.core.user.messageID.EditingMessageID_Fields.ELEMENT_NAMESPACE_CONFLICT);
 				}
 			}
 			View.modified();
