@@ -255,6 +255,8 @@ namespace com.rational.rose.dm.core.feature.services.compare {
                 com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ISchema sch=service.DataModel.FocalSchema;
                 dbToMatch = sch.OwningDatabase;
             }
+            else if (service.DataModel.databaseHasFocus())
+                dbToMatch = service.DataModel.FocalDatabase;
 
             compareObject = new com.rational.rose.dm.core.collaboration.model.core.extension.compare.CompareModel(dbToMatch, database, wizardInteraction);
             compareObject.compareDatabase();
