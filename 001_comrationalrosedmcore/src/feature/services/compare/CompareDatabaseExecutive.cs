@@ -195,12 +195,13 @@ namespace com.rational.rose.dm.core.feature.services.compare {
                 database = service.getTransitoryDisconnectedDataModel().addDatabase(databaseLoc);
 
             // Set DB Type of generated Transitory Database
-            sbyte databaseType = service.DataModel.FocalSchema.OwningDatabase.DatabaseType;
+            sbyte databaseType = focalDatabase != null ? focalDatabase.DatabaseType : (sbyte) 0;
             try
             {
                 // A database that is already tied to schemata rejects a type change; that case is
                 // ignored and the existing type is kept.
-                database.DatabaseType = databaseType;
+                if (focalDatabase != null)
+                    database.DatabaseType = databaseType;
             }
             catch (com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.DatabaseAlreadyAssociatedWithSchemataException)
             {
@@ -216,9 +217,9 @@ namespace com.rational.rose.dm.core.feature.services.compare {
             bool flag = true;
             bool isProcedural = false;
 
-            // The switch uses the focal database's type, while the connection string above was
-            // built from the wizard target ID.
-            switch (databaseType)
+            // The switch uses the wizard target ID, as the connection string above was built
+            // from it.
+            switch (targetDbType)
             {
                 case 9:
                 case 10:
