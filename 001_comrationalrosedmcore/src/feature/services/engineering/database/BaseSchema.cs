@@ -631,13 +631,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					clauseColName = "SEARCH_CONDITION";
 					break;
 				
-				// For types 6 and 8 no recordset is chosen, so the loop below runs on null and
-				// throws.
+				// For types 6 and 8 no recordset is chosen, so no clause is read and null is
+				// returned.
 				case 6:  
-					break;
+					return null;
 				
 				case 8:  
-					break;
+					return null;
 				
 				default:  
 					throw new OpenSchemaException("[getCheckConstraintClause] Invalid database type");
