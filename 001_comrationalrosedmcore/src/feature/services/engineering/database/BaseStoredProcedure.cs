@@ -119,13 +119,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		}
 		
 		/// <summary>
-		/// Callers check for an empty text first: a text of only whitespace trims to empty and the
-		/// last-character index then throws.
+		/// Callers check for an empty text first; a text of only whitespace trims to empty and
+		/// gets no semicolon.
 		/// </summary>
 		private void  processSemiColon()
 		{
 			storedProcedureText = storedProcedureText.Trim();
-			if (storedProcedureText[storedProcedureText.Length - 1] != ';')
+			if (storedProcedureText.Length > 0 && storedProcedureText[storedProcedureText.Length - 1] != ';')
 				storedProcedureText += ";";
 		}
 
@@ -176,8 +176,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		private bool hasComments = false;
 		
 		/// <summary>
-		/// Unlike the procedure constructor, there is no empty check here, so an empty,
-		/// whitespace-only or null trigger text throws.
+		/// Unlike the procedure constructor, there is no empty check here; a null trigger text
+		/// throws, and an empty or whitespace-only text is kept empty.
 		/// </summary>
 		public BaseTrigger(System.String trigName, System.String trigText)
 		{
@@ -193,7 +193,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		private void  processSemiColon()
 		{
 			triggerText = triggerText.Trim();
-			if (triggerText[triggerText.Length - 1] != ';')
+			if (triggerText.Length > 0 && triggerText[triggerText.Length - 1] != ';')
 				triggerText += ";";
 		}
 	}
