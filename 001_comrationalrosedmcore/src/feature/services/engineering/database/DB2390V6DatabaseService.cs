@@ -103,7 +103,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			}
 			catch (System.Runtime.InteropServices.COMException e)
 			{
-				errH.writeLogMessage(e.Message);
+				if (errH != null)
+					errH.writeLogMessage(e.Message);
+				else
+					System.Console.Error.WriteLine(e.Message);
 				closeDB();
 				status = false;
 			}
