@@ -73,9 +73,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
         {
             set
             {
-                // This writes the CURRENTPATH default type, so a column read back cannot be told
-                // apart from one set through DefaultAsCurrentPath; only the stored value differs.
-                this.default_type = SQLTypes.CURRENTPATH;
+                // This writes the CURRENTSCHEMA default type, so a column read back is told
+                // apart from one set through DefaultAsCurrentPath.
+                this.default_type = SQLTypes.CURRENTSCHEMA;
                 this.default_value = value;
             }
         }
