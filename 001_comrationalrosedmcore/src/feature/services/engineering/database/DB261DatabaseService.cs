@@ -133,7 +133,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
                     p[0] = ex.Message;
                 else
                     p[0] = db261Schema.catalogName;
-                errH.writeLogMessageWithParam(DatabaseMessageID.DB_ERR_NO_USER_DEFINED_TABLE_IN_SCHEMA, p);
+                if (errH != null) errH.writeLogMessageWithParam(DatabaseMessageID.DB_ERR_NO_USER_DEFINED_TABLE_IN_SCHEMA, p);
                 return false;
             }
 
@@ -152,7 +152,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
             }
             catch (System.Runtime.InteropServices.COMException ex)
             {
-                errH.writeLogMessage(ex.Message);
+                if (errH != null) errH.writeLogMessage(ex.Message);
                 // The connection is released here on failure, so populateTable is skipped and the
                 // caller gets false.
                 this.closeDB();
@@ -208,7 +208,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
                 tableArray = this.db261Schema.TableNames;
                 if (tableArray.Length == 0)
                 {
-                    errH.dbConnectionError(DatabaseMessageID.DB_ERR_CONNECTION_DB_NO_TABLE);
+                    if (errH != null) errH.dbConnectionError(DatabaseMessageID.DB_ERR_CONNECTION_DB_NO_TABLE);
                     return false;
                 }
 
