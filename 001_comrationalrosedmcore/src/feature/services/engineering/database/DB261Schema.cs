@@ -267,6 +267,14 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			return value.Replace("'", "''");
 		}
 
+		/// <summary>
+		/// 	Tells whether a catalog type name is one of the character types whose code page 0 marks bit data.
+		/// </summary>
+		private static bool isCharacterTypeName(System.String typeName)
+		{
+			return typeName.Equals("CHARACTER") || typeName.Equals("VARCHAR") || typeName.Equals("LONGVAR") || typeName.Equals("LONGVARG") || typeName.Equals("GRAPHIC") || typeName.Equals("CHAR");
+		}
+
 		public override bool populateSchema()
 		{
 			bool bOperationWasSuccesful = true;
@@ -287,7 +295,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			// The schema name is escaped before it goes into the literal. Example: O'HARA becomes
 			// O''HARA.
 			setReferenceTableForDB261((ADODB.Recordset) conDB261.executeSQL((System.String) ("SELECT * FROM SYSCAT.REFERENCES where TABSCHEMA ='" + escapeSqlLiteral(catalogName) + "';")));
-			setUserIndexTableForDB261((ADODB.Recordset) conDB261.executeSQL((System.String) ("SELECT INDNAME, TABSCHEMA, TABNAME, COLNAMES, UNIQUERULE, MADE_UNIQUE, COLCOUNT, UNIQUE_COLCOUNT, INDEXTYPE, PCTFREE, REMARKS FROM SYSCAT.INDEXES where TABSCHEMA ='" + escapeSqlLiteral(catalogName) + "';")));
+			setUserIndexTableForDB261((ADODB.Recordset) conDB261.executeSQL((System.String) ("SELECT INDNAME, TABSCHEMA, TABNAME, COLNAMES, UNIQUERULE, MADE_UNIQUE, COLCOUNT, UNIQUE_COLCOUNT, INDEXTYPE, PCTFREE, REMARKS FROM SYSCAT.INDEXES where TABSCHEMA ='" + escapeSqlLiteral(catalogName) + "' ORDER BY TABNAME;")));
 			// Only a failed table query stops population, with OpenSchemaException. The setters
 			// ignore a null result, so a failed optional query leaves the previous recordset in
 			// place.
@@ -1472,6 +1480,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				throw e;
 			}
 			
+			if (rsPKey.EOF)
+				return null;
 			int counter = (System.Int16) System.Int16.Parse(rsPKey.Fields["COLCOUNT"].Value.ToString());
 			System.String[] prim_col = parseIndexColumnName(counter, uniqueColName);
 			
@@ -2087,7 +2097,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					cp = (aField.ActualSize != 0?System.Int32.Parse(aField.Value.ToString()):0);
 					
 					aParameter = new Parameters(pname, ptype, pord, isIn, isOut, "");
-					if (cp != 0)
+					if (cp == 0 && isCharacterTypeName(ptype))
 						aParameter.IsForBitData = true;
 					// A zero length or scale leaves the parameter's own value unchanged.
 					if (plength != 0)
@@ -2265,7 +2275,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						aParameter = new Parameters(pname, ptype, pord);
 						if (rtype.Equals("C"))
 							aParameter.IsReturnParam = true;
-						if (cp != 0)
+						if (cp == 0 && isCharacterTypeName(ptype))
 							aParameter.IsForBitData = true;
 						// A zero length or scale leaves the parameter's own value unchanged.
 						if (plength != 0)
@@ -2323,7 +2333,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					System.String csql = "";
 					
 					//get view text
-					rs65 = (ADODB.Recordset) conDB261.executeSQL((System.String) ("select CHAR(VIEWNAME), VIEWCHECK, VALID, LONG_VARCHAR(TEXT) " + "from syscat.views where VALID='Y' " + "AND viewschema='" + escapeSqlLiteral(catalogName) + "' AND VIEWNAME='" + escapeSqlLiteral((System.String) viewNameList[i]) + "'"));
+					rs65 = (ADODB.Recordset) conDB261.executeSQL((System.String) ("select CHAR(VIEWNAME), VIEWCHECK, VALID, LONG_VARCHAR(TEXT) " + "from syscat.views where VALID='Y' " + "AND viewschema='" + escapeSqlLiteral(catalogName) + "' AND VIEWNAME='" + escapeSqlLiteral((System.String) viewNameList[i]) + "' order by SEQNO"));
 					if (rs65 == null)
 						continue;
 
@@ -2359,9 +2369,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
                             doneViewScan = true;
                         }
 
-                        // The text of every row is joined in recordset order to rebuild the full
+                        // The text of every row is joined in SEQNO order to rebuild the full
                         // definition.
-                        csql += rs65.Fields[3].Value.ToString().Trim();
+                        csql += rs65.Fields[3].Value.ToString();
                         rs65.MoveNext();
                     }
 
@@ -2374,9 +2384,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
                     //get view columns
 
                     if (dbType == 1)
-                        rsViewCol = (ADODB.Recordset)conDB261.executeSQL((System.String)("select COLNAME, COLNO, TYPENAME, LENGTH, SCALE, NULLS from syscat.columns where tabname='" + escapeSqlLiteral(theName) + "' order by COLNO"));
+                        rsViewCol = (ADODB.Recordset)conDB261.executeSQL((System.String)("select COLNAME, COLNO, TYPENAME, LENGTH, SCALE, NULLS from syscat.columns where tabschema='" + escapeSqlLiteral(catalogName) + "' and tabname='" + escapeSqlLiteral(theName) + "' order by COLNO"));
                     else
-                        rsViewCol = (ADODB.Recordset)conDB261.executeSQL((System.String)("select COLNAME, COLNO, TYPENAME, LENGTH, SCALE, NULLS, SOURCE_TABNAME from syscat.columns where tabname='" + escapeSqlLiteral(theName) + "' order by COLNO"));
+                        rsViewCol = (ADODB.Recordset)conDB261.executeSQL((System.String)("select COLNAME, COLNO, TYPENAME, LENGTH, SCALE, NULLS, SOURCE_TABNAME from syscat.columns where tabschema='" + escapeSqlLiteral(catalogName) + "' and tabname='" + escapeSqlLiteral(theName) + "' order by COLNO"));
 
                     if (rsViewCol == null)
                         continue;
