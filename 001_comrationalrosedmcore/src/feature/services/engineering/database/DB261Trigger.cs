@@ -46,8 +46,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
             if (indexToSQLStatement == - 1)
             {
                 // Fallback for text where ON stands on its own line. If neither form is found, the
-                // index is -1 and the substring below starts from the wrong place.
+                // raw text is used as it stands.
                 indexToSQLStatement = rawTriggerText.IndexOf(new System.String(("\r\nON\r\n").ToCharArray()));
+                if (indexToSQLStatement == - 1)
+                    return rawTriggerText;
                 badFormat = true;
             }
             
