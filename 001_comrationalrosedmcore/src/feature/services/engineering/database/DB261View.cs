@@ -125,9 +125,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 
         public virtual bool containsDependentTableList(object value_Renamed)
         {
-            // Hashtable.Contains matches keys, so passing a table object finds nothing unless that
-            // object is itself a key.
-            return dependentTableList.Contains(value_Renamed);
+            // Matches against the stored table objects, not the keys.
+            return dependentTableList.ContainsValue(value_Renamed);
         }
 
         public virtual System.Collections.IEnumerator keysDependentTableList()
