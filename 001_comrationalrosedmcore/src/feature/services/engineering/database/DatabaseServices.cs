@@ -330,7 +330,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/* contains(Object) */
 		public virtual bool contains(System.Object object_Renamed)
 		{
-			return dbTableHashtable.Contains(object_Renamed);
+			return dbTableHashtable.ContainsValue(object_Renamed);
 		}
 		/* keys() */
 		public virtual System.Collections.IEnumerator keys()
