@@ -248,8 +248,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		
 		internal virtual void  cleanupRelationships()
 		{
-			// This removes entries while enumerating the table's Values.
-			System.Collections.IEnumerator iter = theRelationshipInformation.Values.GetEnumerator();
+			// This removes entries while enumerating a copy of the table's Values.
+			System.Collections.IEnumerator iter = new ArrayList(theRelationshipInformation.Values).GetEnumerator();
 			while (iter.MoveNext())
 			{
 				Relationship currRel = (Relationship) iter.Current;
@@ -315,13 +315,12 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				
 				Recordset foreignKeysRS = null;
 				foreignKeysRS = theBaseSchema.getSchemaRS((int) SchemaEnum.adSchemaForeignKeys);
-				// When the provider reports no foreign keys, the table is set to null rather than
-				// left empty. The relationship queries that enumerate it would then fail, so
-				// callers must not use them in that case.
+				// When the provider reports no foreign keys, the table is left empty, so the
+				// relationship queries that enumerate it return empty results.
 				if (((_Recordset) foreignKeysRS).EOF || (((_Recordset) foreignKeysRS).RecordCount == 0))
 				{
-					theRelationshipInformation = null;
-					// Marked done here as well, so later calls return at once and the null table
+					theRelationshipInformation = new Hashtable();
+					// Marked done here as well, so later calls return at once and the empty table
 					// is not rebuilt.
 					preProcessingDone = true;
 					return ;
@@ -335,6 +334,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				}
 				
 				// Go through the Primary and foreign tables
+				Hashtable lastKeyFor = new Hashtable();
 				while (!((_Recordset) foreignKeysRS).EOF)
 				{
 					string foreignTable = ((System.Object) foreignKeysRS.Fields["FK_TABLE_NAME"].Value).ToString();
@@ -349,14 +349,17 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					// Only the first column of a key (ORDINAL 1) looks for a free key, appending
 					// 1, 2, ... until unused, so two foreign keys between the same pair of tables
 					// stay apart. Example: a second key from ORDERS to ITEMS becomes
-					// "ORDERSITEMS1". Later columns keep the bare name and join whichever entry
-					// holds it.
+					// "ORDERSITEMS1". Later columns join the entry most recently started for the
+					// same pair of tables.
 					if (ord == 1)
 					{
 						int i = 1;
 						while (theRelationshipInformation.ContainsKey(key))
 							key = baseKey + (i++);
+						lastKeyFor[baseKey] = key;
 					}
+					else if (lastKeyFor.ContainsKey(baseKey))
+						key = (string) lastKeyFor[baseKey];
 					
 					// Create the relation ship object
 					string primaryKeyColumn = ((System.Object) foreignKeysRS.Fields["PK_COLUMN_NAME"].Value).ToString();
