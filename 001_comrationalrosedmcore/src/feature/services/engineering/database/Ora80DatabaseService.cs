@@ -185,7 +185,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						return tableSpace;
 				}
 			}
-			return tableSpace;
+			return null;
 		}
 		/// <summary>
 		/// Builds one OraTable per name in ora80Schema.TableNames and stores it under that name.
