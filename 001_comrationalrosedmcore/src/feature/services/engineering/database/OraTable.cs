@@ -145,8 +145,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/// </returns>
 		public override bool contains(System.Object value_Renamed)
 		{
-			// Hashtable.Contains tests keys, not values, so this finds a constraint by name.
-			return constraintList.Contains(value_Renamed);
+			// Hashtable.ContainsValue tests values, so this finds the constraint object itself.
+			return constraintList.ContainsValue(value_Renamed);
 		}
 		
 		/// <summary> Get an enumeration of the keys.
