@@ -176,8 +176,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/// </returns>
 		public virtual bool containsDependentTableList(System.Object value_Renamed)
 		{
-			// Hashtable.Contains tests keys, so this looks up a table by name, not by object.
-			return dependentTableList.Contains(value_Renamed);
+			// Hashtable.ContainsValue tests values, so this looks up a table by object, not by name.
+			return dependentTableList.ContainsValue(value_Renamed);
 		}
 		
 		/// <summary> Get an enumeration of all of the dependent table names.
@@ -282,8 +282,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/// </returns>
 		public override bool contains(System.Object value_Renamed)
 		{
-			// Hashtable.Contains tests keys, so the argument is matched as a constraint name.
-			return constraintList.Contains(value_Renamed);
+			// Hashtable.ContainsValue tests values, so the argument is matched as a constraint object.
+			return constraintList.ContainsValue(value_Renamed);
 		}
 		
 		/// <summary> Get an enumeration of the keys.
