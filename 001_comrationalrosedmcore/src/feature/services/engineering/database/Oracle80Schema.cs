@@ -1461,9 +1461,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			int index = 0;
 			try
 			{
-				// There is no ORDER BY here, so the primary key columns come back in whatever
-				// order the view returns them.
-				rs = (ADODB.Recordset) con.executeSQL("SELECT * FROM all_cons_columns WHERE OWNER='" + escapeLiteral(catalogName) + "' AND CONSTRAINT_NAME='" + escapeLiteral(cName) + "'");
+				// order by POSITION keeps the primary key columns in key order.
+				rs = (ADODB.Recordset) con.executeSQL("SELECT * FROM all_cons_columns WHERE OWNER='" + escapeLiteral(catalogName) + "' AND CONSTRAINT_NAME='" + escapeLiteral(cName) + "' order by POSITION");
 
 				if (rs != null)
 				{
