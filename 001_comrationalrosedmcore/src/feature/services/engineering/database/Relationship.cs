@@ -118,7 +118,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		public virtual void  putColumn(System.String tableName, System.String columnName)
 		{
 			// Any table other than the foreign table, including null, counts as the primary side.
-			if (tableName.Equals(theForeignTable))
+			if (tableName != null && tableName.Equals(theForeignTable))
 			{
 				vForeignKeys.Add(columnName);
 			}
