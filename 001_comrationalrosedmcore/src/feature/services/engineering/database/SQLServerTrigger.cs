@@ -44,6 +44,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database {
                 indexOfOption = upperCaseRawSQLText.IndexOf("\r\nAS");
             // The option span runs from FOR up to AS, so DELETE, INSERT or UPDATE in the body is
             // not counted; "FOR INSERT, UPDATE AS" sets both isInsert and isUpdate.
+            if(indexFor == -1 || indexOfOption < indexFor)
+                return;
             string optionString = upperCaseRawSQLText.Substring(indexFor, (indexOfOption - indexFor));
             if(optionString.IndexOf(DELETE_WORD) != -1)
                 isDelete = true;
@@ -61,10 +63,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database {
             int indexOfAs = upperCaseRawSQLText.IndexOf(DELIMETER_AS);
             if(indexOfAs == -1) {
                 indexOfAs = upperCaseRawSQLText.IndexOf("\r\nAS\r\n");
-                if(indexOfAs == -1)
+                int asLength = "\r\nAS\r\n".Length;
+                if(indexOfAs == -1) {
                     indexOfAs = upperCaseRawSQLText.IndexOf("\r\nAS");
+                    asLength = "\r\nAS".Length;
+                }
                 if(indexOfAs != -1)
-                    sqlText = rawTriggerText.Substring((indexOfAs + "\r\nAS\r\n".Length));
+                    sqlText = rawTriggerText.Substring((indexOfAs + asLength));
             }
             else
                 sqlText = rawTriggerText.Substring((indexOfAs + DELIMETER_AS.Length));
