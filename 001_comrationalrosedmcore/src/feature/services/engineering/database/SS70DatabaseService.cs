@@ -259,6 +259,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					{
 						rsColl = ss70Schema.getDomainForRule(tableNames[i]);
 						rs = (System.String[]) rsColl[0];
+						rsCollLength = rs.Length;
 						rsDomain = (System.String[]) rsColl[1];
 					}
 					
@@ -484,6 +485,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				{
 					rsColl = ss65Schema.getDomainForRule(tableNames[i]);
 					rs = (System.String[]) rsColl[0];
+					rsCollLength = rs.Length;
 					rsDomain = (System.String[]) rsColl[1];
 				}
 				
