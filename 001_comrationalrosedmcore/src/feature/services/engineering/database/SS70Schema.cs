@@ -333,11 +333,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 								aVNames.Add(fileRecordset.Fields["name"].Value.ToString().Trim());
 								iSizes.Add((System.Int32) System.Int32.Parse(fileRecordset.Fields["size"].Value.ToString()));
 								maxSizes.Add((System.Int32) System.Int32.Parse(fileRecordset.Fields["maxsize"].Value.ToString()));
-								// Bit 100000 is a decimal mask, not hex; when the whole mask is
+								// Status bit 0x100000 marks percent growth; when it is
 								// set, growth is read as a percent of size, e.g. size 1280 and
 								// growth 10 give 128.
-								int growTemp = System.Int32.Parse(fileRecordset.Fields["status"].Value.ToString()) & 100000;
-								if (growTemp == 100000)
+								int growTemp = System.Int32.Parse(fileRecordset.Fields["status"].Value.ToString()) & 0x100000;
+								if (growTemp == 0x100000)
 									growths.Add(System.Int32.Parse(fileRecordset.Fields["size"].Value.ToString()) * System.Int32.Parse(fileRecordset.Fields["growth"].Value.ToString()) / 100);
 								else
 									growths.Add((System.Int32) System.Int32.Parse(fileRecordset.Fields["growth"].Value.ToString()));
@@ -1251,16 +1251,15 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 									SupportClass.HashtableRemove(retHash, procName);
 									SupportClass.PutElement(retHash, procName + ";1", bsproc);
 								}
-								// Members with number greater than 1 are named "name;n"; they are
-								// still stored under the plain name, so each new member takes that
-								// slot.
+								// Members with number greater than 1 are named "name;n" and are
+								// stored under that name, so each member keeps its own slot.
 								BaseStoredProcedure aProc = new BaseStoredProcedure(number > 1?procName + ";" + number:procName, txt);
 								if (number > 1)
 								{
 									aProc.GroupNumber = number;
 									aProc.GroupName = procName;
 								}
-								SupportClass.PutElement(retHash, procName, aProc);
+								SupportClass.PutElement(retHash, number > 1?procName + ";" + number:procName, aProc);
 							}
 						}
 						aRecordset.MoveNext();
@@ -1390,7 +1389,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						// On a failed column query the view is skipped and the loop goes on to the
 						// next one.
 						if (viewSqlSet == null)
+						{
+							aRecordset.MoveNext();
 							continue;
+						}
 						while (!viewSqlSet.EOF)
 						{
 							ADODB.Field viewSqlField = viewSqlSet.Fields[0];
@@ -1406,7 +1408,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						textSet = (ADODB.Recordset) con.executeSQL("select text from syscomments where id =" + viewId);
 						System.String viewSql = "";
 						if (textSet == null)
+						{
+							aRecordset.MoveNext();
 							continue;
+						}
 						while (!textSet.EOF)
 						{
 							ADODB.Field textField = textSet.Fields["text"];
@@ -1490,10 +1495,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						aVNames.Add(fileRecordset.Fields["name"].Value.ToString().Trim());
 						iSizes.Add((System.Int32) System.Int32.Parse(fileRecordset.Fields["size"].Value.ToString()));
 						maxSizes.Add((System.Int32) System.Int32.Parse(fileRecordset.Fields["maxsize"].Value.ToString()));
-						// Same decimal mask as in AllFileGroups; when it matches, growth is a
+						// Same mask as in AllFileGroups; when it matches, growth is a
 						// percent of the current size, e.g. size 1280 and growth 10 give 128.
-						int growTemp = System.Int32.Parse(fileRecordset.Fields["status"].Value.ToString()) & 100000;
-						if (growTemp == 100000)
+						int growTemp = System.Int32.Parse(fileRecordset.Fields["status"].Value.ToString()) & 0x100000;
+						if (growTemp == 0x100000)
 							growths.Add(System.Int32.Parse(fileRecordset.Fields["size"].Value.ToString()) * System.Int32.Parse(fileRecordset.Fields["growth"].Value.ToString()) / 100);
 						else
 							growths.Add((System.Int32) System.Int32.Parse(fileRecordset.Fields["growth"].Value.ToString()));
