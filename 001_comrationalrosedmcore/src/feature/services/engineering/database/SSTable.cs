@@ -149,9 +149,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/// </returns>
 		public override bool contains(System.Object value_Renamed)
 		{
-			// Hashtable.Contains checks keys, not values, so this answers the same question as
-			// containsKey.
-			return constraintList.Contains(value_Renamed);
+			// Hashtable.ContainsValue checks the stored values, not the keys.
+			return constraintList.ContainsValue(value_Renamed);
 		}
 		
 		/// <summary> This method returns an enumeration of the constraints in the constraint
