@@ -185,9 +185,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/// </returns>
 		public virtual bool containsDependentTableList(System.Object value_Renamed)
 		{
-			// Hashtable.Contains tests keys, so passing an SSTable object here returns false even
-			// when that table is stored.
-			return dependentTableList.Contains(value_Renamed);
+			// Tests the stored SSTable values, not the table-name keys.
+			return dependentTableList.ContainsValue(value_Renamed);
 		}
 		
 		/// <summary> This method returns an enumeration of the keys of the tables in the 
@@ -286,8 +285,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/// </returns>	
 		public override bool contains(System.Object value_Renamed)
 		{
-			// This also checks keys, not stored constraint values.
-			return constraintList.Contains(value_Renamed);
+			// This checks stored constraint values, not keys.
+			return constraintList.ContainsValue(value_Renamed);
 		}
 		
 		/// <summary> This method returns an enumeration of the constraints in the constraint
