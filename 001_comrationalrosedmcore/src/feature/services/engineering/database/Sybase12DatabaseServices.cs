@@ -274,8 +274,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					
 					//Get domain information for rules.
 					ArrayList ret_arr3 = null;
-					// Remains 0, so the loop that adds rule domains as check constraints never
-					// runs, even when hasRule returns rule data.
+					// Set to the number of rule domains when hasRule returns rule data, so the
+					// loop below adds them as check constraints.
 					int domain_num = 0;
 					String[] domain_values = null;
 					String[] domain_names = null;
@@ -287,6 +287,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						// domain names, in matching order.
 						domain_values = (String[]) ret_arr3[0];
 						domain_names = (String[]) ret_arr3[1];
+						domain_num = domain_names.Length;
 					}
 					
 					// All the per-column arrays are assumed to be aligned by position with the
@@ -371,7 +372,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 								// example, 1+2 on an int column becomes an expression, while 'a-b'
 								// on a char column stays a literal. A negative numeric literal
 								// such as -1 counts as an expression.
-								if (!type_name[vcol_cnt].Equals("char") && !type_name[vcol_cnt].Equals("nchar") && !type_name[vcol_cnt].Equals("ntext") && !type_name[vcol_cnt].Equals("nvarchar")
+								if (!type_name[vcol_cnt].Equals("char") && !type_name[vcol_cnt].Equals("nchar") && !type_name[vcol_cnt].Equals("ntext") && !type_name[vcol_cnt].Equals("nvarchar") && !type_name[vcol_cnt].Equals("varchar") && !type_name[vcol_cnt].Equals("text")
 									&& ((default_value[vcol_cnt].IndexOf('+') != - 1) || (default_value[vcol_cnt].IndexOf('-') != - 1) || (default_value[vcol_cnt].IndexOf('*') != - 1) || (default_value[vcol_cnt].IndexOf('/') != - 1)))
 								{
 									aColumn.DefaultAsExpression = default_value[vcol_cnt];
