@@ -125,9 +125,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 
         public virtual bool containsConstraintsList(object value_Renamed)
         {
-            // Hashtable.Contains tests keys, not values, so this answers the same question as
-            // containsKeyConstraintsList.
-            return constraintList.Contains(value_Renamed);
+            // Tests the stored constraint values, not the keys.
+            return constraintList.ContainsValue(value_Renamed);
         }
 
         public virtual System.Collections.IEnumerator keysConstraintsList()
@@ -172,8 +171,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 
         public virtual bool containsIndexConstraintsList(object value_Renamed)
         {
-            // Hashtable.Contains tests keys, not values.
-            return indexConstraintList.Contains(value_Renamed);
+            // Tests the stored index constraint values, not the keys.
+            return indexConstraintList.ContainsValue(value_Renamed);
         }
 
         public virtual System.Collections.IEnumerator keysIndexConstraintsList()
