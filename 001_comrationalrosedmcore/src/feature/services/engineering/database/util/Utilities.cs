@@ -151,8 +151,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database.util
 			{
 				tokenizer2 = new SupportClass.Tokenizer (tempString, rightOne);
 				// Rejoins as many ')'-separated tokens as '('-separated tokens were read, dropping
-				// the delimiters between them.
-				for ( int j = 0; j < firstCount; j++ )
+				// the delimiters between them; it stops early when fewer tokens are left.
+				for ( int j = 0; j < firstCount && tokenizer2.HasMoreTokens(); j++ )
 				{
 					String token = tokenizer2.NextToken();
 					myReturnString = myReturnString + token;
