@@ -126,7 +126,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
             int i;
             try
             {
-                if ((i = inputStream.Read(nextCharBuf, maxNextCharInd, 4096 - maxNextCharInd)) == - 1)
+                if ((i = inputStream.Read(nextCharBuf, maxNextCharInd, 4096 - maxNextCharInd)) <= 0)
                 {
                     inputStream.Close();
                     throw new System.IO.IOException();
@@ -341,7 +341,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
             
             available = bufsize = buffersize;
 			buffer = new char[buffersize];
-			nextCharBuf = new char[buffersize];
+			nextCharBuf = new char[4096];
 			bufline = new int[buffersize];
 			bufcolumn = new int[buffersize];
 		}
@@ -363,7 +363,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
             if (buffer == null || buffersize != buffer.Length)
             {
                 buffer = new char[buffersize];
-                nextCharBuf = new char[buffersize];
+                nextCharBuf = new char[4096];
                 bufline = new int[buffersize];
                 bufcolumn = new int[buffersize];
             }
