@@ -44,9 +44,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 
 		public virtual bool dependsOnColumn(IColumn column)
 		{
-			// Hashtable.Contains tests keys, and the keys are strings, so passing a column object
-			// here does not find a column stored by addColumn.
-			return columns.Contains(column);
+			// Hashtable.Contains tests keys, and the keys are strings, so the stored column objects
+			// are searched among the values instead.
+			return columns.ContainsValue(column);
 		}
 
 		public virtual bool isInPredicate()
