@@ -454,7 +454,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				
 				/// <summary>
 				/// Each failure from the parent table lookup onward reports the script line and
-				/// posts nothing; the child column lookups are not checked first.
+				/// posts nothing; a missing child column is reported the same way.
 				/// </summary>
 				virtual internal void  postForeignKeyConstraintToModel(ITable iTable)
 				{
@@ -466,8 +466,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					for (int i = 0; i < Columns.Count; i++)
 					{
 						Symbol.TableColumn column = (Symbol.TableColumn) Columns[i];
-						// This is not checked with containsColumn, unlike the key methods, so an
-						// unknown child column leaves a null entry in the array.
+						// An unknown child column is reported and nothing is posted.
+						if (!iTable.containsColumn(column.Identifier.IdentifierKey))
+						{
+							System.String text = "Can not find the column " + column.Identifier.ToString() + " for foreign key constraint";
+							Errors.outputMessageNLine(RefdTableQid.LineNumber, text);
+							return ;
+						}
 						columns[i] = iTable.getColumn(column.Identifier.IdentifierKey);
 					}
 					
