@@ -168,7 +168,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 				System.Collections.ArrayList iColumnVector = new System.Collections.ArrayList(10);
 				// Model columns are first collected into a list by the consumer, then turned into
 				// column symbols, so symbol creation happens only after enumeration has finished.
-				ITable.enumerateColumns(new AnonymousClassIColumnConsumer(iColumnVector, this));
+				if (ITable != null)
+					ITable.enumerateColumns(new AnonymousClassIColumnConsumer(iColumnVector, this));
 				for (int i = 0; i < iColumnVector.Count; i++)
 				{
 					IColumn iColumn = (IColumn) iColumnVector[i];
@@ -286,7 +287,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					return Columns;
 				
 				System.Collections.ArrayList iViewColumnVector = new System.Collections.ArrayList(10);
-				IView.enumerateColumns(new AnonymousClassIColumnConsumer(iViewColumnVector, this));
+				if (IView != null)
+					IView.enumerateColumns(new AnonymousClassIColumnConsumer(iViewColumnVector, this));
 				for (int i = 0; i < iViewColumnVector.Count; i++)
 				{
 					IColumn iColumn = (IColumn) iViewColumnVector[i];
