@@ -74,7 +74,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 			
 			internal override bool equals(PlSqlDataType dataType)
 			{
-                if ((System.Object)dataType is PlSqlDataType.UserDefined)
+                if ((System.Object)dataType != null && dataType.GetType() == typeof(PlSqlDataType.UserDefined))
 					return UserDefinedTypeId.equals(((PlSqlDataType.UserDefined) dataType).UserDefinedTypeId);
 				return false;
 			}
