@@ -41,7 +41,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		/// </summary>
 		virtual internal Symbol.Schema findSymbolSchema()
 		{
-			Symbol.Schema ans = (Symbol.Schema) ParserInfo.DefaultDb.SymbolTable.get_Renamed(get1stIdentifier());
+			Symbol.Schema ans = ParserInfo.DefaultDb.SymbolTable.get_Renamed(get1stIdentifier()) as Symbol.Schema;
 			// When reading from script, a miss stays a miss, so the model database is never
 			// consulted in that mode.
 			if (ans != null || ParserInfo.ReFromScript)
@@ -688,7 +688,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					return null;
 				Symbol ans2 = schema.lookUpRegularSymbol(get1stIdentifier());
 				if (ans2 == null)
-					return null;
+					return findSymbolStoreProcedureByDirect();
 				// A mismatch is reported but lookup still goes on, and the cast to Composite below
 				// assumes the hit has a member table.
 				if (!(ans2 is Symbol.Table) && !(ans2 is Symbol.View) && !(ans2 is Symbol.Package))
