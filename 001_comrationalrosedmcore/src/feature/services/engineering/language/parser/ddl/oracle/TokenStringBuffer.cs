@@ -45,10 +45,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 		{
 			get
 			{
-				// For buffer 1, the pending token's image is appended to the end of the text
+				// For buffer 1, the pending token's image is inserted at the start of the text
 				// before trimming. StringBuffer must be non-null here, or this throws.
 				if (number == 1 && FirstToken != null)
-					StringBuffer.Append(FirstToken.image);
+					StringBuffer.Insert(0, FirstToken.image);
 				FirstToken = null;
 				int firstCharEnd, lastCharEnd;
 				for (firstCharEnd = 0; firstCharEnd < StringBuffer.Length; firstCharEnd++)
