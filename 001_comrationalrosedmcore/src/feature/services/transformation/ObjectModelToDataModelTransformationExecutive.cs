@@ -22,9 +22,11 @@ namespace com.rational.rose.dm.core.feature.services.transformation
 			}
 			catch (System.NullReferenceException)
 			{
+				throw;
 			}
 			catch (System.SystemException)
 			{
+				throw;
 			}
 		}
 	}
