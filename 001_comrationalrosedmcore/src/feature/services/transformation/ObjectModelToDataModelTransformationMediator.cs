@@ -73,6 +73,8 @@ namespace com.rational.rose.dm.core.feature.services.transformation
 			m_services = services;
 			m_userInteractionConnection = services.UserInteractionConnection;
 			m_options = options;
+			m_preTransformationMap = new DataModelElementMap();
+			m_postTransformationMap = new DataModelElementMap();
 		}
 		
 		//Method to transform a Object Model Package
@@ -462,9 +464,10 @@ namespace com.rational.rose.dm.core.feature.services.transformation
                             //create native data type resolver resolver
                             INativeDataType nativeDataType = languageDataTypeResolver.createNativeDataType(attributeType);
                             //Check with ObjectModel, if the data type is an UML Class Enumeartor.
-                            IOMClass attributeTypeAsClass = m_objectModelPackage.getClass(attributeType);
+                            //A single class is transformed without its package, so no class is looked up.
+                            IOMClass attributeTypeAsClass = (m_objectModelPackage != null) ? m_objectModelPackage.getClass(attributeType) : null;
                             //if not output class is null and it has stereotype Enum
-                            if (!attributeTypeAsClass.Null && attributeTypeAsClass.Stereotype.ToUpper().Equals(ENUM_STEREOTYPE.ToUpper()))
+                            if (attributeTypeAsClass != null && !attributeTypeAsClass.Null && attributeTypeAsClass.Stereotype.ToUpper().Equals(ENUM_STEREOTYPE.ToUpper()))
                             {
                                 //Create check constraint and assign to the table,
                                 ICheckConstraint checkConstraint = table.addCheckConstraint(attributeType);
@@ -1376,9 +1379,9 @@ namespace com.rational.rose.dm.core.feature.services.transformation
 			if (initialValue.Length > 0 && type.ToUpper().Equals("BOOLEAN".ToUpper()))
 			{
 				if (initialValue.ToUpper().Equals("TRUE".ToUpper()))
-					column.DefaultValue = "0";
-				else if (initialValue.ToUpper().Equals("FALSE".ToUpper()))
 					column.DefaultValue = "1";
+				else if (initialValue.ToUpper().Equals("FALSE".ToUpper()))
+					column.DefaultValue = "0";
 			}
 			else
 				column.DefaultValue = initialValue;
