@@ -219,7 +219,9 @@ namespace com.rational.rose.dm.core.user.column
 							updateUI(m_checkConstraintInteractor, ComboBoxUpdateState.UPDATE_COMBOBOX);
 						else
 						{
+							m_comboBox.SelectedIndexChanged -= m_selectedConstraintChangedHandler;
 							m_comboBox.SelectedIndex = 0;
+							m_comboBox.SelectedIndexChanged += m_selectedConstraintChangedHandler;
 							updateUI((com.rational.rose.dm.core.collaboration.interaction.modelElements.ICheckConstraintInteraction) m_checkConstraints[m_comboBox.Text], ComboBoxUpdateState.UPDATE_COMBOBOX);
 						}
 					}
@@ -260,7 +262,9 @@ namespace com.rational.rose.dm.core.user.column
 							updateUI(m_checkConstraintInteractor, ComboBoxUpdateState.UPDATE_COMBOBOX);
 						else
 						{
+							m_comboBox.SelectedIndexChanged -= m_selectedConstraintChangedHandler;
 							m_comboBox.SelectedIndex = 0;
+							m_comboBox.SelectedIndexChanged += m_selectedConstraintChangedHandler;
 							updateUI((com.rational.rose.dm.core.collaboration.interaction.modelElements.ICheckConstraintInteraction) m_checkConstraints[m_comboBox.Text], ComboBoxUpdateState.UPDATE_COMBOBOX);
 						}
 					}
