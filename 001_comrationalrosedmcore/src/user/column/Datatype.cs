@@ -75,8 +75,9 @@ namespace com.rational.rose.dm.core.user.column
 		public override void load(java.IInteraction interactor)
 		{
 			m_interactor = (java.IColumnInteraction) interactor;
-			// Clearing and refilling the list changes the selection and fires onDataTypeChanged
-			// while the model is still untouched.
+			// Clearing and refilling the list changes the selection, so onDataTypeChanged is
+			// detached until the stored type is selected again.
+			m_dataTypeComboBox.SelectedIndexChanged -= m_dataTypeChangedHandler;
 			m_dataTypeComboBox.Items.Clear();
 			
 			//populating the combo box with all available data types
@@ -93,6 +94,7 @@ namespace com.rational.rose.dm.core.user.column
 			// Selects again in case the handler above changed the selection through the dependent
 			// elements.
 			m_dataTypeComboBox.SelectedIndex = m_dataTypeComboBox.FindStringExact(m_interactor.DataType);
+			m_dataTypeComboBox.SelectedIndexChanged += m_dataTypeChangedHandler;
 			
 			if (!m_interactor.queryIsDataTypeChangeble())
 				enableControls(false, false);
@@ -127,8 +129,7 @@ namespace com.rational.rose.dm.core.user.column
 				MessageBox.Show(GUIResources.queryGUIResources().queryResourceLoader().queryString(LocalizedResourcesConsts_Fields.PK_COL_CANNOT_BE_ROWID),
 								GUIResources.queryGUIResources().queryResourceLoader().queryString(LocalizedResourcesConsts_Fields.MESSAGE_TITLE),
 								System.Windows.Forms.MessageBoxButtons.OK);
-				// Reloading restores the stored type in the list; that reselection fires this
-				// handler again, but it now matches the model and takes the regular path.
+				// Reloading restores the stored type in the list.
 				load(m_interactor);
 			} else if ((!(m_interactor is com.rational.rose.dm.core.feature.invocation.construction.adapters.DomainInteractionTransitoryAdapter)) && (m_interactor.Table.queryHasROWIDColumn()) &&
 				(m_dataTypeComboBox.Text.Equals("ROWID")) &&
