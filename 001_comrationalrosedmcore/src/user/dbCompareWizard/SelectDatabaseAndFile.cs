@@ -278,7 +278,7 @@ namespace com.rational.rose.dm.core.user.dbCompareWizard
                 //
                 // Test the validity of the path!
                 //
-                Stream fs1 = File.Create(m_filePathEdit.Text);
+                Stream fs1 = File.Open(m_filePathEdit.Text, FileMode.OpenOrCreate, FileAccess.Write);
                 fs1.Close();
                 // The connection test and the confirmation prompt only run when the user asked to
                 // execute the script. When only a file is wanted, a path that can be created is
