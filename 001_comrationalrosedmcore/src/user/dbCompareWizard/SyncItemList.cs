@@ -17,7 +17,7 @@ namespace com.rational.rose.dm.core.user.dbCompareWizard
 	/// </summary>
 	public class SyncItemList : ListView
 	{
-		public static int ACTION_COLUMN = 1;
+		public static int ACTION_COLUMN = 0;
 		/// <summary>
 		/// These indices match the order in which the constructor adds the columns: action,
 		/// attribute, model, database.
