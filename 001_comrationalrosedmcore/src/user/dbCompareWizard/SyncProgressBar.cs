@@ -197,7 +197,8 @@ namespace com.rational.rose.dm.core.user.dbCompareWizard
         messageText = loader.queryString(featureID + messageID);
         // parameters must be a string array or null; any other type throws InvalidCastException,
         // which this catch does not handle.
-        messageText = System.String.Format(messageText, ((String[]) parameters));
+        if (parameters != null)
+          messageText = System.String.Format(messageText, ((String[]) parameters));
       }
       catch (System.Resources.MissingManifestResourceException)
       {
