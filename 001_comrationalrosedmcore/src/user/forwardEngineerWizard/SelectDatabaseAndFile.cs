@@ -302,6 +302,7 @@ namespace com.rational.rose.dm.core.user.forwardEngineerWizard
 				
 				// This selects the first version the iterator returned.
 				m_version.SelectedIndex = 0;
+				m_version.Enabled = true;
 				dbTargetSupportsMultipleVersions = true;
 			}
 			else
@@ -450,7 +451,7 @@ namespace com.rational.rose.dm.core.user.forwardEngineerWizard
 					MessageBox.Show(m_filePathEdit.FindForm(), theLoader.queryString(LocalizedResourcesConsts_Fields.INVALID_NAME), theLoader.queryString(LocalizedResourcesConsts_Fields.FE_WIZARD_TITLEBAR_TEXT));
 				}
 				else
-					File.Create(astrScriptPath).Close();
+					File.Open(astrScriptPath, FileMode.OpenOrCreate, FileAccess.Write).Close();
 
 				// The connection is tested even when the file step above set isvalid to false, and
 				// a successful test sets it back to true.
