@@ -440,8 +440,9 @@ namespace com.rational.rose.dm.core.user.forwardEngineerWizard
          m_consFromOtherSchemasCheckBox.TabIndex = ControlPropertyConsts.CONS_FROM_OTHER_SCHEMAS_TAB_INDEX;
          m_consFromOtherSchemasCheckBox.Text = 
             resourceLoader.queryString(LocalizedResourcesConsts_Fields.CONS_FROM_OTHER_SCHEMAS_CHECKBOX_TEXT);
-         // Unlike the other options, this one is not given an explicit Visible value here. It is
+         // Like the other options, this one starts hidden here. It is
          // made visible in show() and hidden in hide() like the rest.
+         m_consFromOtherSchemasCheckBox.Visible = false;
          m_consFromOtherSchemasCheckBox.Checked = false;
 
 
