@@ -17,6 +17,8 @@ namespace com.rational.rose.dm.core.user.foundation
 		private WindowSubclasser m_prevSubclasser;
 		private WindowSubclasser m_nextSubclasser;
 		
+		private delegate int WndProcCallback(int hWnd, int message, int wParam, int lParam);
+		
 		// Static variable to store a linked list of subclassers.
 		private static WindowSubclasser s_subclassers;
 		
@@ -64,10 +66,11 @@ namespace com.rational.rose.dm.core.user.foundation
 			//
 			lock(typeof(WindowSubclasser))
 			{
-                // The callback object is pinned so its address stays fixed while it is installed
-                // as the window procedure; the handle is never freed here, so it stays pinned.
-                GCHandle gch = GCHandle.Alloc(new WndProc(this),GCHandleType.Pinned);
-                IntPtr addressOfWndProcStruct = gch.AddrOfPinnedObject();
+                // The callback delegate is held by a handle so it stays alive while its function
+                // pointer is installed as the window procedure; the handle is never freed here.
+                WndProcCallback callbackDelegate = new WndProcCallback(new WndProc(this).callback);
+                GCHandle gch = GCHandle.Alloc(callbackDelegate);
+                IntPtr addressOfWndProcStruct = Marshal.GetFunctionPointerForDelegate(callbackDelegate);
 
 				//
 				// Get the address of our callback object.
