@@ -150,12 +150,14 @@ namespace com.rational.rose.dm.core.user.foundation
 		private System.Drawing.Point m_minSize;
 		/// <summary>
 		/// Dispose is reached twice: dismissSheet sets m_dismissed, then calls Dispose again, which
-		/// this time goes to the base class. The disposing flag is ignored and true is always
-		/// passed.
+		/// this time goes to the base class. When called from the finalizer, only the base class
+		/// is disposed.
 		/// </summary>
 		protected override void  Dispose(bool disposing)
 		{
-			if (!m_dismissed)
+			if (!disposing)
+				base.Dispose(false);
+			else if (!m_dismissed)
 				dismissSheet();
 			else
 				base.Dispose(true);
@@ -202,9 +204,11 @@ namespace com.rational.rose.dm.core.user.foundation
 			{
 				IWizardPage currentPage = (IWizardPage) m_pages[m_currentPage];
 
-				// Moving to completion skips validateData for the current page.
+				// Moving to completion also requires validateData for the current page.
 				if (COMPLETION_PAGE == currentPage.NextPage)
 				{
+					if (!currentPage.validateData(m_interactor))
+						return;
 					currentPage.hide(m_interactor);
 					showCompletionPage();
 					m_currentPage = COMPLETION_PAGE;
