@@ -175,10 +175,14 @@ namespace com.rational.rose.dm.core.user.relationship {
         {
             String initValue;
             m_interactor = (IRelationshipInteraction) interactor;
-            // The interactor is assigned before the items are cleared and the index is set. Those
-            // steps can raise the change handlers, which write through m_interactor.
+            // The interactor is assigned before the items are cleared and the index is set. Setting
+            // the index raises the change handlers, which write through m_interactor.
+            m_parentUpdateComboBox.SelectedIndexChanged -= m_onParentUpdateChangedHandler;
+            m_parentDeleteComboBox.SelectedIndexChanged -= m_onParentDeleteChangedHandler;
             m_parentUpdateComboBox.Items.Clear();
             m_parentDeleteComboBox.Items.Clear();
+            m_parentUpdateComboBox.SelectedIndexChanged += m_onParentUpdateChangedHandler;
+            m_parentDeleteComboBox.SelectedIndexChanged += m_onParentDeleteChangedHandler;
             
             IRIRuleIterator iterator = m_interactor.DRIParentUpdateRules;
             
