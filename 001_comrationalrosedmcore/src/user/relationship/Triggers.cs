@@ -210,6 +210,10 @@ namespace com.rational.rose.dm.core.user.relationship
 		{
 			m_interactor = (IRelationshipInteraction)interactor;
 
+			// detach the combo handlers while loading so nothing is written back
+			m_parentUpdateComboBox.SelectedIndexChanged -= m_onParentUpdateChangedHandler;
+			m_parentDeleteComboBox.SelectedIndexChanged -= m_onParentDeleteChangedHandler;
+
 			string selectedItemStr;
 			switch(m_interactor.ParentUpdateRule)
 			{
@@ -232,8 +236,8 @@ namespace com.rational.rose.dm.core.user.relationship
 					selectedItemStr = "";
 					break;
 			}
-			// Setting SelectedIndex raises onParentUpdateChanged, which writes the rule for the
-			// selected text back to the interactor and reports a data change.
+			// The change handlers are detached here, so setting SelectedIndex writes nothing back
+			// to the interactor.
 			m_parentUpdateComboBox.SelectedIndex = (int)m_parentUpdateComboBox.FindStringExact(selectedItemStr);
 
 			switch(m_interactor.ParentDeleteRule)
@@ -258,6 +262,10 @@ namespace com.rational.rose.dm.core.user.relationship
 					break;
 			}
 			m_parentDeleteComboBox.SelectedIndex =(int) m_parentUpdateComboBox.FindStringExact(selectedItemStr);
+
+			// now the event handling ok
+			m_parentUpdateComboBox.SelectedIndexChanged += m_onParentUpdateChangedHandler;
+			m_parentDeleteComboBox.SelectedIndexChanged += m_onParentDeleteChangedHandler;
 
 			// Setting Checked raises onChildRestrictChanged when the value differs, which writes
 			// the same value back.
