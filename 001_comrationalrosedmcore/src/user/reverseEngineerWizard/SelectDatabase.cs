@@ -148,9 +148,10 @@ namespace com.rational.rose.dm.core.user.reverseEngineerWizard
                 list.Add(new ComboBoxItem(this,iter.next()));
             object[] array=new object[list.Count];
             list.CopyTo(array);
-            // Items are appended on every call. A page shown a second time gets a second copy of
-            // each target, and FindStringExact then picks the first match.
-            m_database.Items.AddRange(array);
+            // Items are added on the first call only, so a page shown a second time lists each
+            // target once and keeps its selection and the connection details entered.
+            if (m_database.Items.Count == 0)
+                m_database.Items.AddRange(array);
             // The match is on the target's display Name, so the list and the current target must
             // use the same Name string. If nothing matches, FindStringExact returns -1, which
             // clears the selection, and no connection details are loaded.
@@ -336,9 +337,8 @@ namespace com.rational.rose.dm.core.user.reverseEngineerWizard
         }
         private void onDatabaseSelectedIndexChanged(System.Object source, System.EventArgs event_Renamed)
         {
-            // This assumes a ComboBoxItem is selected. When SelectedIndex is set to -1,
-            // SelectedItem is null and the cast-and-dereference throws.
-            if (((ComboBoxItem)m_database.SelectedItem).ITargetInteraction != null)
+            // When SelectedIndex is set to -1, SelectedItem is null and nothing is loaded.
+            if (m_database.SelectedItem != null && ((ComboBoxItem)m_database.SelectedItem).ITargetInteraction != null)
                 m_databaseConnectionInformation.load(((ComboBoxItem)m_database.SelectedItem).ITargetInteraction);
         }
     }
