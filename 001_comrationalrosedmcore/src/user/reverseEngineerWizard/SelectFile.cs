@@ -171,8 +171,9 @@ namespace com.rational.rose.dm.core.user.reverseEngineerWizard
                 list.Add(new ComboBoxItem(this,iter.next()));
             object[] array=new object[list.Count];
             list.CopyTo(array);
-            // Items are appended on every call, so returning to this page lists each target again.
+            // Items are rebuilt on every call, so returning to this page lists each target once.
             // FindStringExact then selects the first match.
+            m_database.Items.Clear();
             m_database.Items.AddRange(array);
             // The target is matched by display Name. If nothing matches, SelectedIndex becomes -1
             // and hide will fail when it reads SelectedItem.
