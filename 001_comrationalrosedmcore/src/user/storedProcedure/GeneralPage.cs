@@ -227,11 +227,11 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 			{
 				IStoredProcedureInteraction	interactor = ((StoredProcedureTypeChangeEvent)(event_Renamed)).StoredProcedureInteraction;
 
-				if (interactor.querySupportsStoredProcedureReturnType())
+				if (interactor.querySupportsStoredProcedureReturnType() && m_returnTypeGroupBox != null)
 				{
 					m_returnTypeGroupBox.load(interactor);
 				}
-				if (interactor.querysupportsStoredProcedureParameterStyle())
+				if (interactor.querysupportsStoredProcedureParameterStyle() && m_parameterStyleComboBox != null)
 				{
 					m_parameterStyleComboBox.load(interactor);
         }
@@ -262,7 +262,7 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 				IStoredProcedureInteraction	interactor = ((StoredProcedureLanguageChangeEvent)(event_Renamed)).StoredProcedureInteraction;
 				// Return type support is queried on the event's interactor. The group box field is
 				// null if the page was built without it.
-				if (interactor.querySupportsStoredProcedureReturnType())
+				if (interactor.querySupportsStoredProcedureReturnType() && m_returnTypeGroupBox != null)
 				{
 					m_returnTypeGroupBox.load(interactor);
 				}
