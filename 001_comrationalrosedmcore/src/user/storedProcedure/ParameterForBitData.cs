@@ -39,7 +39,9 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 
 		public override void clearControls()
 		{
+			m_forBitDataCheckBox.CheckedChanged -= m_forBitDataToggledHandler;
 			m_forBitDataCheckBox.Checked = false;
+			m_forBitDataCheckBox.CheckedChanged += m_forBitDataToggledHandler;
 		}
 
 		public override void enableControls(bool enable, bool readOnlyModel)
