@@ -88,6 +88,7 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 
 			m_storedProcedureInteractor      = interactor;
 			m_enabled                              = true;
+			m_isReadOnly                           = isReadOnly;
 
 			// The list is passed this viewer twice, as its owner and as the IParameterListEvents
 			// sink that reports selection through parameterSelected.
