@@ -98,8 +98,10 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 
 		private void onProcedureTypeChanged(System.Object source, System.EventArgs event_Renamed)
 		{
-			// SelectedItem is null when the index is -1, so this line throws if the selection is
-			// cleared programmatically.
+			// SelectedItem is null when the index is -1, so there is no type to take over when the
+			// selection is cleared programmatically.
+			if (m_comboBox.SelectedItem == null)
+				return;
 			m_interactor.ProcedureType = m_comboBox.SelectedItem.ToString();
 
 			// fire off procedureTypeChanged event so that other UI portions update
