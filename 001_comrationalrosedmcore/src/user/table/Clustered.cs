@@ -122,8 +122,8 @@ namespace com.rational.rose.dm.core.user.table
 			{
 				enableControls(false, false);
 				// Clearing happens after the box is disabled. The previous interactor reference is
-				// not dropped here, so an uncheck raised by this call still reaches the handler
-				// with that interactor.
+				// dropped first, so an uncheck raised by this call does not reach that interactor.
+				m_keyConstraintInteractor = null;
 				clearControls();
 			}
 		}
