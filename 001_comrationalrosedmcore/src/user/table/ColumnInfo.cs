@@ -489,7 +489,6 @@ namespace com.rational.rose.dm.core.user.table
 			ResourceLoader resourceLoader = GUIResources.queryGUIResources().queryResourceLoader();
 			// Create and initialize the comboBox
 			m_fKPKComboBox = new System.Windows.Forms.ComboBox();
-			m_fKPKComboBox.SelectedIndexChanged += m_fKPKChangedHandler;
 			m_fKPKComboBox.Bounds = bounds;
 			m_fKPKComboBox.Sorted = true;
 			m_fKPKComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -502,7 +501,9 @@ namespace com.rational.rose.dm.core.user.table
 			m_fKPKComboBox.Items.Add(resourceLoader.queryString(LocalizedResourcesConsts_Fields.PK_STRING));
 			
 			// Initialize which item is selected based on the item's value.
-			m_fKPKComboBox.SelectedIndex = m_fKPKComboBox.FindStringExact(m_realItem.SubItems[FK_PK_SUBITEM].ToString());
+			m_fKPKComboBox.SelectedIndex = m_fKPKComboBox.FindStringExact(m_realItem.SubItems[FK_PK_SUBITEM].Text);
+			// Attached only now, so selecting the current value writes nothing back.
+			m_fKPKComboBox.SelectedIndexChanged += m_fKPKChangedHandler;
 			
 			// Expand & display it.
 			m_fKPKComboBox.DroppedDown = true;
@@ -513,7 +514,6 @@ namespace com.rational.rose.dm.core.user.table
 		{
 			// Create and initialize the comboBox
 			m_dataTypeComboBox = new System.Windows.Forms.ComboBox();
-			m_dataTypeComboBox.SelectedIndexChanged += m_dataTypeChangedHandler;
 			m_dataTypeComboBox.Bounds = bounds;
 			m_dataTypeComboBox.Sorted = true;
 			m_dataTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -528,7 +528,9 @@ namespace com.rational.rose.dm.core.user.table
 			}
 			
 			// Initialize which item is selected based on the item's value.
-			m_dataTypeComboBox.SelectedIndex = m_dataTypeComboBox.FindString(m_realItem.SubItems[DATA_TYPE_SUBITEM].ToString());
+			m_dataTypeComboBox.SelectedIndex = m_dataTypeComboBox.FindString(m_realItem.SubItems[DATA_TYPE_SUBITEM].Text);
+			// Attached only now, so selecting the current value writes nothing back.
+			m_dataTypeComboBox.SelectedIndexChanged += m_dataTypeChangedHandler;
 			
 			// Expand & display it.
 			m_dataTypeComboBox.DroppedDown = true;
@@ -539,9 +541,6 @@ namespace com.rational.rose.dm.core.user.table
 		{
 			// Create and initialize the comboBox
 			m_defaultValueComboBox = new System.Windows.Forms.ComboBox();
-			// TextChanged drives this box rather than the selection, because the DropDown style
-			// accepts typed text. Each change of text updates the model and notifies listeners.
-			m_defaultValueComboBox.TextChanged += m_defaultValueChangedHandler;
 			m_defaultValueComboBox.Bounds = bounds;
 			m_defaultValueComboBox.Sorted = true;
 			m_defaultValueComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
@@ -576,7 +575,7 @@ namespace com.rational.rose.dm.core.user.table
 			}
 			
 			// Initialize which item is selected based on the item's value.
-			int selectedIndex = m_defaultValueComboBox.FindStringExact(m_realItem.SubItems[DEFAULT_VALUE_SUBITEM].ToString());
+			int selectedIndex = m_defaultValueComboBox.FindStringExact(m_realItem.SubItems[DEFAULT_VALUE_SUBITEM].Text);
 			// The list is dropped down only when the current value is found in it. Otherwise the
 			// box is shown collapsed with nothing selected.
 			if (selectedIndex >= 0)
@@ -584,6 +583,10 @@ namespace com.rational.rose.dm.core.user.table
 				m_defaultValueComboBox.SelectedIndex = selectedIndex;
 				m_defaultValueComboBox.DroppedDown = true;
 			}
+			// TextChanged drives this box rather than the selection, because the DropDown style
+			// accepts typed text. Each change of text updates the model and notifies listeners; it is
+			// attached only now, so selecting the current value writes nothing back.
+			m_defaultValueComboBox.TextChanged += m_defaultValueChangedHandler;
 			// Display it.
 			m_defaultValueComboBox.Visible = true;
 		}
@@ -592,7 +595,6 @@ namespace com.rational.rose.dm.core.user.table
 		{
 			// Create and initialize the comboBox
 			m_domainComboBox = new System.Windows.Forms.ComboBox();
-			m_domainComboBox.SelectedIndexChanged += m_domainChangedHandler;
 			m_domainComboBox.Bounds = bounds;
 			m_domainComboBox.Sorted = true;
 			m_domainComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
@@ -607,7 +609,9 @@ namespace com.rational.rose.dm.core.user.table
 			}
 			
 			// Initialize the selected item.
-			m_domainComboBox.SelectedIndex = m_domainComboBox.FindStringExact(m_realItem.SubItems[DOMAIN_SUBITEM].ToString());
+			m_domainComboBox.SelectedIndex = m_domainComboBox.FindStringExact(m_realItem.SubItems[DOMAIN_SUBITEM].Text);
+			// Attached only now, so selecting the current value writes nothing back.
+			m_domainComboBox.SelectedIndexChanged += m_domainChangedHandler;
 			
 			// Expand & display it.
 			m_domainComboBox.DroppedDown = true;
