@@ -91,7 +91,10 @@ namespace com.rational.rose.dm.core.user.table
 			m_enabled = enable;
 			m_columnSummaryList.Enabled = enable;
 			if (enable)
+			{
+				m_insertAction.Enabled = true;
 				columnSelected(m_columnSummaryList.SelectedColumn);
+			}
 			else
 			{
 				m_insertAction.Enabled = false;
