@@ -141,14 +141,14 @@ namespace com.rational.rose.dm.core.user.table{
 		{
 			bool indicator = m_deferrableCheckBox.Checked;
 			
-			m_comboBox.Enabled = indicator;
+			m_comboBox.Enabled = indicator && m_deferrableCheckBox.Enabled;
 			
 			// Avoid the handler that processes the selections made by the user.
 			m_comboBox.SelectedIndexChanged -= m_deferredTypeChangedHandler;
 			
 			if(true == indicator)
 			{
-				m_comboBox.BackColor = SystemColors.Window;
+				m_comboBox.BackColor = m_comboBox.Enabled ? SystemColors.Window : SystemColors.Control;
 				// Checking the box always starts at the first item, which load puts in as
 				// initially immediate.
 				m_comboBox.SelectedIndex = 0;
