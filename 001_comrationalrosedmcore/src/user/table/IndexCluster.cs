@@ -89,13 +89,19 @@ namespace com.rational.rose.dm.core.user.table {
 					// overwrite it.
 					m_edit.Text = m_indexInteractor.ClusterBlock;
 				} else {
-					// When clustering is not supported, the values from the last load are left in
-					// the controls.
+					// When clustering is not supported, the values from the last load are cleared
+					// from the controls without being written to this index.
+					IIndexInteraction loadedInteractor = m_indexInteractor;
+					m_indexInteractor = null;
+					this.clearControls();
+					m_edit.Text = "";
+					m_indexInteractor = loadedInteractor;
 					this.enableControls(false, false);
 				}
 			} else {
-				this.enableControls(false, false);
+				m_indexInteractor = null;
 				this.clearControls();
+				this.enableControls(false, false);
 			}
 		}
 
