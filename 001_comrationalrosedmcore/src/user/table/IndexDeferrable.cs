@@ -149,13 +149,13 @@ namespace com.rational.rose.dm.core.user.table {
 
 		public virtual void onCheckedChangedDeferrable(object source, EventArgs event_Renamed) {
 			bool isDeferrable = m_deferrableCheckBox.Checked;
-			m_comboBox.Enabled = isDeferrable;
+			m_comboBox.Enabled = isDeferrable && m_deferrableCheckBox.Enabled;
 
 			//Unhook the deferred type changed EventHandler
 			m_comboBox.SelectedIndexChanged -= m_deferredTypeChangedHandler;
 
 			if (isDeferrable == true) {
-				m_comboBox.BackColor = SystemColors.Window;
+				m_comboBox.BackColor = m_comboBox.Enabled ? SystemColors.Window : SystemColors.Control;
 				// Newly deferrable indexes default to initially immediate.
 				m_comboBox.SelectedIndex = 0;
 			} else {
