@@ -159,8 +159,8 @@ namespace com.rational.rose.dm.core.user.table
 		public override void  enableControls(bool enable, bool readOnlyModel)
 		{
 			m_addButton.Enabled = enable;
-			m_renameButton.Enabled = enable;
-			m_removeButton.Enabled = enable;
+			m_renameButton.Enabled = enable && m_keyConstraintInteractor != null && m_keyConstraintInteractor.queryEnableRename();
+			m_removeButton.Enabled = enable && m_keyConstraintInteractor != null && m_keyConstraintInteractor.Type != 2 && m_keyConstraintInteractor.queryEnableDelete();
 			// The label and combo box stay enabled even when editing is disabled, so constraints
 			// can still be browsed.
 			m_label.Enabled = true;
@@ -181,6 +181,7 @@ namespace com.rational.rose.dm.core.user.table
 			// Remove all items from the combobox
 
 			m_comboBox.Items.Clear();
+			m_keyConstraints.Clear();
 			if (m_interactor.querySupportsKeyConstraints())
 			{
 				// Set up the combo box
@@ -197,11 +198,11 @@ namespace com.rational.rose.dm.core.user.table
 				if (m_comboBox.Items.Count != 0)
 				{
 					// Keeps the previously shown constraint after a reload; if its name is no
-					// longer listed, FindStringExact gives -1 and nothing is selected, though the
-					// old interactor is still passed on.
-					if (m_keyConstraintInteractor != null)
+					// longer listed, the first listed constraint is shown instead.
+					IKeyConstraintInteraction shownConstraint = m_keyConstraintInteractor == null ? null : (IKeyConstraintInteraction) m_keyConstraints[m_keyConstraintInteractor.getName()];
+					if (shownConstraint != null)
 					{
-						updateUI(m_keyConstraintInteractor, ComboBoxUpdateState.UPDATE_COMBOBOX);
+						updateUI(shownConstraint, ComboBoxUpdateState.UPDATE_COMBOBOX);
 					}
 					else
 					{
