@@ -18,6 +18,7 @@ namespace com.rational.rose.dm.core.user.table
 		private KeyConstraintsPage m_propertyPage;
 		private System.EventHandler m_selectedConstraintTypeChangedHandler;
 		private System.EventHandler m_typeChangedHandler;
+		private bool m_loading;
 		
 		public  KeyConstraintType(KeyConstraintsPage theTabPage, System.EventHandler typeChangedHandler)
 		{
@@ -83,6 +84,9 @@ namespace com.rational.rose.dm.core.user.table
 			// The field is assigned before the null check, so a null interactor also clears the
 			// reference the change handler tests.
 			m_keyConstraintInteractor = (IKeyConstraintInteraction) interactor;
+			m_loading = true;
+			try
+			{
 			if (interactor != null)
 			{
 				ResourceLoader resourceLoader = GUIResources.queryGUIResources().queryResourceLoader();
@@ -93,9 +97,8 @@ namespace com.rational.rose.dm.core.user.table
 				m_comboBox.Items.AddRange(values);
 				enableControls(m_keyConstraintInteractor.queryIsTypeChangeable(), false);
 				m_label.Enabled = m_keyConstraintInteractor.queryIsTypeChangeable();
-				// Setting SelectedIndex raises SelectedIndexChanged while the handler is attached,
-				// so onConstraintTypeChanged runs during load and writes the same type back to the
-				// interactor.
+				// Setting SelectedIndex raises SelectedIndexChanged, which onConstraintTypeChanged
+				// ignores while m_loading is set.
 				switch (m_keyConstraintInteractor.Type)
 				{
 					
@@ -139,6 +142,11 @@ namespace com.rational.rose.dm.core.user.table
 				m_label.Enabled = false;
 				clearControls();
 			}
+			}
+			finally
+			{
+				m_loading = false;
+			}
 		}
 		
 		/// <summary>
@@ -151,7 +159,7 @@ namespace com.rational.rose.dm.core.user.table
 		
 		private void  onConstraintTypeChanged(System.Object source, System.EventArgs event_Renamed)
 		{
-			if (m_keyConstraintInteractor != null)
+			if (m_keyConstraintInteractor != null && !m_loading)
 			{
 				try
 				{
