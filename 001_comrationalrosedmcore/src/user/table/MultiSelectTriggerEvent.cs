@@ -82,7 +82,6 @@ namespace com.rational.rose.dm.core.user.table
                         resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TABLE_TRIGEVENT_INSERT_SIZE_Y, 13));
             m_insert.TabIndex = 10;
             m_insert.Text = resourceLoader.queryString(LocalizedResourcesConsts_Fields.INSERT_TRIGGER_LABEL_TEXT);
-            m_insert.CheckedChanged += new System.EventHandler(this.onDataChange);
             m_insertCheckboxEventHandler = new System.EventHandler(this.onCheckChangedTriggerEvent);
             m_insert.CheckedChanged += m_insertCheckboxEventHandler;
 
@@ -92,7 +91,6 @@ namespace com.rational.rose.dm.core.user.table
                         resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TABLE_TRIGEVENT_DELETE_SIZE_Y, 13));
             m_delete.TabIndex = 12;
             m_delete.Text = resourceLoader.queryString(LocalizedResourcesConsts_Fields.DELETE_TRIGGER_LABEL_TEXT);
-            m_delete.CheckedChanged += new System.EventHandler(this.onDataChange);
             m_deleteCheckboxEventHandler = new System.EventHandler(this.onCheckChangedTriggerEvent);
             m_delete.CheckedChanged += m_deleteCheckboxEventHandler;
 
@@ -102,7 +100,6 @@ namespace com.rational.rose.dm.core.user.table
                         resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.TABLE_TRIGEVENT_UPDATE_SIZE_Y, 13));
             m_update.TabIndex = 14;
             m_update.Text = resourceLoader.queryString(LocalizedResourcesConsts_Fields.UPDATE_TRIGGER_LABEL_TEXT);
-            m_update.CheckedChanged += new System.EventHandler(this.onDataChange);
             m_updateCheckboxEventHandler = new System.EventHandler(this.onCheckChangedTriggerEvent);
             m_update.CheckedChanged += m_updateCheckboxEventHandler;
 
@@ -196,7 +193,15 @@ namespace com.rational.rose.dm.core.user.table
                 // A null interactor detaches the panel, so later checkbox edits reach no model.
                 m_triggerInteractor = null;
                 enableControls(false, false);
+                m_update.CheckedChanged -= m_updateCheckboxEventHandler;
+                m_insert.CheckedChanged -= m_insertCheckboxEventHandler;
+                m_delete.CheckedChanged -= m_deleteCheckboxEventHandler;
+                m_updateColumnList.SelectedIndexChanged -= m_updateColumnListIndexChangedEventHandler;
                 clearControls();
+                m_update.CheckedChanged += m_updateCheckboxEventHandler;
+                m_insert.CheckedChanged += m_insertCheckboxEventHandler;
+                m_delete.CheckedChanged += m_deleteCheckboxEventHandler;
+                m_updateColumnList.SelectedIndexChanged += m_updateColumnListIndexChangedEventHandler;
 			}
 			else
 			{
@@ -205,8 +210,7 @@ namespace com.rational.rose.dm.core.user.table
 				enableControls(true, false);
                 // Detach the model-writing handlers while the controls are filled from the model,
                 // so setting Checked and SelectedIndex here does not write the same values back or
-                // raise data changes for a load. onDataChange stays attached on the checkboxes, so
-                // it still fires during the load.
+                // raise data changes for a load.
                 m_update.CheckedChanged -= m_updateCheckboxEventHandler;
                 m_insert.CheckedChanged -= m_insertCheckboxEventHandler;
                 m_delete.CheckedChanged -= m_deleteCheckboxEventHandler;
