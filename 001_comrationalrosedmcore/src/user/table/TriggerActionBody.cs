@@ -143,9 +143,10 @@ namespace com.rational.rose.dm.core.user.table
 		
 		private void onLeaveActionBody(System.Object source, System.EventArgs event_Renamed)
 		{
-			// Writes only when focus leaves; it needs a loaded trigger, because the handler stays
+			// Writes only when focus leaves and a trigger is loaded, because the handler stays
 			// attached while the box is disabled.
-			m_triggerInteractor.ActionBody = m_edit.Text;
+			if (m_triggerInteractor != null)
+				m_triggerInteractor.ActionBody = m_edit.Text;
 		}
 	}
 }
