@@ -125,7 +125,8 @@ namespace com.rational.rose.dm.core.user.table
 		private void onCommentChanged(System.Object source, System.EventArgs event_Renamed)
 		{
 			// Runs on Leave and needs a loaded trigger.
-			m_triggerInteractor.Comment = m_edit.Text;
+			if (m_triggerInteractor != null)
+				m_triggerInteractor.Comment = m_edit.Text;
 		}
 	}
 }
