@@ -73,6 +73,7 @@ namespace com.rational.rose.dm.core.user.table
 		private TriggersPage m_propertyPage;
 		private System.EventHandler m_selectedTriggerChangedHandler;
 		private System.EventHandler m_nameChangedHandler;
+		private bool m_enabled = true;
 		
 		public TriggerName(TriggersPage theTabPage, System.EventHandler nameChangedHandler)
 		{
@@ -144,6 +145,7 @@ namespace com.rational.rose.dm.core.user.table
 		
 		public override void  enableControls(bool enable, bool readOnlyModel)
 		{
+			m_enabled = enable;
 			m_addButton.Enabled = enable;
 			m_renameButton.Enabled = enable;
 			m_removeButton.Enabled = enable;
@@ -309,11 +311,11 @@ namespace com.rational.rose.dm.core.user.table
 				m_label.Enabled = true;
 				m_comboBox.Enabled = true;
 				m_comboBox.BackColor = System.Drawing.SystemColors.Window;
-				m_removeButton.Enabled = true;
-				m_renameButton.Enabled = true;
+				m_removeButton.Enabled = m_enabled;
+				m_renameButton.Enabled = m_enabled;
 			}
-			// An empty list disables editing, and this wins over the block above; New always stays
-			// available.
+			// An empty list disables editing, and this wins over the block above; New stays
+			// available while the page is enabled.
 			if (m_comboBox.Items.Count == 0)
 			{
 				m_label.Enabled = false;
@@ -322,7 +324,7 @@ namespace com.rational.rose.dm.core.user.table
 				m_removeButton.Enabled = false;
 				m_renameButton.Enabled = false;
 			}
-			m_addButton.Enabled = true;
+			m_addButton.Enabled = m_enabled;
 			// Sent on every update, including with null, so the other trigger fields load or clear
 			// together.
 			m_nameChangedHandler(this, new TriggerChangeEvent(trigger));
