@@ -36,8 +36,9 @@ namespace com.rational.rose.dm.core.user.tablespace {
 			for (int i=0; i<m_toolbar.Buttons.Count;i++)
 				tmpToolBarButton[i] = m_toolbar.Buttons[i];
 			for (int i=0;i<tmpToolBarButton.Length;i++)
-				tmpToolBarButton[i].Enabled = enable;
+				tmpToolBarButton[i].Enabled = enable && !readOnlyModel;
 			m_containerList.Enabled = enable;
+			m_containerList.ContextMenu = readOnlyModel ? null : m_contextMenu;
 		}
     
 		public override void load(IInteraction interactor) {
