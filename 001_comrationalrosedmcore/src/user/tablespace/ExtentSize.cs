@@ -70,7 +70,7 @@ namespace com.rational.rose.dm.core.user.tablespace
 			// A value typed or spun in is stored only once the control loses focus.
 			m_upDown.Leave += m_onEditLeaveEventHandler;
 			
-			m_upDown.Size = new Size(resLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_EXTSIZE_UPDN_WIDTH,ControlPropertyConsts_Fields.UPDOWN_WIDTH), resLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_EXTSIZE_UPDN_HEIGHT,ControlPropertyConsts_Fields.UPDOWN_HEIGHT));
+			m_upDown.Size = new Size(resLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_EXTSIZE_UPDN_WIDTH,ControlPropertyConsts_Fields.EDIT_WIDTH), resLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_EXTSIZE_UPDN_HEIGHT,ControlPropertyConsts_Fields.UPDOWN_HEIGHT));
 			m_upDown.TabIndex = ControlPropertyConsts_Fields.UPDOWN_TAB_INDEX;
 			m_upDown.Minimum = 0;
 			// 32767 is the largest 16-bit signed value; assigning a larger model value to Value
