@@ -88,12 +88,12 @@ namespace com.rational.rose.dm.core.user.tablespace
 		{
 			m_interactor = (ITablespaceInteraction)interactor;
 
-			// Setting Value raises ValueChanged, so loading also calls onDataChange; the
+			// Setting Value raises ValueChanged, so onDataChange is detached while loading; the
 			// edit-leave handler is on Leave, not ValueChanged.
-			m_upDown.ValueChanged -= m_onEditLeaveEventHandler;
+			m_upDown.ValueChanged -= new EventHandler(onDataChange);
 			// Setting Value outside Minimum or Maximum throws ArgumentOutOfRangeException.
 			m_upDown.Value = new decimal(m_interactor.PrefetchSize);
-			m_upDown.ValueChanged -= m_onEditLeaveEventHandler;
+			m_upDown.ValueChanged += new EventHandler(onDataChange);
 		}
 
 		~PrefetchSize()
