@@ -85,7 +85,9 @@ namespace com.rational.rose.dm.core.user.view
 		
 		public override void clearControls()
 		{
+			m_updateableCheckBox.CheckedChanged -= new System.EventHandler(onCheckedChangedCheckOption);
 			m_updateableCheckBox.Checked = false;
+			m_updateableCheckBox.CheckedChanged += new System.EventHandler(onCheckedChangedCheckOption);
 			m_comboBox.Items.Clear();
 		}
 
