@@ -56,8 +56,8 @@ namespace com.rational.rose.dm.core.user.view
 		{
 			m_interactor = (IViewInteraction)interactor;
 			
-			// Without "from" information the box is unchecked and disabled; clearing it also fires
-			// CheckedChanged.
+			// Without "from" information the box is unchecked and disabled; it is cleared with the
+			// CheckedChanged handlers detached.
 			if (m_interactor.queryIsFromInfoAvailable())
 			{
 				enableControls(true, false);
@@ -68,7 +68,11 @@ namespace com.rational.rose.dm.core.user.view
 			}
 			else
 			{
+				m_checkBox.CheckedChanged -= new System.EventHandler(onDataChange);
+				m_checkBox.CheckedChanged -= new System.EventHandler(onCheckedChangedDistinct);
 				clearControls();
+				m_checkBox.CheckedChanged += new System.EventHandler(onDataChange);
+				m_checkBox.CheckedChanged += new System.EventHandler(onCheckedChangedDistinct);
 				enableControls(false, false);
 			}
 		}
