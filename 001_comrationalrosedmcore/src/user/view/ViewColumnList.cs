@@ -322,10 +322,10 @@ namespace com.rational.rose.dm.core.user.view
 					// Retrieve which item in the list was last selected
 					int selectedColumn = SelectedItems[0].Index;
 					System.Drawing.Rectangle boundsOfSelectedColumn = new System.Drawing.Rectangle(boundsOfItemClicked.left, boundsOfItemClicked.top, boundsOfItemClicked.right - boundsOfItemClicked.left, boundsOfItemClicked.top - boundsOfItemClicked.bottom);
-					// The vertical scroll position is subtracted so the edit box follows the
-					// visible rows.
-					boundsOfSelectedColumn.Y -= scrollInfo.nPos;
-					boundsOfSelectedColumn.X = Items[selectedColumn].Bounds.Y;
+					// The horizontal scroll position is subtracted so the edit box follows the
+					// visible columns.
+					boundsOfSelectedColumn.X -= scrollInfo.nPos;
+					boundsOfSelectedColumn.Y = Items[selectedColumn].Bounds.Y;
 					boundsOfSelectedColumn.Height = Items[selectedColumn].Bounds.Height;
 					
 					// The editor opens on the selected row, which the double click has already
