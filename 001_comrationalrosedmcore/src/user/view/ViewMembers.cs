@@ -269,7 +269,7 @@ namespace com.rational.rose.dm.core.user.view
 				
 				// This only ever enables Remove All; it is not disabled again here when the list
 				// becomes empty.
-				if (0 < m_viewMembersListBox.Items.Count)
+				if (0 < m_viewMembersListBox.Items.Count && !m_isReadOnlyModel)
 					m_removeAllButton.Enabled = true;
 			}
 			else
