@@ -1188,7 +1188,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadInt32();
-				this.Position = myBinaryReader.BaseStream.Position + 4;	
+				this.Position = myBinaryReader.BaseStream.Position;	
 			}
 			return retVal;
 		}
@@ -1200,7 +1200,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadBytes(count);
-				this.Position = myBinaryReader.BaseStream.Position + count;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1210,7 +1210,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				myBinaryReader.Read(array, offset, count);
-				this.Position = myBinaryReader.BaseStream.Position + count;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 		public virtual char ReadChar()
@@ -1229,7 +1229,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadChars(count);
-				this.Position = myBinaryReader.BaseStream.Position + count;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1239,7 +1239,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				myBinaryReader.Read(array, offset, count);
-				this.Position = myBinaryReader.BaseStream.Position + count;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 		public virtual double ReadDouble()
@@ -1249,7 +1249,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadDouble();
-				this.Position = myBinaryReader.BaseStream.Position + 8;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1263,7 +1263,7 @@ public class SupportClass
 				int index = 0;
 				while(index < count)
 					retVal[index++] = myBinaryReader.ReadDouble();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 8);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1275,7 +1275,7 @@ public class SupportClass
 				int index = offset;
 				for(int i = 0; i < count; i++)
 					array[index++] = myBinaryReader.ReadDouble();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 8);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 
@@ -1290,7 +1290,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadSingle();
-				this.Position = myBinaryReader.BaseStream.Position + 4;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1304,7 +1304,7 @@ public class SupportClass
 				int index = 0;
 				while(index < count)
 					retVal[index++] = myBinaryReader.ReadSingle();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 4);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1316,7 +1316,7 @@ public class SupportClass
 				int index = offset;
 				for(int i = 0; i < count; i++)
 					array[index++] = myBinaryReader.ReadSingle();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 4);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 		public virtual int ReadInt()
@@ -1340,7 +1340,7 @@ public class SupportClass
 				int index = 0;
 				while(index < count)
 					retVal[index++] = myBinaryReader.ReadInt32();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 4);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1352,7 +1352,7 @@ public class SupportClass
 				int index = offset;
 				for(int i = 0; i < count; i++)
 					array[index++] = myBinaryReader.ReadInt32();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 4);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 		public virtual long ReadLong()
@@ -1362,7 +1362,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadInt64();
-				this.Position = myBinaryReader.BaseStream.Position + 8;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1376,7 +1376,7 @@ public class SupportClass
 				int index = 0;
 				while(index < count)
 					retVal[index++] = myBinaryReader.ReadInt64();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 8);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1388,7 +1388,7 @@ public class SupportClass
 				int index = offset;
 				for(int i = 0; i < count; i++)
 					array[index++] = myBinaryReader.ReadInt64();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 8);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 		public virtual short ReadShort()
@@ -1398,7 +1398,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadInt16();
-				this.Position = myBinaryReader.BaseStream.Position + 2;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1413,7 +1413,7 @@ public class SupportClass
 				int index = 0;
 				while(index < count)
 					retVal[index++] = myBinaryReader.ReadInt16();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 2);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1425,7 +1425,7 @@ public class SupportClass
 				int index = offset;
 				for(int i = 0; i < count; i++)
 					array[index++] = myBinaryReader.ReadInt16();
-				this.Position = myBinaryReader.BaseStream.Position + (count * 2);
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 		}
 
@@ -1448,7 +1448,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = this.Position;
 				retVal = myBinaryReader.ReadBoolean();
-				this.Position = myBinaryReader.BaseStream.Position + 1;
+				this.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}
@@ -1488,7 +1488,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + 4;	
+				this.Position = myBinaryWriter.BaseStream.Position;	
 			}
 		}
 		public virtual void WriteBoolean(bool val)
@@ -1497,7 +1497,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + 1;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteBytes(byte[] array)
@@ -1506,7 +1506,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(array);
-				this.Position = myBinaryWriter.BaseStream.Position + array.Length;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteChar(char val)
@@ -1520,7 +1520,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(array);
-				this.Position = myBinaryWriter.BaseStream.Position + array.Length;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteChars(char[] array, int offset, int count)
@@ -1529,7 +1529,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(array, offset, count);
-				this.Position = myBinaryWriter.BaseStream.Position + count;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteDouble(double val)
@@ -1538,7 +1538,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + 8;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteDoubles(double[] array)
@@ -1549,7 +1549,7 @@ public class SupportClass
 				int i;
 				for(i = 0; i < array.Length; )
 					myBinaryWriter.Write(array[i++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (array.Length * 8);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteDoubles(double[] array, int offset, int count)
@@ -1560,7 +1560,7 @@ public class SupportClass
 				int i, index;
 				for(i = 0, index = offset; i < count; i++)
 					myBinaryWriter.Write(array[index++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (count * 8);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		protected static void WriteError()
@@ -1573,7 +1573,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + 4;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteFloats(float[] array)
@@ -1584,7 +1584,7 @@ public class SupportClass
 				int i;
 				for(i = 0; i < array.Length; )
 					myBinaryWriter.Write(array[i++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (array.Length * 4);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteFloats(float[] array, int offset, int count)
@@ -1595,7 +1595,7 @@ public class SupportClass
 				int i, index;
 				for(i = 0, index = offset; i < count; i++)
 					myBinaryWriter.Write(array[index++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (count * 4);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteInt(int val)
@@ -1604,7 +1604,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + 4;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteInts(int[] array)
@@ -1615,7 +1615,7 @@ public class SupportClass
 				int i;
 				for(i = 0; i < array.Length; )
 					myBinaryWriter.Write(array[i++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (array.Length * 4);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteInts(int[] array, int offset, int count)
@@ -1626,7 +1626,7 @@ public class SupportClass
 				int i, index;
 				for(i = 0, index = offset; i < count; i++)
 					myBinaryWriter.Write(array[index++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (count * 4);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteLong(long val)
@@ -1635,7 +1635,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + 8;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteLongs(long[] array)
@@ -1646,7 +1646,7 @@ public class SupportClass
 				int i;
 				for(i = 0; i < array.Length; )
 					myBinaryWriter.Write(array[i++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (array.Length * 8);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteLongs(long[] array, int offset, int count)
@@ -1657,7 +1657,7 @@ public class SupportClass
 				int i, index;
 				for(i = 0, index = offset; i < count; i++)
 					myBinaryWriter.Write(array[index++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (count * 8);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteShort(short val)
@@ -1666,7 +1666,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + 2;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteShorts(short[] array)
@@ -1677,7 +1677,7 @@ public class SupportClass
 				int i;
 				for(i = 0; i < array.Length; )
 					myBinaryWriter.Write(array[i++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (array.Length * 2);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteShorts(short[] array, int offset, int count)
@@ -1688,7 +1688,7 @@ public class SupportClass
 				int i, index;
 				for(i = 0, index = offset; i < count; i++)
 					myBinaryWriter.Write(array[index++]);
-				this.Position = myBinaryWriter.BaseStream.Position + (count * 2);
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		public virtual void WriteString(string val)
@@ -1697,7 +1697,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = this.Position;
 				myBinaryWriter.Write(val);
-				this.Position = myBinaryWriter.BaseStream.Position + val.Length;
+				this.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 		#endregion
@@ -1864,7 +1864,7 @@ public class SupportClass
 			{
 				myBinaryReader.BaseStream.Position = myBufferedStream.Position;
 				retVal = myBinaryReader.ReadInt16();
-				myBufferedStream.Position = myBinaryReader.BaseStream.Position + 2;
+				myBufferedStream.Position = myBinaryReader.BaseStream.Position;
 			}
 			return retVal;
 		}	
@@ -1893,7 +1893,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = myBufferedStream.Position;
 				myBinaryWriter.Write(val);
-				myBufferedStream.Position = myBinaryWriter.BaseStream.Position + 4;	
+				myBufferedStream.Position = myBinaryWriter.BaseStream.Position;	
 			}
 		}
 
@@ -1903,7 +1903,7 @@ public class SupportClass
 			{
 				myBinaryWriter.BaseStream.Position = myBufferedStream.Position;
 				myBinaryWriter.Write(val);
-				myBufferedStream.Position = myBinaryWriter.BaseStream.Position + 2;
+				myBufferedStream.Position = myBinaryWriter.BaseStream.Position;
 			}
 		}
 
