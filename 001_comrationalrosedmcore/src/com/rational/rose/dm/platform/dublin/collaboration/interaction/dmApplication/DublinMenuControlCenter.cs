@@ -129,7 +129,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             public virtual void updateMenuState(IDataModelerApplication dmApp)
             {
                 IDataModelerItem[] selectedItems = dmApp.queryActiveModel().queryAllSelected();
-                int numSelected = selectedItems.Length;
+                int numSelected = selectedItems == null ? 0 : selectedItems.Length;
                 // The count is tested first, so selectedItems[0] is never read from an empty
                 // array.
                 if ((1 != numSelected) || (null == selectedItems[0]))
@@ -199,7 +199,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             public virtual void updateMenuState(IDataModelerApplication dmApp)
             {
                 IDataModelerItem[] selectedItems = dmApp.queryActiveModel().queryAllSelected();
-                int numSelected = selectedItems.Length;
+                int numSelected = selectedItems == null ? 0 : selectedItems.Length;
                 if ((1 != numSelected) || (null == selectedItems[0]))
                 {
                     this.Enabled = false;
@@ -265,7 +265,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             public virtual void updateMenuState(IDataModelerApplication dmApp)
             {
                 IDataModelerItem[] selectedItems = dmApp.queryActiveModel().queryAllSelected();
-                int numSelected = selectedItems.Length;
+                int numSelected = selectedItems == null ? 0 : selectedItems.Length;
                 if ((1 != numSelected) || (null == selectedItems[0]))
                 {
                     this.Enabled = false;
@@ -342,7 +342,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             {
                 this.Enabled = false;
                 IDataModelerItem[] selectedItems = dmApp.queryActiveModel().queryAllSelected();
-                int numSelected = selectedItems.Length;
+                int numSelected = selectedItems == null ? 0 : selectedItems.Length;
                 m_shortenName.Enabled = false;
                 m_shortenName.Checked = false;
                 if ((1 != numSelected) || (null == selectedItems[0]))
