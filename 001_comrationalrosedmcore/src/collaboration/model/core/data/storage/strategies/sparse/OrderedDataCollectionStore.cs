@@ -76,7 +76,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 		{
 			// A slot is flagged as changed only when the new string differs from the stored one,
 			// so writing the same value again leaves the change state untouched.
-			if ((getString(identifierPosition) == null && stringValue != null) || !getString(identifierPosition).Equals(stringValue))
+			if ((getString(identifierPosition) == null && stringValue != null) || (getString(identifierPosition) != null && !getString(identifierPosition).Equals(stringValue)))
 			{
 				stringArray[identifierPosition] = stringValue;
 				changeBitSet.Set(identifierPosition, true);
