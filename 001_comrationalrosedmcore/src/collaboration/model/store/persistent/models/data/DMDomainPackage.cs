@@ -105,10 +105,10 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
         /// </summary>
         public virtual bool removeDomain(IUniqueIdentity identity)
         {
-            // The cast assumes the id resolves to a DMDomain; any other type, or a null result,
-            // throws before the removal. The removal itself goes by name, so it affects the first
-            // class with that name.
-            IDMDomain domainToRemove = (DMDomain)m_factory.findItemWithId(identity.Identifier);
+            // The item found by id is used for its name only; a null result throws before the
+            // removal. The removal itself goes by name, so it affects the first class with that
+            // name.
+            IUMLItem domainToRemove = m_factory.findItemWithId(identity.Identifier);
             return removeDomain(domainToRemove.Name);
         }
 

@@ -320,9 +320,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		
 		public virtual bool removeDatabase(IUniqueIdentity identity)
 		{
-			// The found item is cast straight to DMDatabase, so an item of another kind throws
-			// InvalidCastException.
-			IDMDatabase database = (DMDatabase) theIUMLFactory.findItemWithId(identity.Identifier);
+			// The found item is wrapped as a database, as getDatabases does.
+			IDMDatabase database = new DMDatabase(theIUMLFactory.findItemWithId(identity.Identifier), IUMLFactory);
 			return removeDatabase(database);
 		}
 		
@@ -365,9 +364,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		
 		public virtual bool removeTableSpace(IUniqueIdentity identity)
 		{
-			// The found item is cast straight to DMTableSpace, so an item of another kind throws
-			// InvalidCastException.
-			IDMTableSpace tableSpace = (DMTableSpace) theIUMLFactory.findItemWithId(identity.Identifier);
+			// The found item is wrapped as a tablespace, as getTableSpaces does.
+			IDMTableSpace tableSpace = new DMTableSpace(theIUMLFactory.findItemWithId(identity.Identifier), IUMLFactory);
 			return removeTableSpace(tableSpace);
 		}
 		
