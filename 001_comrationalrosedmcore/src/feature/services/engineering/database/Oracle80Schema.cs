@@ -1587,8 +1587,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			
 			try
 			{
-				// There is no ORDER BY here either. Unique columns are kept in the order returned.
-				rs = (ADODB.Recordset) con.executeSQL("SELECT * FROM all_cons_columns WHERE OWNER='" + escapeLiteral(catalogName) + "' AND CONSTRAINT_NAME='" + escapeLiteral(cName) + "'");
+				// order by POSITION keeps the unique key columns in key order.
+				rs = (ADODB.Recordset) con.executeSQL("SELECT * FROM all_cons_columns WHERE OWNER='" + escapeLiteral(catalogName) + "' AND CONSTRAINT_NAME='" + escapeLiteral(cName) + "' order by POSITION");
 				
 				if (rs != null)
 				{
