@@ -61,7 +61,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.transac
 		
 		public virtual bool contains(object value_Renamed)
 		{
-			return executionPathDefinitionLocalStorageHashtable.Contains(value_Renamed);
+			return executionPathDefinitionLocalStorageHashtable.ContainsValue(value_Renamed);
 		}
 		
 		public virtual System.Collections.IEnumerator keys()

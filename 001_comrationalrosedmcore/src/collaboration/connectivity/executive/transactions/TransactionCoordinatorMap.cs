@@ -53,7 +53,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.transac
 		}
 		public virtual bool contains(object object_Renamed)
 		{
-			return transactionCoordinatorMap.Contains(object_Renamed);
+			return transactionCoordinatorMap.ContainsValue(object_Renamed);
 		}
 		public virtual System.Collections.IEnumerator keys()
 		{

@@ -53,7 +53,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.transac
 		}
 		public virtual bool contains(object object_Renamed)
 		{
-			return transactionRootHashtable.Contains(object_Renamed);
+			return transactionRootHashtable.ContainsValue(object_Renamed);
 		}
 		public virtual System.Collections.IEnumerator keys()
 		{

@@ -79,7 +79,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 
         public override bool contains(object value_Renamed)
         {
-            return constraintList.Contains(value_Renamed);
+            return constraintList.ContainsValue(value_Renamed);
         }
 
         public override System.Collections.IEnumerator keys()

@@ -37,9 +37,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/* contains(Object) */
 		public virtual bool contains(System.Object value_Renamed)
 		{
-			// Hashtable.Contains tests keys, not values, so this matches a column name, not a
-			// BaseColumn.
-			return columnList.Contains(value_Renamed);
+			// Tests the stored BaseColumn values, not the column-name keys.
+			return columnList.ContainsValue(value_Renamed);
 		}
 		/* elements() */
 		public virtual System.Collections.IEnumerator elements()

@@ -66,7 +66,7 @@ namespace com.rational.rose.dm.core.collaboration.connectivity.executive.data.ad
 		
 		public virtual bool contains(System.Object value_Renamed)
 		{
-			return commandHashtable.Contains(value_Renamed);
+			return commandHashtable.ContainsValue(value_Renamed);
 		}
 		
 		public virtual System.Collections.IEnumerator keys()

@@ -299,9 +299,8 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 			}
 			public virtual bool contains(int iPosition)
 			{
-				// Hashtable.Contains checks keys, so this asks whether the boxed integer is used
-				// as a key, not as a position value.
-				return hashtable.Contains(iPosition);
+				// The positions are the stored values; the keys are the names.
+				return hashtable.ContainsValue(iPosition);
 			}
 		}
 	}

@@ -60,7 +60,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.storage.strate
 			}
 			public virtual bool contains(int iPosition)
 			{
-				return hashtable.Contains(iPosition);
+				return hashtable.ContainsValue(iPosition);
 			}
 		}
 		virtual public int ShapeSurfaceSize
