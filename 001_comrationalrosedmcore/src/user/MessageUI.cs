@@ -77,9 +77,10 @@ namespace com.rational.rose.dm.core.user
 				 */
 				string[] messageParams = (string[]) parameters;
 				// The resource text is the format string, so a brace in it without a matching
-				// argument throws FormatException, which is not caught here. A null parameters
-				// value, or one that is not a string array, also throws.
-				message = String.Format(message, messageParams);
+				// argument throws FormatException, which is not caught here. A parameters value
+				// that is not a string array also throws; a null one leaves the text unformatted.
+				if (messageParams != null)
+					message = String.Format(message, messageParams);
 
 				/*
 				* Display the message register the return type and exit.
