@@ -24,7 +24,7 @@ namespace com.rational.rose.dm.core.user.foundation
         {
         }
         protected override void Dispose(bool disposing) {
-            base.Dispose(true);
+            base.Dispose(disposing);
         }
         public ApplyButton(Point initialParentSize, EventHandler clickHandler):base(GUIResources.queryGUIResources().queryResourceLoader().queryInteger(LocalizedResourcesConsts_Fields.FOUND_APPLYBTN_DIST_RIGHT,DISTANCE_FROM_PARENT_RIGHT_EDGE), initialParentSize, TAB_INDEX, clickHandler){
 			Text = GUIResources.queryGUIResources().queryResourceLoader().queryString(LocalizedResourcesConsts_Fields.APPLY_BUTTON_TEXT);

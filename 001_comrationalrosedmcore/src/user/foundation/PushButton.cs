@@ -21,7 +21,7 @@ namespace com.rational.rose.dm.core.user.foundation
         {
         }
         protected override void Dispose(bool disposing) {
-            base.Dispose(true);
+            base.Dispose(disposing);
         }
         protected internal PushButton(int distanceFromRightEdge, Point initialParentSize, int tabIndex, EventHandler clickHandler){
 			// The anchor style will indicate that that button adjusts
