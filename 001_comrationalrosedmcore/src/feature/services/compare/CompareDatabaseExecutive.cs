@@ -285,9 +285,11 @@ namespace com.rational.rose.dm.core.feature.services.compare {
                 com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ISchema focalSchema = service.DataModel.FocalSchema;
                 dbToMatch = focalSchema.OwningDatabase;
             }
+            else if (service.DataModel.databaseHasFocus())
+                dbToMatch = service.DataModel.FocalDatabase;
 
-            // dbToMatch is null when no schema has focus, and that null is passed on to
-            // CompareModel unchanged.
+            // dbToMatch is null when neither a schema nor a database has focus, and that null is
+            // passed on to CompareModel unchanged.
             compareObject = new com.rational.rose.dm.core.collaboration.model.core.extension.compare.CompareModel(dbToMatch, database, wizardInteraction);
             compareObject.compareDatabase();
             ISyncItem = compareObject.CompareResult;
