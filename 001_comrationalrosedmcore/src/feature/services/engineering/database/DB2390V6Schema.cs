@@ -2805,9 +2805,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				{
 					string viewContent = "";
 					if (RECompleteDB())
-						viewRS = (Recordset) this.conDB2_390.executeSQL(@"select NAME, SEQNO, CHECK, TEXT  from SYSIBM.SYSVIEWS where NAME='" + replaceQuote((string) viewNames[i]) + "'");
+						viewRS = (Recordset) this.conDB2_390.executeSQL(@"select NAME, SEQNO, CHECK, TEXT  from SYSIBM.SYSVIEWS where NAME='" + replaceQuote((string) viewNames[i]) + "' ORDER BY SEQNO");
 					else
-						viewRS = (Recordset) this.conDB2_390.executeSQL(@"select NAME, SEQNO, CHECK, TEXT  from SYSIBM.SYSVIEWS where (CREATOR='" + tbCreator + @"' OR CREATOR='" + userID + @"') AND NAME='" + replaceQuote((string) viewNames[i]) + "'");
+						viewRS = (Recordset) this.conDB2_390.executeSQL(@"select NAME, SEQNO, CHECK, TEXT  from SYSIBM.SYSVIEWS where (CREATOR='" + tbCreator + @"' OR CREATOR='" + userID + @"') AND NAME='" + replaceQuote((string) viewNames[i]) + "' ORDER BY SEQNO");
 					
 					if (viewRS == null)
 					{
@@ -2825,9 +2825,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 							find = true;
 						}
 						
-						// The text rows are concatenated in the order the query returns them, each
-						// trimmed before it is appended.
-						viewContent += ((System.Object) viewRS.Fields["TEXT"].Value).ToString().Trim();
+						// The text rows are concatenated in SEQNO order, as stored, to rebuild the
+						// full text.
+						viewContent += ((System.Object) viewRS.Fields["TEXT"].Value).ToString();
 						viewRS.MoveNext();
 					}
 

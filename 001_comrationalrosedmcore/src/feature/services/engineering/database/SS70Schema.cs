@@ -1405,7 +1405,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						//Populate View definition
 						viewNameField = aRecordset.Fields["id"];
 						int viewId = viewNameField.ActualSize != 0?System.Int32.Parse(viewNameField.Value.ToString()):0;
-						textSet = (ADODB.Recordset) con.executeSQL("select text from syscomments where id =" + viewId);
+						textSet = (ADODB.Recordset) con.executeSQL("select text from syscomments where id =" + viewId + " order by colid");
 						System.String viewSql = "";
 						if (textSet == null)
 						{
@@ -1415,9 +1415,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						while (!textSet.EOF)
 						{
 							ADODB.Field textField = textSet.Fields["text"];
-							// The definition is rebuilt from syscomments rows, each trimmed, in
-							// the order returned.
-							viewSql += textField.Value.ToString().Trim();
+							// The definition is rebuilt from syscomments rows, as stored, in colid
+							// order.
+							viewSql += textField.Value.ToString();
 							textSet.MoveNext();
 						}
 						if (textSet != null)
