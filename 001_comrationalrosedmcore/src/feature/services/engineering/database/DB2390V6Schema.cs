@@ -438,11 +438,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				
 				// get the RelationshipTable
 				rs = getRelationshipTableForDB2390V6();
-				// With no relationship rows the relationship map is set to null rather than
-				// emptied. Code reading it afterwards must allow for null.
+				// With no relationship rows the relationship map is left empty, so the
+				// relationship queries return empty results.
 				if (rs == null || rs.EOF || rs.RecordCount == 0)
 				{
-					theRelationshipInformation = null;
+					theRelationshipInformation = new System.Collections.Hashtable();
 					preProcessingDone = true;
 					return ;
 				}

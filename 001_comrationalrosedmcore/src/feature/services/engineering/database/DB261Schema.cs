@@ -319,12 +319,12 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				
 				ADODB.Recordset theRecordset = null;
 				theRecordset = getReferenceTableForDB261();
-				// When there are no reference rows, the relationship table is set to null and
+				// When there are no reference rows, the relationship table is left empty and
 				// preprocessing is marked done, so it is not tried again.
 				if (theRecordset == null || theRecordset.EOF == true || theRecordset.RecordCount == 0)
 				{
 					//No relationships
-					theRelationshipInformation = null;
+					theRelationshipInformation = new System.Collections.Hashtable();
 					preProcessingDone = true;
 					return ;
 				}

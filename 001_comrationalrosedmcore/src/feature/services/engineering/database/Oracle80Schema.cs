@@ -875,11 +875,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				
 				ADODB.Recordset rs = null;
 				rs = theBaseSchema.getSchemaRS(9995);
-				// With no foreign key rows, theRelationshipInformation is set to null and
-				// processing is marked done. Callers must handle a null map.
+				// With no foreign key rows, theRelationshipInformation is left empty and
+				// processing is marked done.
 				if ((rs == null) || rs.EOF || (rs.RecordCount == 0))
 				{
-					theRelationshipInformation = null;
+					theRelationshipInformation = new System.Collections.Hashtable();
 					preProcessingDone = true;
 					return ;
 				}
