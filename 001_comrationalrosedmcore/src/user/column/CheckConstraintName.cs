@@ -174,8 +174,8 @@ namespace com.rational.rose.dm.core.user.column
 			// Label and combo box stay enabled even when editing is disabled, so constraints can
 			// still be browsed.
 			m_addButton.Enabled = enable;
-			m_renameButton.Enabled = enable;
-			m_removeButton.Enabled = enable;
+			m_renameButton.Enabled = enable && m_checkConstraintInteractor != null && m_checkConstraintInteractor.queryEnableRename();
+			m_removeButton.Enabled = enable && m_checkConstraintInteractor != null && m_checkConstraintInteractor.queryEnableDelete();
 			m_label.Enabled = true;
 			m_comboBox.Enabled = true;
 			m_comboBox.BackColor = System.Drawing.SystemColors.Window;

@@ -134,8 +134,8 @@ namespace com.rational.rose.dm.core.user.table
 		public override void  enableControls(bool enable, bool readOnlyModel)
 		{
 			m_addButton.Enabled = enable;
-			m_renameButton.Enabled = enable;
-			m_removeButton.Enabled = enable;			
+			m_renameButton.Enabled = enable && m_indexInteractor != null && m_indexInteractor.queryEnableRename();
+			m_removeButton.Enabled = enable && m_indexInteractor != null && m_indexInteractor.queryEnableDelete();			
 			// The label and combobox stay enabled even when enable is false, so the user can still
 			// browse indexes when editing is turned off.
 			m_label.Enabled = true;

@@ -147,8 +147,8 @@ namespace com.rational.rose.dm.core.user.table
 		{
 			m_enabled = enable;
 			m_addButton.Enabled = enable;
-			m_renameButton.Enabled = enable;
-			m_removeButton.Enabled = enable;
+			m_renameButton.Enabled = enable && m_triggerInteractor != null;
+			m_removeButton.Enabled = enable && m_triggerInteractor != null;
 			// Label and list stay usable whatever the flags say; updateUI decides their state when
 			// a trigger loads.
 			m_label.Enabled = true;
