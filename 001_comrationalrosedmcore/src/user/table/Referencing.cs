@@ -297,25 +297,29 @@ namespace com.rational.rose.dm.core.user.table
 
 		private void  onLeaveOldRow(System.Object source, System.EventArgs event_Renamed)
 		{
-			m_triggerInteractor.RefOldRow = m_oldRowEdit.Text;
+			if (m_triggerInteractor != null)
+				m_triggerInteractor.RefOldRow = m_oldRowEdit.Text;
 		}
 		
 		
 		private void  onLeaveNewRow(System.Object source, System.EventArgs event_Renamed)
 		{
-			m_triggerInteractor.RefNewRow = m_newRowEdit.Text;
+			if (m_triggerInteractor != null)
+				m_triggerInteractor.RefNewRow = m_newRowEdit.Text;
 		}
 		
 		
 		private void  onLeaveOldTable(System.Object source, System.EventArgs event_Renamed)
 		{
-			m_triggerInteractor.RefOldTable = m_oldTableEdit.Text;
+			if (m_triggerInteractor != null)
+				m_triggerInteractor.RefOldTable = m_oldTableEdit.Text;
 		}
 		
 		
 		private void  onLeaveNewTable(System.Object source, System.EventArgs event_Renamed)
 		{
-			m_triggerInteractor.RefNewTable = m_newTableEdit.Text;
+			if (m_triggerInteractor != null)
+				m_triggerInteractor.RefNewTable = m_newTableEdit.Text;
 		}
 		
 		
