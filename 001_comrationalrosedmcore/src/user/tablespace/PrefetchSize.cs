@@ -55,7 +55,7 @@ namespace com.rational.rose.dm.core.user.tablespace
 			// This size replaces the one set a few lines above, so only the up-down width and
 			// height take effect.
 			m_upDown.Size = new Size(loader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_FETCHSIZE_UPDN_WIDTH,
-														 ControlPropertyConsts.UPDOWN_WIDTH),
+														 ControlPropertyConsts.EDIT_WIDTH),
 									 loader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_FETCHSIZE_UPDN_HEIGHT,
 														 ControlPropertyConsts.UPDOWN_HEIGHT));
 			m_upDown.TabIndex = ControlPropertyConsts.UPDOWN_TAB_INDEX;
