@@ -100,12 +100,11 @@ namespace com.rational.rose.dm.core.user.tablespace
 		public override void  load(IInteraction interactor)
 		{
 			m_interactor = (ITablespaceInteraction) interactor;
-			// The leave handler is attached to Leave, not ValueChanged, so removing it from
-			// ValueChanged has no effect; loading does still raise onDataChange through
-			// ValueChanged.
-			m_upDown.ValueChanged -= m_onEditLeaveEventHandler;		
+			// Setting Value raises ValueChanged, so onDataChange is detached while loading; the
+			// edit-leave handler is on Leave, not ValueChanged.
+			m_upDown.ValueChanged -= new EventHandler(onDataChange);
 			m_upDown.Value= m_interactor.ExtentSize;
-			m_upDown.ValueChanged -= m_onEditLeaveEventHandler;		
+			m_upDown.ValueChanged += new EventHandler(onDataChange);
 		}
 		~ExtentSize()
 		{
