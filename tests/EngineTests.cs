@@ -119,6 +119,8 @@ namespace DataModeler.Tests
             IDataModelerItem item = m_dmApp.fromRoseItem(table);
             // As the host's specification request does, the item is locked while it is edited.
             item.lock_Renamed();
+            // The lock holds this item only; its schema stays free to edit.
+            Assert.False(m_dmApp.fromRoseItem(table.Owner).Locked);
             List<string> shown = new List<string>();
             // The dialog is modal; the timer runs inside its message loop and closes it as Cancel.
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer();
