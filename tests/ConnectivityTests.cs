@@ -223,6 +223,24 @@ namespace DataModeler.Tests
             Assert.NotNull(schema.getTable(name("DEPT")).PrimaryKeyConstraint);
         }
 
+        /// <summary>Two foreign keys of two columns each from one table to another: SQL Server's
+        /// reader keeps each key with its own columns.</summary>
+        [Fact]
+        public void ReverseEngineeringKeepsTwoCompositeForeignKeysBetweenTheSameTables()
+        {
+            var con = new ConnectivityFacade(ORACLE, null, ADOConnection.ORA80);
+            Assert.NotNull(con.executeSQL("CREATE TABLE dmct.site (region INTEGER, code INTEGER, CONSTRAINT site_pk PRIMARY KEY (region, code))"));
+            Assert.NotNull(con.executeSQL("CREATE TABLE dmct.move (from_region INTEGER, from_code INTEGER, to_region INTEGER, to_code INTEGER, CONSTRAINT move_from_fk FOREIGN KEY (from_region, from_code) REFERENCES dmct.site, CONSTRAINT move_to_fk FOREIGN KEY (to_region, to_code) REFERENCES dmct.site)"));
+            var wizard = new ReverseEngineeringWizardInteraction(null);
+            wizard.Target = new Target(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x) { UserName = "dm", Password = "dm", Server = "127.0.0.1", DataSource = "DM", TableCreator = "" };
+            IDatabase database = newDatabase(wizard.Target.ID);
+            loadOwner(database, wizard, "dmct");
+
+            ITable move = database.getSchema("dmct").getTable("move");
+            Assert.Equal(new[] { "from_region", "from_code" }, Array.ConvertAll(move.getForeignKeyConstraint("move_from_fk").Columns, c => c.getName()));
+            Assert.Equal(new[] { "to_region", "to_code" }, Array.ConvertAll(move.getForeignKeyConstraint("move_to_fk").Columns, c => c.getName()));
+        }
+
         internal class Events : IInteractionEvents
         {
             public bool ExternalEventHandlingEnabled { get; private set; } = true;
