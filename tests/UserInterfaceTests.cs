@@ -128,15 +128,18 @@ namespace DataModeler.Tests
             Texts();
             var table = new Fake(typeof(ITableInteraction));
             table.Values["Name"] = "CUSTOMER";
-            string title = null; string[] tabs = null;
+            string title = null; string[] tabs = null, editable = null;
             Drive(() => new EditTableUI().display(table.As<IInteraction>(), 0, false), f =>
             {
                 title = f.Text; tabs = Tabs(f);
+                editable = All(f).OfType<Button>().Where(b => b.Enabled && (b.Text == Texts().queryString("RENAME_BUTTON_TEXT") || b.Text == Texts().queryString("DELETE_BUTTON_TEXT"))).Select(b => b.Parent.Text).ToArray();
                 ((Button) f.CancelButton).PerformClick();
                 return false;
             });
             Assert.Equal("Table Specification for CUSTOMER", title);
             Assert.Equal(new[] { "General", "Columns", "Key Constraints", "Index", "Relationships", "Triggers" }, tabs);
+            // The table has no key constraint, index or trigger, so there is nothing to rename or delete.
+            Assert.Empty(editable);
         }
 
         [Fact]
@@ -159,7 +162,7 @@ namespace DataModeler.Tests
             column.Values["queryAvailableDataTypes"] = types.As<IDataTypeIterator>();
             columns.Items.Enqueue(column.As<IColumnInteraction>());
             table.Values["Columns"] = columns.As<IColumnIterator>();
-            string[] offered = null;
+            string[] offered = null; string current = null;
             Drive(() => new EditTableUI().display(table.As<IInteraction>(), 0, false), f =>
             {
                 var tabs = f.Controls.OfType<TabControl>().Single();
@@ -172,10 +175,14 @@ namespace DataModeler.Tests
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
                 var editor = list.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Visible);
                 offered = editor == null ? null : editor.Items.Cast<object>().Select(o => o.ToString()).ToArray();
+                current = editor == null ? null : editor.Text;
                 ((Button) f.CancelButton).PerformClick();
                 return false;
             });
             Assert.Equal(new[] { "INTEGER", "VARCHAR" }, offered);
+            // The editor opens on the column's type, and opening it writes nothing back.
+            Assert.Equal("INTEGER", current);
+            Assert.Equal(0, column.Count("set_DataType"));
         }
 
         [Fact]
