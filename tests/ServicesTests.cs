@@ -206,6 +206,21 @@ namespace DataModeler.Tests
             System.IO.File.Delete(file);
             Assert.Contains("age INTEGER DEFAULT 18", ddl);
             Assert.Equal(ddl.IndexOf("DEFAULT"), ddl.LastIndexOf("DEFAULT"));
+
+            // A boolean initial value gives the matching default, TRUE 1 and FALSE 0.
+            customer.AddAttribute("active", "boolean", "TRUE");
+            customer.AddAttribute("deleted", "boolean", "FALSE");
+            run(application, user, EntityType_Fields.objectModelPackage, EntityOperation_Fields.transformOM2DM, application.fromRoseItem(package));
+            IDMTable readBack = new DMFactory(seed).SchemaRoot.getPackage("SALES").getTable("T_Customer");
+            Assert.Equal("1", readBack.getColumn("active").getDefaultValue());
+            Assert.Equal("0", readBack.getColumn("deleted").getDefaultValue());
+
+            // A class selected on its own is transformed as well, attributes and all.
+            RoseClass invoice = package.AddClass("Invoice");
+            invoice.Persistence = true;
+            invoice.AddAttribute("total", "int", "");
+            run(application, user, EntityType_Fields.objectModelPackage, EntityOperation_Fields.transformOM2DM, application.fromRoseItem(invoice));
+            Assert.False(new DMFactory(seed).SchemaRoot.getPackage("SALES").getTable("T_Invoice").getColumn("total").Null);
         }
 
         [Fact]
