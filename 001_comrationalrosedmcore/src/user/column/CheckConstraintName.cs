@@ -174,8 +174,8 @@ namespace com.rational.rose.dm.core.user.column
 			// Label and combo box stay enabled even when editing is disabled, so constraints can
 			// still be browsed.
 			m_addButton.Enabled = enable;
-			m_renameButton.Enabled = enable;
-			m_removeButton.Enabled = enable;
+			m_renameButton.Enabled = enable && m_checkConstraintInteractor != null && m_checkConstraintInteractor.queryEnableRename();
+			m_removeButton.Enabled = enable && m_checkConstraintInteractor != null && m_checkConstraintInteractor.queryEnableDelete();
 			m_label.Enabled = true;
 			m_comboBox.Enabled = true;
 			m_comboBox.BackColor = System.Drawing.SystemColors.Window;
@@ -219,7 +219,9 @@ namespace com.rational.rose.dm.core.user.column
 							updateUI(m_checkConstraintInteractor, ComboBoxUpdateState.UPDATE_COMBOBOX);
 						else
 						{
+							m_comboBox.SelectedIndexChanged -= m_selectedConstraintChangedHandler;
 							m_comboBox.SelectedIndex = 0;
+							m_comboBox.SelectedIndexChanged += m_selectedConstraintChangedHandler;
 							updateUI((com.rational.rose.dm.core.collaboration.interaction.modelElements.ICheckConstraintInteraction) m_checkConstraints[m_comboBox.Text], ComboBoxUpdateState.UPDATE_COMBOBOX);
 						}
 					}
@@ -260,7 +262,9 @@ namespace com.rational.rose.dm.core.user.column
 							updateUI(m_checkConstraintInteractor, ComboBoxUpdateState.UPDATE_COMBOBOX);
 						else
 						{
+							m_comboBox.SelectedIndexChanged -= m_selectedConstraintChangedHandler;
 							m_comboBox.SelectedIndex = 0;
+							m_comboBox.SelectedIndexChanged += m_selectedConstraintChangedHandler;
 							updateUI((com.rational.rose.dm.core.collaboration.interaction.modelElements.ICheckConstraintInteraction) m_checkConstraints[m_comboBox.Text], ComboBoxUpdateState.UPDATE_COMBOBOX);
 						}
 					}

@@ -70,7 +70,7 @@ namespace com.rational.rose.dm.core.user.tablespace
 			// A value typed or spun in is stored only once the control loses focus.
 			m_upDown.Leave += m_onEditLeaveEventHandler;
 			
-			m_upDown.Size = new Size(resLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_EXTSIZE_UPDN_WIDTH,ControlPropertyConsts_Fields.UPDOWN_WIDTH), resLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_EXTSIZE_UPDN_HEIGHT,ControlPropertyConsts_Fields.UPDOWN_HEIGHT));
+			m_upDown.Size = new Size(resLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_EXTSIZE_UPDN_WIDTH,ControlPropertyConsts_Fields.EDIT_WIDTH), resLoader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_EXTSIZE_UPDN_HEIGHT,ControlPropertyConsts_Fields.UPDOWN_HEIGHT));
 			m_upDown.TabIndex = ControlPropertyConsts_Fields.UPDOWN_TAB_INDEX;
 			m_upDown.Minimum = 0;
 			// 32767 is the largest 16-bit signed value; assigning a larger model value to Value
@@ -100,12 +100,11 @@ namespace com.rational.rose.dm.core.user.tablespace
 		public override void  load(IInteraction interactor)
 		{
 			m_interactor = (ITablespaceInteraction) interactor;
-			// The leave handler is attached to Leave, not ValueChanged, so removing it from
-			// ValueChanged has no effect; loading does still raise onDataChange through
-			// ValueChanged.
-			m_upDown.ValueChanged -= m_onEditLeaveEventHandler;		
+			// Setting Value raises ValueChanged, so onDataChange is detached while loading; the
+			// edit-leave handler is on Leave, not ValueChanged.
+			m_upDown.ValueChanged -= new EventHandler(onDataChange);
 			m_upDown.Value= m_interactor.ExtentSize;
-			m_upDown.ValueChanged -= m_onEditLeaveEventHandler;		
+			m_upDown.ValueChanged += new EventHandler(onDataChange);
 		}
 		~ExtentSize()
 		{

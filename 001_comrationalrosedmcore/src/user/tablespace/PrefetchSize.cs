@@ -55,7 +55,7 @@ namespace com.rational.rose.dm.core.user.tablespace
 			// This size replaces the one set a few lines above, so only the up-down width and
 			// height take effect.
 			m_upDown.Size = new Size(loader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_FETCHSIZE_UPDN_WIDTH,
-														 ControlPropertyConsts.UPDOWN_WIDTH),
+														 ControlPropertyConsts.EDIT_WIDTH),
 									 loader.queryInteger(LocalizedResourcesConsts_Fields.TBLSPACE_FETCHSIZE_UPDN_HEIGHT,
 														 ControlPropertyConsts.UPDOWN_HEIGHT));
 			m_upDown.TabIndex = ControlPropertyConsts.UPDOWN_TAB_INDEX;
@@ -88,12 +88,12 @@ namespace com.rational.rose.dm.core.user.tablespace
 		{
 			m_interactor = (ITablespaceInteraction)interactor;
 
-			// Setting Value raises ValueChanged, so loading also calls onDataChange; the
+			// Setting Value raises ValueChanged, so onDataChange is detached while loading; the
 			// edit-leave handler is on Leave, not ValueChanged.
-			m_upDown.ValueChanged -= m_onEditLeaveEventHandler;
+			m_upDown.ValueChanged -= new EventHandler(onDataChange);
 			// Setting Value outside Minimum or Maximum throws ArgumentOutOfRangeException.
 			m_upDown.Value = new decimal(m_interactor.PrefetchSize);
-			m_upDown.ValueChanged -= m_onEditLeaveEventHandler;
+			m_upDown.ValueChanged += new EventHandler(onDataChange);
 		}
 
 		~PrefetchSize()

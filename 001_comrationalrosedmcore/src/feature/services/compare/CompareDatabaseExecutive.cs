@@ -195,12 +195,13 @@ namespace com.rational.rose.dm.core.feature.services.compare {
                 database = service.getTransitoryDisconnectedDataModel().addDatabase(databaseLoc);
 
             // Set DB Type of generated Transitory Database
-            sbyte databaseType = service.DataModel.FocalSchema.OwningDatabase.DatabaseType;
+            sbyte databaseType = focalDatabase != null ? focalDatabase.DatabaseType : (sbyte) 0;
             try
             {
                 // A database that is already tied to schemata rejects a type change; that case is
                 // ignored and the existing type is kept.
-                database.DatabaseType = databaseType;
+                if (focalDatabase != null)
+                    database.DatabaseType = databaseType;
             }
             catch (com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.DatabaseAlreadyAssociatedWithSchemataException)
             {
@@ -216,9 +217,9 @@ namespace com.rational.rose.dm.core.feature.services.compare {
             bool flag = true;
             bool isProcedural = false;
 
-            // The switch uses the focal database's type, while the connection string above was
-            // built from the wizard target ID.
-            switch (databaseType)
+            // The switch uses the wizard target ID, as the connection string above was built
+            // from it.
+            switch (targetDbType)
             {
                 case 9:
                 case 10:
@@ -284,9 +285,11 @@ namespace com.rational.rose.dm.core.feature.services.compare {
                 com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ISchema focalSchema = service.DataModel.FocalSchema;
                 dbToMatch = focalSchema.OwningDatabase;
             }
+            else if (service.DataModel.databaseHasFocus())
+                dbToMatch = service.DataModel.FocalDatabase;
 
-            // dbToMatch is null when no schema has focus, and that null is passed on to
-            // CompareModel unchanged.
+            // dbToMatch is null when neither a schema nor a database has focus, and that null is
+            // passed on to CompareModel unchanged.
             compareObject = new com.rational.rose.dm.core.collaboration.model.core.extension.compare.CompareModel(dbToMatch, database, wizardInteraction);
             compareObject.compareDatabase();
             ISyncItem = compareObject.CompareResult;

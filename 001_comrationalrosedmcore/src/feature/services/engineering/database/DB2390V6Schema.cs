@@ -438,11 +438,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				
 				// get the RelationshipTable
 				rs = getRelationshipTableForDB2390V6();
-				// With no relationship rows the relationship map is set to null rather than
-				// emptied. Code reading it afterwards must allow for null.
+				// With no relationship rows the relationship map is left empty, so the
+				// relationship queries return empty results.
 				if (rs == null || rs.EOF || rs.RecordCount == 0)
 				{
-					theRelationshipInformation = null;
+					theRelationshipInformation = new System.Collections.Hashtable();
 					preProcessingDone = true;
 					return ;
 				}
@@ -2805,9 +2805,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				{
 					string viewContent = "";
 					if (RECompleteDB())
-						viewRS = (Recordset) this.conDB2_390.executeSQL(@"select NAME, SEQNO, CHECK, TEXT  from SYSIBM.SYSVIEWS where NAME='" + replaceQuote((string) viewNames[i]) + "'");
+						viewRS = (Recordset) this.conDB2_390.executeSQL(@"select NAME, SEQNO, CHECK, TEXT  from SYSIBM.SYSVIEWS where NAME='" + replaceQuote((string) viewNames[i]) + "' ORDER BY SEQNO");
 					else
-						viewRS = (Recordset) this.conDB2_390.executeSQL(@"select NAME, SEQNO, CHECK, TEXT  from SYSIBM.SYSVIEWS where (CREATOR='" + tbCreator + @"' OR CREATOR='" + userID + @"') AND NAME='" + replaceQuote((string) viewNames[i]) + "'");
+						viewRS = (Recordset) this.conDB2_390.executeSQL(@"select NAME, SEQNO, CHECK, TEXT  from SYSIBM.SYSVIEWS where (CREATOR='" + tbCreator + @"' OR CREATOR='" + userID + @"') AND NAME='" + replaceQuote((string) viewNames[i]) + "' ORDER BY SEQNO");
 					
 					if (viewRS == null)
 					{
@@ -2825,9 +2825,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 							find = true;
 						}
 						
-						// The text rows are concatenated in the order the query returns them, each
-						// trimmed before it is appended.
-						viewContent += ((System.Object) viewRS.Fields["TEXT"].Value).ToString().Trim();
+						// The text rows are concatenated in SEQNO order, as stored, to rebuild the
+						// full text.
+						viewContent += ((System.Object) viewRS.Fields["TEXT"].Value).ToString();
 						viewRS.MoveNext();
 					}
 

@@ -875,11 +875,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				
 				ADODB.Recordset rs = null;
 				rs = theBaseSchema.getSchemaRS(9995);
-				// With no foreign key rows, theRelationshipInformation is set to null and
-				// processing is marked done. Callers must handle a null map.
+				// With no foreign key rows, theRelationshipInformation is left empty and
+				// processing is marked done.
 				if ((rs == null) || rs.EOF || (rs.RecordCount == 0))
 				{
-					theRelationshipInformation = null;
+					theRelationshipInformation = new System.Collections.Hashtable();
 					preProcessingDone = true;
 					return ;
 				}
@@ -1461,9 +1461,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			int index = 0;
 			try
 			{
-				// There is no ORDER BY here, so the primary key columns come back in whatever
-				// order the view returns them.
-				rs = (ADODB.Recordset) con.executeSQL("SELECT * FROM all_cons_columns WHERE OWNER='" + escapeLiteral(catalogName) + "' AND CONSTRAINT_NAME='" + escapeLiteral(cName) + "'");
+				// order by POSITION keeps the primary key columns in key order.
+				rs = (ADODB.Recordset) con.executeSQL("SELECT * FROM all_cons_columns WHERE OWNER='" + escapeLiteral(catalogName) + "' AND CONSTRAINT_NAME='" + escapeLiteral(cName) + "' order by POSITION");
 
 				if (rs != null)
 				{
@@ -1588,8 +1587,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			
 			try
 			{
-				// There is no ORDER BY here either. Unique columns are kept in the order returned.
-				rs = (ADODB.Recordset) con.executeSQL("SELECT * FROM all_cons_columns WHERE OWNER='" + escapeLiteral(catalogName) + "' AND CONSTRAINT_NAME='" + escapeLiteral(cName) + "'");
+				// order by POSITION keeps the unique key columns in key order.
+				rs = (ADODB.Recordset) con.executeSQL("SELECT * FROM all_cons_columns WHERE OWNER='" + escapeLiteral(catalogName) + "' AND CONSTRAINT_NAME='" + escapeLiteral(cName) + "' order by POSITION");
 				
 				if (rs != null)
 				{

@@ -127,12 +127,11 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		}
 		
 		/// <summary>
-		/// This passes the value to setRemovedObjectOwner, the same call that setRemovedObjectOwner
-		/// makes.
+		/// This passes the value to the UML factory's setRemovedObject.
 		/// </summary>
 		public virtual void setRemovedObject(System.Object removedObject)
 		{
-			theIUMLFactory.setRemovedObjectOwner(removedObject);
+			theIUMLFactory.setRemovedObject(removedObject);
 		}
 		public virtual void setRemovedObjectOwner(System.Object removedObjectOwner)
 		{
@@ -321,9 +320,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		
 		public virtual bool removeDatabase(IUniqueIdentity identity)
 		{
-			// The found item is cast straight to DMDatabase, so an item of another kind throws
-			// InvalidCastException.
-			IDMDatabase database = (DMDatabase) theIUMLFactory.findItemWithId(identity.Identifier);
+			// The found item is wrapped as a database, as getDatabases does.
+			IDMDatabase database = new DMDatabase(theIUMLFactory.findItemWithId(identity.Identifier), IUMLFactory);
 			return removeDatabase(database);
 		}
 		
@@ -366,9 +364,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
 		
 		public virtual bool removeTableSpace(IUniqueIdentity identity)
 		{
-			// The found item is cast straight to DMTableSpace, so an item of another kind throws
-			// InvalidCastException.
-			IDMTableSpace tableSpace = (DMTableSpace) theIUMLFactory.findItemWithId(identity.Identifier);
+			// The found item is wrapped as a tablespace, as getTableSpaces does.
+			IDMTableSpace tableSpace = new DMTableSpace(theIUMLFactory.findItemWithId(identity.Identifier), IUMLFactory);
 			return removeTableSpace(tableSpace);
 		}
 		

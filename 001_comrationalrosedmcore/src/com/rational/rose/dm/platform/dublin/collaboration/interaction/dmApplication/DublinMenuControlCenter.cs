@@ -129,7 +129,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             public virtual void updateMenuState(IDataModelerApplication dmApp)
             {
                 IDataModelerItem[] selectedItems = dmApp.queryActiveModel().queryAllSelected();
-                int numSelected = selectedItems.Length;
+                int numSelected = selectedItems == null ? 0 : selectedItems.Length;
                 // The count is tested first, so selectedItems[0] is never read from an empty
                 // array.
                 if ((1 != numSelected) || (null == selectedItems[0]))
@@ -199,7 +199,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             public virtual void updateMenuState(IDataModelerApplication dmApp)
             {
                 IDataModelerItem[] selectedItems = dmApp.queryActiveModel().queryAllSelected();
-                int numSelected = selectedItems.Length;
+                int numSelected = selectedItems == null ? 0 : selectedItems.Length;
                 if ((1 != numSelected) || (null == selectedItems[0]))
                 {
                     this.Enabled = false;
@@ -265,7 +265,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             public virtual void updateMenuState(IDataModelerApplication dmApp)
             {
                 IDataModelerItem[] selectedItems = dmApp.queryActiveModel().queryAllSelected();
-                int numSelected = selectedItems.Length;
+                int numSelected = selectedItems == null ? 0 : selectedItems.Length;
                 if ((1 != numSelected) || (null == selectedItems[0]))
                 {
                     this.Enabled = false;
@@ -342,7 +342,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             {
                 this.Enabled = false;
                 IDataModelerItem[] selectedItems = dmApp.queryActiveModel().queryAllSelected();
-                int numSelected = selectedItems.Length;
+                int numSelected = selectedItems == null ? 0 : selectedItems.Length;
                 m_shortenName.Enabled = false;
                 m_shortenName.Checked = false;
                 if ((1 != numSelected) || (null == selectedItems[0]))
@@ -414,9 +414,9 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
         private static DublinMenuControlCenter s_menuControlCenter = null;
 
         /// <summary>
-        /// Drops every menu and clears the shared instance under the same type lock used by
-        /// queryMenuControlCenter, so the next query builds a new controller from the dmApp passed
-        /// then.
+        /// Drops every menu and, if the shared instance is this one, clears it under the same type
+        /// lock used by queryMenuControlCenter, so the next query builds a new controller from the
+        /// dmApp passed then.
         /// </summary>
         public virtual void  cleanUp()
         {
@@ -427,13 +427,14 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
             m_attributeMenu = null;
             lock (typeof(DublinMenuControlCenter))
             {
-                s_menuControlCenter = null;
+                if (s_menuControlCenter == this)
+                    s_menuControlCenter = null;
             }
         }
 
         /// <summary>
         /// The finalizer runs the same teardown, so a collected instance also clears the static
-        /// reference.
+        /// reference if it still points at that instance.
         /// </summary>
         ~DublinMenuControlCenter()
         {
@@ -471,6 +472,8 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
         public virtual System.String translateToCommandName(IDataModelerApplication dmApp, System.String commandID)
         {
             System.String commandName = null;
+            if (null == m_classMenu)
+                throw new NoSuchCommandException("commandID " + commandID + " doesn't exist!");
             if ((commandName = searchForCommandID(commandID, m_classMenu.queryMenuItems())) == null)
             {
                 if ((commandName = searchForCommandID(commandID, m_componentMenu.queryMenuItems())) == null)
@@ -493,6 +496,8 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
         /// </summary>
         public virtual void  updateContextMenuState(IDataModelerApplication dmApp, int menuType)
         {
+            if (null == m_classMenu)
+                return ;
             if (menuType == m_classMenu.queryRoseMenuType())
             {
                 m_classMenu.updateMenuState(dmApp);
