@@ -2062,7 +2062,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 			}
 			dmParameter.setOrdinal(storedProcedureParameter.OrdinalPosition);
 			dmParameter.Type = storedProcedureParameter.DataType;
-			dmParameter.setForBitData(storedProcedureParameter.ForBidData);
+			dmParameter.setForBitData(storedProcedureParameter.ForBitData);
 			if (storedProcedureParameter.queryIsLengthConfigurable())
 				dmParameter.setLength(storedProcedureParameter.DataTypeSize);
 			if (storedProcedureParameter.queryIsPrecisionConfigurable())

@@ -152,7 +152,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 		{
 			get
 			{
-				return StoredProcedureParameter.ForBidData;
+				return StoredProcedureParameter.ForBitData;
 			}
 			
 			set

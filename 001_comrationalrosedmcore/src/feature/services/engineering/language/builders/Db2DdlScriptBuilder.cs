@@ -604,7 +604,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			if (parameter.OwningStoredProcedure.ProcType.Equals("Function"))
 			{
 				modeString = getDataTypeString(parameter);
-				if (parameter.ForBidData)
+				if (parameter.ForBitData)
 				{
 					modeString += " FOR BIT DATA";
 				}
@@ -638,7 +638,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 				}
 				modeString = modeString + " " + parameter.getName() + " " + getDataTypeString(parameter);
 				
-				if (parameter.ForBidData)
+				if (parameter.ForBitData)
 				{
 					modeString += " FOR BIT DATA";
 				}

@@ -64,11 +64,8 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		}
 		bool ForBitData
 		{
-			set;
-		}
-		bool ForBidData
-		{
 			get;
+			set;
 		}
 		string ParameterDirection
 		{

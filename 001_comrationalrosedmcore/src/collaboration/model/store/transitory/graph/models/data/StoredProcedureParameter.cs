@@ -111,18 +111,14 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
         }
         public virtual bool ForBitData
         {
-            set
-            {
-                // The value is read back through ForBidData; both use the isForBitData key.
-                updateIsForBitDataData(value);
-            }
-
-        }
-        public virtual bool ForBidData
-        {
             get
             {
                 return getIsForBitDataData();
+            }
+
+            set
+            {
+                updateIsForBitDataData(value);
             }
 
         }
