@@ -6,7 +6,7 @@ namespace com.rational.rose.dm.core.user.column
 	using System.Drawing;
 	using System.Windows.Forms;
 	using com.rational.rose.dm.core.user.foundation;
-	using java = com.rational.rose.dm.core.collaboration.interaction.modelElements;
+	using modelElements = com.rational.rose.dm.core.collaboration.interaction.modelElements;
 	
 	using com.rational.rose.dm.util.resources;
 
@@ -39,7 +39,7 @@ namespace com.rational.rose.dm.core.user.column
 		private GroupBox m_groupBox;
 		private Label m_expressionLabel;
 		private TextBox m_expressionEdit;
-		private java.IColumnInteraction m_interactor;
+		private modelElements.IColumnInteraction m_interactor;
 
 
 		/// <summary>
@@ -90,11 +90,11 @@ namespace com.rational.rose.dm.core.user.column
 			theTabPage.Controls.Add(m_groupBox);
 		}
 
-		public override void load(java.IInteraction interactor)
+		public override void load(modelElements.IInteraction interactor)
 		{
 			// The cast throws InvalidCastException if anything other than a column interaction is
 			// passed in.
-			m_interactor = (java.IColumnInteraction) interactor;
+			m_interactor = (modelElements.IColumnInteraction) interactor;
 
 			// PR3562
 			if (m_expressionEdit.Enabled)

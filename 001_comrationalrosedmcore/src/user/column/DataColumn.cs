@@ -6,7 +6,7 @@ namespace com.rational.rose.dm.core.user.column
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using com.rational.rose.dm.core.user.foundation;
-	using java = com.rational.rose.dm.core.collaboration.interaction.modelElements;
+	using modelElements = com.rational.rose.dm.core.collaboration.interaction.modelElements;
 
 	using com.rational.rose.dm.util.resources;
 
@@ -38,7 +38,7 @@ namespace com.rational.rose.dm.core.user.column
 		private Datatype  m_dataType;
 		private Domain  m_domain;
 		private GroupBox  m_groupBox;
-		private java.IColumnInteraction m_interactor;
+		private modelElements.IColumnInteraction m_interactor;
 		/// <summary>
 		/// Must be at least the number of elements created in the constructor, ten at present;
 		/// adding an element without raising it overflows the array.
@@ -55,7 +55,7 @@ namespace com.rational.rose.dm.core.user.column
 			}
 		}
 
-		public DataColumn(TabPage theTabPage, Point elementPosition, java.IColumnInteraction interactor)
+		public DataColumn(TabPage theTabPage, Point elementPosition, modelElements.IColumnInteraction interactor)
 		{
 			m_groupBox = new GroupBox();
 			ResourceLoader rl = GUIResources.queryGUIResources().queryResourceLoader();			
@@ -122,9 +122,9 @@ namespace com.rational.rose.dm.core.user.column
 					m_dependentElements[i].enableControls(enable, readOnlyModel);
 		}
 
-		public override void load(java.IInteraction interactor)
+		public override void load(modelElements.IInteraction interactor)
 		{
-			m_interactor = (java.IColumnInteraction) interactor;
+			m_interactor = (modelElements.IColumnInteraction) interactor;
 			// Only the domain is loaded; it fires onDomainChanged, which loads the data type,
 			// which in turn reloads the dependent elements.
 			m_domain.load(m_interactor);
@@ -143,7 +143,7 @@ namespace com.rational.rose.dm.core.user.column
 			// Events of any other type are ignored, so dependents are reloaded only when a column
 			// travels with the event.
 			if(event_Renamed is DatatypeChangeEvent) {
-				java.IColumnInteraction interactor = ((DatatypeChangeEvent)event_Renamed).Column;
+				modelElements.IColumnInteraction interactor = ((DatatypeChangeEvent)event_Renamed).Column;
 				for (int i = 0, n = m_dependentElements.Length; i < n; i++) 
 					if (m_dependentElements [i] != null)
 						m_dependentElements[i].load(interactor);
@@ -187,7 +187,7 @@ namespace com.rational.rose.dm.core.user.column
 				}
 			}
 			
-			public ComboBoxItem(DataColumn enclosingInstance, java.IDataTypeInteraction interactor)
+			public ComboBoxItem(DataColumn enclosingInstance, modelElements.IDataTypeInteraction interactor)
 			{
 				InitBlock(enclosingInstance);
 				m_interactor = interactor;

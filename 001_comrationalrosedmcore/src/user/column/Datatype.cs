@@ -6,7 +6,7 @@ namespace com.rational.rose.dm.core.user.column
 	using System.Drawing;
 	using System.Text;
 	using com.rational.rose.dm.core.user.foundation;
-	using java = com.rational.rose.dm.core.collaboration.interaction.modelElements;
+	using modelElements = com.rational.rose.dm.core.collaboration.interaction.modelElements;
 
 	using com.rational.rose.dm.util.resources;
 	/**
@@ -15,7 +15,7 @@ namespace com.rational.rose.dm.core.user.column
 	public class Datatype : GUIElement
 	{
 		// Properties
-		private java.IColumnInteraction m_interactor;
+		private modelElements.IColumnInteraction m_interactor;
 		private Label m_dataTypeLabel;
 		private ComboBox m_dataTypeComboBox;
 		private EventHandler m_typeChangedHandler;
@@ -72,18 +72,18 @@ namespace com.rational.rose.dm.core.user.column
 		 * Represents the entry points for loading the dialog controls with information
 		 * from the modeling elements being modified.
 		 */
-		public override void load(java.IInteraction interactor)
+		public override void load(modelElements.IInteraction interactor)
 		{
-			m_interactor = (java.IColumnInteraction) interactor;
+			m_interactor = (modelElements.IColumnInteraction) interactor;
 			// Clearing and refilling the list changes the selection, so onDataTypeChanged is
 			// detached until the stored type is selected again.
 			m_dataTypeComboBox.SelectedIndexChanged -= m_dataTypeChangedHandler;
 			m_dataTypeComboBox.Items.Clear();
 			
 			//populating the combo box with all available data types
-			java.iterators.IDataTypeIterator dataTyteIterator = m_interactor.queryAvailableDataTypes();
-			while(dataTyteIterator.hasMore())
-				m_dataTypeComboBox.Items.Add(new ComboBoxItem(this, dataTyteIterator.next()));
+			modelElements.iterators.IDataTypeIterator dataTypeIterator = m_interactor.queryAvailableDataTypes();
+			while(dataTypeIterator.hasMore())
+				m_dataTypeComboBox.Items.Add(new ComboBoxItem(this, dataTypeIterator.next()));
 			
 			//select current datatype in the combo box
 			m_dataTypeComboBox.SelectedIndex = m_dataTypeComboBox.FindStringExact(m_interactor.DataType);
@@ -186,7 +186,7 @@ namespace com.rational.rose.dm.core.user.column
 				
 			}
 			
-			public ComboBoxItem(Datatype enclosingInstance, java.IDataTypeInteraction interactor)
+			public ComboBoxItem(Datatype enclosingInstance, modelElements.IDataTypeInteraction interactor)
 			{
 				InitBlock(enclosingInstance);
 				m_interactor = interactor;

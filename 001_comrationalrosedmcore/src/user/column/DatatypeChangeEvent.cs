@@ -1,7 +1,7 @@
 namespace com.rational.rose.dm.core.user.column
 {
 	using System;
-	using java = com.rational.rose.dm.core.collaboration.interaction.modelElements;
+	using modelElements = com.rational.rose.dm.core.collaboration.interaction.modelElements;
 
 	/**
 	 * Event data carrying the column whose data type changed.
@@ -12,9 +12,9 @@ namespace com.rational.rose.dm.core.user.column
 		/// Null when the parameterless constructor is used; DataColumn passes this value to its
 		/// dependents unchecked.
 		/// </summary>
-		private java.IColumnInteraction m_columnInteractor;
+		private modelElements.IColumnInteraction m_columnInteractor;
 
-		public virtual java.IColumnInteraction Column
+		public virtual modelElements.IColumnInteraction Column
 		{
 			get
 			{
@@ -23,10 +23,10 @@ namespace com.rational.rose.dm.core.user.column
 		}
 
 		public DatatypeChangeEvent()
-			: this((java.IColumnInteraction) null)
+			: this((modelElements.IColumnInteraction) null)
 		{
 		}
-		public DatatypeChangeEvent(java.IColumnInteraction interactor)
+		public DatatypeChangeEvent(modelElements.IColumnInteraction interactor)
 		{
 			m_columnInteractor = interactor;
 		}
