@@ -109,14 +109,14 @@ namespace com.rational.rose.dm.core.user
 						// not depend on which platform is reported.
 						if (AddInInfo.ROSE_DUBLIN.Equals(AddInInfo.queryAddInInfo().Platform))
 						{
-							RegistryKey dubKey = Registry.LocalMachine.OpenSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT);
-							m_installDirectory = (string) dubKey.GetValue("InstallDir");
+							RegistryKey dataModelerKey = Registry.LocalMachine.OpenSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT);
+							m_installDirectory = (string) dataModelerKey.GetValue("InstallDir");
 
 						}
 						else // Rose98i or RoseXP 
 						{
-							RegistryKey luckyKey = Registry.LocalMachine.OpenSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT);
-							m_installDirectory = (string) luckyKey.GetValue("InstallDir");
+							RegistryKey dataModelerKey = Registry.LocalMachine.OpenSubKey(RegistryConsts_Fields.DATA_MODELER_REG_KEY_ROOT);
+							m_installDirectory = (string) dataModelerKey.GetValue("InstallDir");
 						}
 					}
 				}

@@ -913,8 +913,8 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			
 			// If a table of that name already exists in the model, this counts as success and
 			// leaves the table untouched.
-			ITable tartTable = executive.Service.DataModel.FocalSchema.getTable(tgtTable.getName());
-			if (tartTable != null)
+			ITable existingTable = executive.Service.DataModel.FocalSchema.getTable(tgtTable.getName());
+			if (existingTable != null)
 			{
 				valueOfReturnFlag = true;
 				return valueOfReturnFlag;

@@ -236,13 +236,13 @@ namespace com.rational.rose.dm.core.collaboration.model.store.persistent.models.
         private bool isParentRole(IOMRole role) 
         {
             bool ret = false;
-            bool isAggregese = false;
+            bool isAggregate = false;
             bool isMultOne   = false;
             string multiplicity  = role.Multiplicity; 
 
-            // isAggregese is set but does not affect the result; only multiplicity decides.
+            // isAggregate is set but does not affect the result; only multiplicity decides.
             if (role.Aggregate) 
-                isAggregese = true;
+                isAggregate = true;
 
             // An empty multiplicity is read as single.
             if (multiplicity.Length == 0) 

@@ -512,7 +512,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
             Interop.Rational.RationalRose.IRoseAttributeCollection AttCol = null;
             Interop.Rational.RationalRose.IRoseAttribute Attribute = null;
 
-            string strAov = "";
+            string strKeyList = "";
 
             string strAtt = "";
 
@@ -524,10 +524,10 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction
 
                 // KeyList holds attribute unique IDs separated by commas. For example, "A,B" where
                 // only A still exists adds a dependency on A and rewrites KeyList as "A".
-                strAov = Operation.GetPropertyValue(uiUtil.str_ToolName, "KeyList");
+                strKeyList = Operation.GetPropertyValue(uiUtil.str_ToolName, "KeyList");
                 strAtt = "";
 
-                SupportClass.Tokenizer var_st = new SupportClass.Tokenizer(strAov, ",");
+                SupportClass.Tokenizer var_st = new SupportClass.Tokenizer(strKeyList, ",");
                 int tokenCount = var_st.Count;
                 string[] tokens = new string[tokenCount];
 

@@ -367,7 +367,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					// Set when any former primary key column is also a foreign key column.
 					// Relationships that made it identifying then have to be turned
 					// non-identifying, because the column is no longer part of the key.
-					bool falggg = false;
+					bool keyColumnWasForeignKey = false;
 					string[] keyNames = constraint.KeyList;
 					IDMColumn[] allCol = parentTable.Columns;
 					
@@ -379,7 +379,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 							if (allCol[j].UniqueId.Identifier.ToUpper().Equals(keyNames[i].ToUpper()))
 							{
 								if (allCol[j].ForeignKey)
-									falggg = true;
+									keyColumnWasForeignKey = true;
 								allCol[j].PrimaryKey = false;
 								break;
 							}
@@ -387,7 +387,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.interaction.dmAppli
 					}
 					if (!interactionEvent.ExternalEventHandlingEnabled) interactionEvent.enableExternalEventHandling();
 					
-					if (falggg)
+					if (keyColumnWasForeignKey)
 					{
 						IDMConstraint[] fk = parentTable.ForeignKeyConstraints;
 						
