@@ -5,12 +5,14 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 	using IContainer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IContainer;
 	using IContainerConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IContainerConsumer;
 	using IRelationship = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IRelationship;
+	using ReferentialIntegrityRuleTypeEnumeration_Fields = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ReferentialIntegrityRuleTypeEnumeration_Fields;
 	using IStoredProcedure = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedure;
 	using IStoredProcedureConsumer = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedureConsumer;
 	using IStoredProcedurePackage = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedurePackage;
 	using IStoredProcedureParameter = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IStoredProcedureParameter;
 	using ITable = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITable;
 	using ITableSpace = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITableSpace;
+	using TablespaceType_Fields = com.rational.rose.dm.core.collaboration.interaction.modelElements.TablespaceType_Fields;
 	using ITrigger = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.ITrigger;
 	using IView = com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.IView;
 
@@ -79,7 +81,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 
 		/// <summary>
 		/// A relationship from another schema gets a foreign key only when constraints from other
-		/// schemas are generated. The delete rules Oracle offers: CASCADE (0) and SET NULL (4) add
+		/// schemas are generated. The delete rules Oracle offers: CASCADE and SET NULL add
 		/// their clause; NO ACTION is Oracle's default and adds none.
 		/// </summary>
 		public override DdlStatement buildAddForeignKeyStatement(IRelationship relationship)
@@ -88,9 +90,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			if ((relationship.IsFromOtherSchema && callback.generateConsFromOtherSchemas()) || (!relationship.IsFromOtherSchema))
 			{
 				statement = base.buildAddForeignKeyStatement(relationship);
-				if (relationship.ReferentialIntegrityDeleteRuleType == 0)
+				if (relationship.ReferentialIntegrityDeleteRuleType == ReferentialIntegrityRuleTypeEnumeration_Fields.CASCADE)
 					statement.statementString += "ON DELETE CASCADE";
-				else if (relationship.ReferentialIntegrityDeleteRuleType == 4)
+				else if (relationship.ReferentialIntegrityDeleteRuleType == ReferentialIntegrityRuleTypeEnumeration_Fields.SET_NULL)
 					statement.statementString += "ON DELETE SET NULL";
 			}
 			return statement;
@@ -107,8 +109,9 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 		}
 
 		/// <summary>
-		/// CREATE [TEMPORARY] TABLESPACE name DATAFILE | TEMPFILE files: type 5 is temporary, any
-		/// other permanent. A tablespace without data files gives no statement.
+		/// CREATE [TEMPORARY] TABLESPACE name DATAFILE | TEMPFILE files: a tablespace of the
+		/// temporary type is temporary, any other permanent. A tablespace without data files gives
+		/// no statement.
 		/// </summary>
 		public override DdlStatement buildCreateTablespaceStatement(ITableSpace tablespace)
 		{
@@ -119,7 +122,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			warningDetectorOnName(tablespace);
 			System.String name = getQualifiedName(tablespace.ShortenName, null);
 			System.String scriptStatement;
-			if (tablespace.TableSpaceType == 5)
+			if (tablespace.TableSpaceType == TablespaceType_Fields.temporaryType)
 				scriptStatement = "CREATE TEMPORARY TABLESPACE " + name + "\r\n\tTEMPFILE ";
 			else
 				scriptStatement = "CREATE TABLESPACE " + name + "\r\n\tDATAFILE ";
