@@ -215,7 +215,8 @@ namespace com.rational.rose.dm.core.feature.services.compare {
 			executive.Service.modelStoreDataModelConnection.refreshTransitoryModelStoreFromPersistentModelStore();
 			if (processSyncAction == null) {
 				processSyncAction = new ProcessSyncAction(executive, syncItems, targetDatabase);
-				string summary = processSyncAction.DMSyncSummary;
+				// Building the summary records which sides the synchronization changes (HasDDL).
+				_ = processSyncAction.DMSyncSummary;
 			}
 			bool done = processSyncAction.commitSync();
 			if (processSyncAction.HasDDL && ddlPathFileName != null && ddlPathFileName.Length > 0) {
