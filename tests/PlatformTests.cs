@@ -68,7 +68,7 @@ namespace DataModeler.Tests
     }
 
     /// <summary>
-    /// The platform part (issue 3): the add-in's host-side code on the in-memory host stand-in.
+    /// The platform part: the add-in's host-side code on the in-memory host stand-in.
     /// </summary>
     [Collection("Host")]
     public class PlatformTests
