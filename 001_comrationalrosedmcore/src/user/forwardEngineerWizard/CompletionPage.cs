@@ -67,7 +67,7 @@ namespace com.rational.rose.dm.core.user.forwardEngineerWizard
 			m_title = new System.Windows.Forms.Label();
 			m_description = new System.Windows.Forms.Label();
 			ResourceLoader resourceLoader = GUIResources.queryGUIResources().queryResourceLoader();
-			m_title.Font = new System.Drawing.Font(resourceLoader.queryString(LocalizedResourcesConsts_Fields.COMPLETION_PAGE_TITLE_FONT), (float) resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.WIZARD_TITLE_FONT_SIZE, ControlPropertyConsts.TITLE_FONT_SIZE), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
+			m_title.Font = new System.Drawing.Font(resourceLoader.queryString(LocalizedResourcesConsts_Fields.COMPLETION_PAGE_TITLE_FONT), resourceLoader.queryInteger(LocalizedResourcesConsts_Fields.WIZARD_TITLE_FONT_SIZE, ControlPropertyConsts.TITLE_FONT_SIZE), System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
 			m_title.Location = new System.Drawing.Point(ControlPropertyConsts.TITLE_LOCATION_X, ControlPropertyConsts.TITLE_LOCATION_Y);
 			m_title.Size = new System.Drawing.Size(ControlPropertyConsts.TITLE_SIZE_X, ControlPropertyConsts.TITLE_SIZE_Y);
 			m_title.TabIndex = ControlPropertyConsts.TITLE_TAB_INDEX;

@@ -612,9 +612,9 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 			IColumn[] keyColumns = findColumns(dmConstraint.KeyListUniqueIdentities);
 			IUniqueConstraint uniqueConstraint;
 			if (dmConstraint.PrimaryKeyConstraint)
-				uniqueConstraint = (IUniqueConstraint) table.addPrimaryKeyConstraint(dmConstraint.Name, dmConstraint.UniqueId, keyColumns);
+				uniqueConstraint = table.addPrimaryKeyConstraint(dmConstraint.Name, dmConstraint.UniqueId, keyColumns);
 			else
-				uniqueConstraint = (IUniqueConstraint) table.addUniqueKeyConstraint(dmConstraint.Name, dmConstraint.UniqueId, keyColumns);
+				uniqueConstraint = table.addUniqueKeyConstraint(dmConstraint.Name, dmConstraint.UniqueId, keyColumns);
 			register(dmConstraint, uniqueConstraint);
 			loadConstraintState(dmConstraint, uniqueConstraint);
 			uniqueConstraint.IndexClustered = dmConstraint.isClustered();
@@ -712,7 +712,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 			ITable childTable = (ITable) find(dmRelationship.ChildRole.ParentTable);
 			if (parentTable == null || childTable == null)
 				return;
-			IRelationship relationship = (IRelationship) parentTable.addImplicitRelationshipTo(dmRelationship.Name, dmRelationship.UniqueId, childTable);
+			IRelationship relationship = parentTable.addImplicitRelationshipTo(dmRelationship.Name, dmRelationship.UniqueId, childTable);
 			register(dmRelationship, relationship);
 			loadRelationshipState(dmRelationship, relationship);
 		}
@@ -948,7 +948,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.mediation {
 				supplier = (IEntity) find(dmViewDependency.SupplierView);
 			if (clientView == null || supplier == null)
 				return;
-			IViewDependency viewDependency = (IViewDependency) clientView.addImplicitViewDependencyTo(dmViewDependency.Name, dmViewDependency.UniqueId, supplier);
+			IViewDependency viewDependency = clientView.addImplicitViewDependencyTo(dmViewDependency.Name, dmViewDependency.UniqueId, supplier);
 			register(dmViewDependency, viewDependency);
 			loadCommonState(dmViewDependency, viewDependency);
 		}

@@ -70,7 +70,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 				// Only the name of the given package is carried over into a fresh OMPackage; any
 				// other state on the incoming object is dropped, and a null value fails on
 				// value.Name.
-				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = (com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage) new OMPackage(value.Name);
+				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = new OMPackage(value.Name);
 				CompareModelWizardInteraction.DestinationPackage = objectModelPackage;
 			}
 			
@@ -117,7 +117,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 			{
 				// Rebuilds the package from its name alone, so the mapped package is identified by
 				// name, not by the instance passed in.
-				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = (com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage) new OMPackage(value.Name);
+				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = new OMPackage(value.Name);
 				CompareModelWizardInteraction.MappedPackage = objectModelPackage;
 			}
 			

@@ -41,7 +41,7 @@ namespace com.rational.rose.dm.core.feature.invocation.construction.adapters
 			{
 				// Only the name is kept: the advisor gets a new OMPackage built from value.Name,
 				// and a null value throws there.
-				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = (com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage) new OMPackage(value.Name);
+				com.rational.rose.dm.core.feature.invocation.construction.IObjectModelPackage objectModelPackage = new OMPackage(value.Name);
 				DataModelToObjectModelTransformationInteraction.DestinationPackage = objectModelPackage;
 			}
 			

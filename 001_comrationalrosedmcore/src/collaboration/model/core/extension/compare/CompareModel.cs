@@ -167,7 +167,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 		private void  compareConstraints(ITable sourceTable, ITable targetTable)
 		{
 			if (sourceTable.PrimaryKeyConstraint != null || targetTable.PrimaryKeyConstraint != null)
-				addConstraintDifference((IConstraint) sourceTable.PrimaryKeyConstraint, (IConstraint) targetTable.PrimaryKeyConstraint, sourceTable, targetTable);
+				addConstraintDifference(sourceTable.PrimaryKeyConstraint, targetTable.PrimaryKeyConstraint, sourceTable, targetTable);
 			Collector sourceConstraints = new Collector();
 			Collector targetConstraints = new Collector();
 			sourceTable.enumerateUniqueConstraints(sourceConstraints);

@@ -29,7 +29,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definiti
 		
 		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
 		{
-			return dataTypeResolver.resolve((IGenericBinaryDataType) this);
+			return dataTypeResolver.resolve(this);
 		}
 	}
 }

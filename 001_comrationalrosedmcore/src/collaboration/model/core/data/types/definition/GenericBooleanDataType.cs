@@ -11,7 +11,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definiti
 		
 		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
 		{
-			return dataTypeResolver.resolve((IGenericBooleanDataType) this);
+			return dataTypeResolver.resolve(this);
 		}
 	}
 }

@@ -33,7 +33,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definiti
 		
 		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
 		{
-			return dataTypeResolver.resolve((IGenericDateTimeDataType) this);
+			return dataTypeResolver.resolve(this);
 		}
 	}
 }

@@ -63,7 +63,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definiti
 		
 		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
 		{
-			return dataTypeResolver.resolve((IGenericNumericDataType) this);
+			return dataTypeResolver.resolve(this);
 		}
 	}
 }

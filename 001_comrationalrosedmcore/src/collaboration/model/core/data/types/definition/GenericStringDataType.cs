@@ -40,7 +40,7 @@ namespace com.rational.rose.dm.core.collaboration.model.core.data.types.definiti
 		
 		public override INativeDataType resolve(resolution.IDataTypeResolver dataTypeResolver)
 		{
-			return dataTypeResolver.resolve((IGenericStringDataType) this);
+			return dataTypeResolver.resolve(this);
 		}
 	}
 }

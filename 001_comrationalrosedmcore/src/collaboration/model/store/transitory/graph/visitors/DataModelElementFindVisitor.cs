@@ -21,7 +21,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.v
 		public virtual IAbstractDataModelElement find(IDataModelVisitorAcceptor dataModelVisitorAcceptor)
 		{
 			foundDataModelElement = null;
-			dataModelVisitorAcceptor.accept((IDataModelDependentFirstVisitor) this);
+			dataModelVisitorAcceptor.accept(this);
 			return foundDataModelElement;
 		}
 

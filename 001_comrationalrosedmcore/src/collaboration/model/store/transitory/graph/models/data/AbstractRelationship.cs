@@ -39,7 +39,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		static AbstractRelationship()
 		{
 			relationshipShape = OrderedNamedDataCollectionShapeFactory.createOrderedNamedDataCollectionShape(14);
-			IOrderedNamedDataCollectionShapeDesigner relationshipShapeDesigner = (IOrderedNamedDataCollectionShapeDesigner) relationshipShape;
+			IOrderedNamedDataCollectionShapeDesigner relationshipShapeDesigner = relationshipShape;
 			relationshipShapeDesigner.defineShape(UNIQUE_CONSTRAINT_ROLE_NAME, IOrderedDataCollection_Fields.STRING_DATA_TYPE);
 			relationshipShapeDesigner.defineShape(REFERENCE_CONSTRAINT_ROLE_NAME, IOrderedDataCollection_Fields.STRING_DATA_TYPE);
 			relationshipShapeDesigner.defineShape(REFERENCE_CONSTRAINT_ROLE_MULTIPLICITY_LOWER_BOUND_VALUE, IOrderedDataCollection_Fields.INTEGER_DATA_TYPE);
@@ -67,7 +67,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		/// differ from the ones above.
 		/// </summary>
 		internal AbstractRelationship(string relationshipName, IUniqueIdentity uniqueIdentity, DataModel owningDataModel, DataGraphVertex owningDataGraphVertexA, DataGraphVertex owningDataGraphVertexB, IOrderedNamedDataCollectionShape subShape)
-			: base(relationshipName, uniqueIdentity, owningDataModel, owningDataGraphVertexA, owningDataGraphVertexB, ((IOrderedNamedDataCollectionShapeDesigner) relationshipShape).getCombinedShape(subShape))
+			: base(relationshipName, uniqueIdentity, owningDataModel, owningDataGraphVertexA, owningDataGraphVertexB, relationshipShape.getCombinedShape(subShape))
 		{
 			InitBlock();
 		}
@@ -403,7 +403,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 
 		public override void  acceptForSelfOnly(IDataModelGuardianFirstVisitor dataModelVisitor)
 		{
-			((IDataModelVisitor) dataModelVisitor).visit((IRelationship) this);
+			dataModelVisitor.visit(this);
 		}
 	}
 }

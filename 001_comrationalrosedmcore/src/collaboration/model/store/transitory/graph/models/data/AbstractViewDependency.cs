@@ -48,7 +48,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 
 		public override void  acceptForSelfOnly(IDataModelGuardianFirstVisitor dataModelVisitor)
 		{
-			((IDataModelVisitor) dataModelVisitor).visit((IViewDependency) this);
+			dataModelVisitor.visit(this);
 		}
 
 		internal override bool queryThisNameLengthValid(string name)

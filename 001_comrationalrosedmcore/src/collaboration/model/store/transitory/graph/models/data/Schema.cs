@@ -43,7 +43,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		private NameHashMap shortenNameMap;
 		private NameHashMap codeNameMap;
 
-		internal Schema(System.String schemaName, IUniqueIdentity uniqueIdentity, Database owningDatabase) : base(schemaName, uniqueIdentity, owningDatabase.getDataModel(), (DataGraphVertex) owningDatabase)
+		internal Schema(System.String schemaName, IUniqueIdentity uniqueIdentity, Database owningDatabase) : base(schemaName, uniqueIdentity, owningDatabase.getDataModel(), owningDatabase)
 		{
 			InitBlock();
 			this.owningDatabase = owningDatabase;
@@ -425,7 +425,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		public virtual IAbstractDataModelElement findLinked(IUniqueIdentity uniqueIdentity)
 		{
 			LinkedElementFinder linkedElementFinder = new LinkedElementFinder(uniqueIdentity);
-			accept((IDataModelDependentFirstVisitor) linkedElementFinder);
+			accept(linkedElementFinder);
 			if (linkedElementFinder.foundDataModelElement == null)
 				throw new DataModelElementDoesNotExistException();
 			return linkedElementFinder.foundDataModelElement;
@@ -435,7 +435,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 
 		public override void  acceptForSelfOnly(IDataModelGuardianFirstVisitor dataModelVisitor)
 		{
-			((IDataModelVisitor) dataModelVisitor).visit((ISchema) this);
+			dataModelVisitor.visit(this);
 		}
 
 		/// <summary>
@@ -449,7 +449,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 				views.enumerate(new DataModelVisitorAcceptorConsumer(dataModelVisitor));
 				tables.enumerate(new DataModelVisitorAcceptorConsumer(dataModelVisitor));
 				storedProcedurePackages.enumerate(new DataModelVisitorAcceptorConsumer(dataModelVisitor));
-				((IDataModelVisitor) dataModelVisitor).visit((ISchema) this);
+				dataModelVisitor.visit(this);
 			}
 		}
 
@@ -577,17 +577,17 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 
 			public virtual void  consumeTable(ITable table)
 			{
-				((IDataModelVisitorAcceptor) table).accept(dataModelVisitor);
+				table.accept(dataModelVisitor);
 			}
 
 			public virtual void  consumeView(IView view)
 			{
-				((IDataModelVisitorAcceptor) view).accept(dataModelVisitor);
+				view.accept(dataModelVisitor);
 			}
 
 			public virtual void  consumeStoredProcedurePackage(IStoredProcedurePackage storedProcedurePackage)
 			{
-				((IDataModelVisitorAcceptor) storedProcedurePackage).accept(dataModelVisitor);
+				storedProcedurePackage.accept(dataModelVisitor);
 			}
 		}
 

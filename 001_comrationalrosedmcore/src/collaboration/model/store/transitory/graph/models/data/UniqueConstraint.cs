@@ -270,7 +270,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 				// The relationships on this key depend on it: they are reached, as from the
 				// referencing table, through their reference constraints.
 				for (int i = 0; i < relationshipList.size(); i++)
-					((com.rational.rose.dm.core.collaboration.model.store.transitory.graph.visitors.IDataModelVisitorAcceptor) relationshipList.elementAt(i).getReferenceConstraint()).accept(dataModelVisitor);
+					relationshipList.elementAt(i).getReferenceConstraint().accept(dataModelVisitor);
 				dataModelVisitor.visit((IUniqueConstraint) this);
 			}
 		}

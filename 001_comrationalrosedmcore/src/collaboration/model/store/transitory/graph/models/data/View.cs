@@ -33,7 +33,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		static View()
 		{
 			viewShape = OrderedNamedDataCollectionShapeFactory.createOrderedNamedDataCollectionShape(6);
-			IOrderedNamedDataCollectionShapeDesigner viewShapeDesigner = (IOrderedNamedDataCollectionShapeDesigner) viewShape;
+			IOrderedNamedDataCollectionShapeDesigner viewShapeDesigner = viewShape;
 			viewShapeDesigner.defineShape(VIEW_SQL_STATEMENT, IOrderedDataCollection_Fields.STRING_DATA_TYPE);
 			viewShapeDesigner.defineShape(VIEW_WHERE_CLAUSE, IOrderedDataCollection_Fields.STRING_DATA_TYPE);
 			viewShapeDesigner.defineShape(VIEW_CHECK_OPTION, IOrderedDataCollection_Fields.BYTE_DATA_TYPE);
@@ -385,7 +385,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		public virtual IImplicitViewDependency addImplicitViewDependencyTo(System.String schemaName, System.String entityName)
 		{
 			ISchema schema = owningSchema.owningDatabase.getSchema(schemaName);
-			IEntity supplier = schema.containsTable(entityName)?(IEntity) schema.getTable(entityName):(IEntity) schema.getView(entityName);
+			IEntity supplier = schema.containsTable(entityName)?schema.getTable(entityName):schema.getView(entityName);
 			return addImplicitViewDependencyTo(entityName, supplier);
 		}
 
@@ -675,7 +675,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 
 		public override void  acceptForSelfOnly(IDataModelGuardianFirstVisitor dataModelVisitor)
 		{
-			((IDataModelVisitor) dataModelVisitor).visit((IView) this);
+			dataModelVisitor.visit(this);
 		}
 
 		/// <summary>
@@ -688,7 +688,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 			{
 				implicitViewDependencies.enumerate(new ViewDependencyAcceptor(dataModelVisitor));
 				base.accept(dataModelVisitor);
-				((IDataModelVisitor) dataModelVisitor).visit((IView) this);
+				dataModelVisitor.visit(this);
 			}
 		}
 
@@ -874,7 +874,7 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 
 			public virtual void  consumeViewDependency(IViewDependency dependency)
 			{
-				((IDataModelVisitorAcceptor) dependency).accept(dataModelVisitor);
+				dependency.accept(dataModelVisitor);
 			}
 		}
 

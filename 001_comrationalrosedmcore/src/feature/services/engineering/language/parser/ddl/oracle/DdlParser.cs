@@ -566,23 +566,23 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					break;
 				case "NCHAR":
 					pos++;
-					type = isSymbol("(") ? (InternalDataType) new InternalDataType.NCharExplicitSized(parseSize()) : new InternalDataType.NChar();
+					type = isSymbol("(") ? new InternalDataType.NCharExplicitSized(parseSize()) : new InternalDataType.NChar();
 					break;
 				case "VARCHAR":
 					pos++;
-					type = isSymbol("(") ? (InternalDataType) new InternalDataType.VarCharExpliciteSized(parseSize()) : new InternalDataType.VarChar();
+					type = isSymbol("(") ? new InternalDataType.VarCharExpliciteSized(parseSize()) : new InternalDataType.VarChar();
 					break;
 				case "NVARCHAR":
 					pos++;
-					type = isSymbol("(") ? (InternalDataType) new InternalDataType.NVarCharExplicitSized(parseSize()) : new InternalDataType.NVarChar();
+					type = isSymbol("(") ? new InternalDataType.NVarCharExplicitSized(parseSize()) : new InternalDataType.NVarChar();
 					break;
 				case "VARCHAR2":
 					pos++;
-					type = isSymbol("(") ? (InternalDataType) new InternalDataType.VarChar2ExplicitSized(parseSize()) : new InternalDataType.VarChar2();
+					type = isSymbol("(") ? new InternalDataType.VarChar2ExplicitSized(parseSize()) : new InternalDataType.VarChar2();
 					break;
 				case "NVARCHAR2":
 					pos++;
-					type = isSymbol("(") ? (InternalDataType) new InternalDataType.NVarChar2ExplicitSized(parseSize()) : new InternalDataType.NVarChar2();
+					type = isSymbol("(") ? new InternalDataType.NVarChar2ExplicitSized(parseSize()) : new InternalDataType.NVarChar2();
 					break;
 				case "NUMBER":
 				case "NUMERIC":
@@ -618,7 +618,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					break;
 				case "FLOAT":
 					pos++;
-					type = isSymbol("(") ? (InternalDataType) new InternalDataType.FloatExplicitSized(parseSize()) : new InternalDataType.xFloat();
+					type = isSymbol("(") ? new InternalDataType.FloatExplicitSized(parseSize()) : new InternalDataType.xFloat();
 					break;
 				case "REAL":
 					pos++;
@@ -634,7 +634,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					if (acceptKeyword("RAW"))
 						type = new InternalDataType.LongRaw();
 					else if (acceptKeyword("VARCHAR"))
-						type = isSymbol("(") ? (InternalDataType) new InternalDataType.LongVarCharExplicitSized(parseSize()) : new InternalDataType.LongVarChar();
+						type = isSymbol("(") ? new InternalDataType.LongVarCharExplicitSized(parseSize()) : new InternalDataType.LongVarChar();
 					else
 						type = new InternalDataType.xLong();
 					break;
@@ -644,7 +644,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.parser
 					break;
 				case "RAW":
 					pos++;
-					type = isSymbol("(") ? (InternalDataType) new InternalDataType.RawExplicitSized(parseSize()) : new InternalDataType.Raw();
+					type = isSymbol("(") ? new InternalDataType.RawExplicitSized(parseSize()) : new InternalDataType.Raw();
 					break;
 				case "BLOB":
 					pos++;

@@ -180,7 +180,7 @@ namespace com.rational.rose.dm.platform.dublin.collaboration.model.store.persist
 			Interop.Rational.RationalRose.IRoseModuleCollection roseModuleCollection = RoseModel.GetAllModules();
 			Interop.Rational.RationalRose.RoseModule roseModule = roseModuleCollection.GetFirst(componentName);
 			StackUsingQueue.pushIntoRCWStack(roseModule);
-			((Interop.Rational.RationalRose.IRoseSubsystem)roseModule.ParentSubsystem).DeleteModule(roseModule);
+			roseModule.ParentSubsystem.DeleteModule(roseModule);
 			com.rational.rose.dm.util.collections.RCWRelease.releaseComObject(roseModuleCollection);
 			roseModuleCollection=null;
 		}
