@@ -356,15 +356,14 @@ namespace DataModeler.Tests
             compare.compareDatabase();
 
             Assert.False(compare.getNothingToCompare());
-            // Column items: attribute 3 is the name, 9 the data type; an empty model value marks
-            // a column only the database has.
+            // Column name items: an empty model value marks a column only the database has.
             var result = compare.CompareResult;
             var onlyInDatabase = new List<string>();
             foreach (var item in result)
-                if (item.AttributeType == 3 && string.IsNullOrEmpty(item.DMValue))
+                if (item.AttributeType == com.rational.rose.dm.core.collaboration.model.core.extension.compare.ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME && string.IsNullOrEmpty(item.DMValue))
                     onlyInDatabase.Add(item.DBValue);
             Assert.Equal(new List<string> { "SAL" }, onlyInDatabase);
-            Assert.Equal("NUMBER(8,2)", Array.Find(result, item => item.Name == "SAL" && item.AttributeType == 9).DBValue);
+            Assert.Equal("NUMBER(8,2)", Array.Find(result, item => item.Name == "SAL" && item.AttributeType == com.rational.rose.dm.core.collaboration.model.core.extension.compare.ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_DATATYPE).DBValue);
         }
 
         [Fact]

@@ -87,7 +87,7 @@ namespace DataModeler.Tests
                 Assert.Equal("SP", stereotypeOf(host, "Logical View::Schemas::S_0::SPP_0::SP_SPP_01"));
                 RoseModuleClass tablespace = (RoseModuleClass) host.Find("Component View::DB_0::TS_0");
                 Assert.Equal("Tablespace", tablespace.Stereotype);
-                Assert.Single(((RoseItemBase) database).OwnedElements.OfType<RoseModuleVisibilityRelationshipClass>());
+                Assert.Single(database.OwnedElements.OfType<RoseModuleVisibilityRelationshipClass>());
             }
         }
 

@@ -128,7 +128,7 @@ namespace DataModeler.Tests
             IDdlScriptBuilder builder = DdlScriptBuilderFactory.createDdlScriptBuilder(schema.OwningDatabase.DatabaseType, options);
             IDdlScript script = DdlScriptFactory.createDdlScriptForForwardEngineering();
             builder.setDdlScript(script);
-            ((IDataModelVisitorAcceptor) schema).accept((IDataModelGuardianFirstVisitor) new ForwardEngineeringDirector(options, builder, 10));
+            schema.accept(new ForwardEngineeringDirector(options, builder, 10));
             return new DdlScriptReader().read(builder.getDdlScript());
         }
 

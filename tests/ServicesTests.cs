@@ -183,7 +183,7 @@ namespace DataModeler.Tests
             Assert.True(host.CurrentModelObject.FindClasses("T_Customer").Count == 1, string.Join(" | ", user.Log) + " | " + allClasses(host));
             RoseClass table = host.CurrentModelObject.FindClasses("T_Customer").GetAt(1);
             Assert.Equal("Table", table.Stereotype);
-            Assert.Equal("SALES", ((RoseCategory) table.ParentCategory).Name);
+            Assert.Equal("SALES", table.ParentCategory.Name);
             var columns = new Dictionary<string, string>();
             for (short i = 1; i <= table.Attributes.Count; i++)
                 columns[table.Attributes.GetAt(i).Name] = table.Attributes.GetAt(i).Type;

@@ -13,9 +13,11 @@ using com.rational.rose.dm.core.collaboration.model.store.connection;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.interfaces.data;
 using com.rational.rose.dm.core.collaboration.model.store.persistent.models.data;
 using com.rational.rose.dm.core.collaboration.model.store.transitory.graph.configuration;
+using com.rational.rose.dm.core.engine;
 using com.rational.rose.dm.core.feature.invocation.construction;
 using com.rational.rose.dm.core.user;
 using com.rational.rose.dm.core.user.foundation;
+using com.rational.rose.dm.core.user.messageID;
 using com.rational.rose.dm.util.resources;
 using Interop.Rational.RationalRose;
 using Xunit;
@@ -30,7 +32,7 @@ namespace DataModeler.Tests
             var loader = new ResourceLoader("DMResource");
             Assert.Equal("OK", loader.queryString("OK_BUTTON_TEXT"));
             Assert.Equal("Data Modeler", loader.queryString("DATA_MODEL_MENU"));
-            Assert.Equal("Error parsing the DDL: x", string.Format(loader.queryString(3000 + 63), "x"));
+            Assert.Equal("Error parsing the DDL: x", string.Format(loader.queryString(FeatureID_Fields.languageFeature + LanguageMessageID_Fields.LTS_PARSE_ERROR), "x"));
             Assert.NotNull(loader.queryBitmap("INSERT_BITMAP"));
             Assert.NotNull(loader.queryIcon("CRITICAL_LARGE_ICON").ToBitmap());
             Assert.Equal(7, loader.queryInteger("NO_SUCH_LAYOUT_KEY", 7));
@@ -507,14 +509,14 @@ namespace DataModeler.Tests
             Texts();
             string text = null;
             int result = 0;
-            Drive(() => result = new MessageUI().display(MessageType_Fields.confirmationMessage, 1000, 19, new[] { "C1" }, 0), f =>
+            Drive(() => result = new MessageUI().display(MessageType_Fields.confirmationMessage, FeatureID_Fields.editingFeature, EditingMessageID_Fields.COLUMN_CAN_NOT_BE_NULLABLE, new[] { "C1" }, 0), f =>
             {
                 text = (string) f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 f.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
                 return false;
             });
             Assert.Equal("Column C1 cannot be nullable.", text);
-            Assert.Equal(8, result);
+            Assert.Equal(UserInteractionResult_Fields.no, result);
         }
     }
 }
