@@ -918,7 +918,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 						System.String typeName = typeNameField.Value.ToString().Trim();
 						// For character types, LENGTH is the maximum number of characters, and
 						// precision is 0.
-						if (typeName.Equals("CHARACTER") || typeName.Equals("VARCHAR") || typeName.Equals("LONGVAR") || typeName.Equals("LONGVARG") || typeName.Equals("GRAPHIC") || typeName.Equals("CHAR"))
+						if (isCharacterTypeName(typeName))
 						{
 							ADODB.Field thePrecision = theRecSet211.Fields["LENGTH"];
 							precisions.Add((System.Int32) 0);
