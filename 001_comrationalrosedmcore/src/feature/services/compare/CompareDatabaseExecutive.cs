@@ -195,13 +195,12 @@ namespace com.rational.rose.dm.core.feature.services.compare {
                 database = service.getTransitoryDisconnectedDataModel().addDatabase(databaseLoc);
 
             // Set DB Type of generated Transitory Database
-            sbyte databaseType = focalDatabase != null ? focalDatabase.DatabaseType : (sbyte) 0;
             try
             {
                 // A database that is already tied to schemata rejects a type change; that case is
                 // ignored and the existing type is kept.
                 if (focalDatabase != null)
-                    database.DatabaseType = databaseType;
+                    database.DatabaseType = focalDatabase.DatabaseType;
             }
             catch (com.rational.rose.dm.core.collaboration.model.store.transitory.graph.models.data.DatabaseAlreadyAssociatedWithSchemataException)
             {
