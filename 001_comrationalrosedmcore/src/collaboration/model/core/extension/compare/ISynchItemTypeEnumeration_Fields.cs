@@ -105,8 +105,8 @@ namespace com.rational.rose.dm.core.collaboration.model.core.extension.compare
 		public const System.SByte SYNCITEM_UNDEFINED = 68;
 		
 		/// <summary>
-		/// ENUMERATION_LENGTH is a separate count value and is not the same as SYNCITEM_UNDEFINED.
+		/// The number of codes, 0 to SYNCITEM_UNDEFINED: one past the last code.
 		/// </summary>
-		public const System.SByte ENUMERATION_LENGTH = 79;
+		public const System.SByte ENUMERATION_LENGTH = 69;
 	}
 }
