@@ -571,10 +571,10 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		public virtual IUniqueKeyConstraint addUniqueKeyConstraint(System.String uniqueKeyConstraintName, IUniqueIdentity uniqueIdentity, IColumn[] owningColumnInterfaces)
 		{
 			IUniqueKeyConstraint constraintInterface = (IUniqueKeyConstraint) (IUniqueConstraint) uniqueConstraints.put(uniqueKeyConstraintName, new UniqueKeyConstraintFactory(uniqueKeyConstraintName, uniqueIdentity, owningColumnInterfaces, this));
-			// This does the same promotion as for a primary key, but onto the new unique key.
-			// Adding a unique key while a primary key exists therefore still moves the implicit
-			// relationships onto the unique key.
-			enumerateImplicitRelationships(new AnonymousClassIRelationshipConsumer2(constraintInterface, this));
+			// This does the same promotion as for a primary key, but onto the new unique key, and
+			// only while there is no primary key, which the implicit relationships prefer.
+			if (!containsPrimaryKeyConstraint())
+				enumerateImplicitRelationships(new AnonymousClassIRelationshipConsumer2(constraintInterface, this));
 			return constraintInterface;
 		}
 		
