@@ -315,7 +315,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 		/// <summary>
 		/// Get the identity flag and description 
 		/// </summary>
-		public virtual bool getIdentity(int s, int i, string d)
+		public virtual bool getIdentity(ref int s, ref int i, ref string d)
 		{
 			// Returns false for a column never passed to setIdentity; true once either overload
 			// has run.
