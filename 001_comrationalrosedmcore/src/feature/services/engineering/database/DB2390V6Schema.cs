@@ -486,10 +486,10 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 								primaryKeyColumnList = findPKColumns(primaryTableName);
 						}
 						
-						// A relationship whose parent key columns cannot be resolved is skipped
-						// entirely and the cursor advanced here, because the continue bypasses the
-						// MoveNext at the end of the loop.
-						if (primaryKeyColumnList == null)
+						// A relationship whose parent key columns cannot be resolved (none found) is
+						// skipped entirely and the cursor advanced here, because the continue
+						// bypasses the MoveNext at the end of the loop.
+						if (primaryKeyColumnList == null || primaryKeyColumnList.Length == 0)
 						{
 							rs.MoveNext();
 							continue;
@@ -2603,7 +2603,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					forBitData = ((System.Object) field.Value).ToString();
 					
 					Parameters aParm = new Parameters(name, dataTypeName, ordinal, isIn, isOut, "");
-					if (forBitData != null)
+					// SUBTYPE 'B' marks bit data, as FOREIGNKEY does for a column.
+					if (forBitData.ToUpper().Equals("B"))
 						aParm.IsForBitData = true;
 					// Zero length or scale leaves the parameter's own default in place.
 					if (length != 0)
