@@ -2479,14 +2479,16 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			{
 				tPkcCols = tPkc.Columns;
 				// An existing target primary key is dropped when its columns, comment, clustering,
-				// fill factor or identity differ. If it matches, it is kept and a new key is still
-				// added below.
+				// fill factor or identity differ. If it matches, it is kept, and no second key is
+				// added.
 				if ((!columnsEqual(tPkcCols, pkcCols)) || (!pkc.getComment().Equals(tPkc.getComment())) || (pkc.IndexClustered != tPkc.IndexClustered) || (pkc.IndexFillFactor != tPkc.IndexFillFactor) || (pkc.hasUniqueIdentity() != tPkc.hasUniqueIdentity()))
 				{
 					IPrimaryKeyConstraint nkc = t.removePrimaryKeyConstraint();
 					if (nkc == null)
 						return valueOfReturnFlag;
 				}
+				else
+					return tPkc;
 			}
 			
 			IUniqueIdentity ui = null;
@@ -5000,7 +5002,7 @@ namespace com.rational.rose.dm.core.feature.services.compare
 						return currentPkg;
 				}
 			}
-			return currentPkg;
+			return null;
 		}
 
 		private System.String constructMessage(System.String id, System.String[] replacements)
