@@ -80,7 +80,8 @@ namespace com.rational.rose.dm.core.user.storedProcedure
         /// </summary>
         public override void clearControls()
         {
-            // clear the control
+            // clear the control; the subclasses that listen to SelectedIndexChanged keep the
+            // handler they attached in m_comboBoxItemChangedHandler
             m_comboBox.SelectedIndexChanged -= m_comboBoxItemChangedHandler;
             // The handler is detached while clearing so an empty selection is not passed to the
             // model.

@@ -43,7 +43,7 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 			m_comboBox = base.m_comboBox;
 			m_languageChangedHandler = m_comboBoxItemChangedHandler;
 		
-			m_comboBox.SelectedIndexChanged += new System.EventHandler(this.onLanguageChanged);
+			m_comboBox.SelectedIndexChanged += m_comboBoxItemChangedHandler = new System.EventHandler(this.onLanguageChanged);
 			// DropDownList limits the choice to the listed languages, so the Text written back
 			// always matches an item.
 			m_comboBox.DropDownStyle = ComboBoxStyle.DropDownList;

@@ -58,9 +58,8 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 			m_comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			m_nullInputActionChangedHandler = m_comboBoxItemChangedHandler;
 
-			// This handler is added on top of whatever the base class attaches to
-			// SelectedIndexChanged.
-			m_comboBox.SelectedIndexChanged +=new System.EventHandler(onNullInputActionChanged);
+			// The element's own handler takes the base field's place, so clearControls detaches it.
+			m_comboBox.SelectedIndexChanged += m_comboBoxItemChangedHandler = new System.EventHandler(onNullInputActionChanged);
 
 			// add widgets to control
 			m_control.Controls.Add(m_label);

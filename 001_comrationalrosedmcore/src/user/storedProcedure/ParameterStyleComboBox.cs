@@ -62,7 +62,7 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 			m_parameterStyleChangedHandler = m_comboBoxItemChangedHandler;
 			// SelectedIndexChanged also fires for the programmatic selections in load, and each
 			// firing writes the style back and raises a change event.
-			m_comboBox.SelectedIndexChanged += new EventHandler(onParameterStyleChanged);
+			m_comboBox.SelectedIndexChanged += m_comboBoxItemChangedHandler = new EventHandler(onParameterStyleChanged);
 			// regular comboBoxItemChangedHandler in GenericComboBox not called,so add separately
 
 			// add even if label AutoSized to take space

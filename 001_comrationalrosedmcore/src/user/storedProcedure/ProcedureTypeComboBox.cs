@@ -57,7 +57,7 @@ namespace com.rational.rose.dm.core.user.storedProcedure
 
 			// Handle event of choosing new ProcedureType of a StoredProcedure
 			m_procedureTypeChangedHandler = m_comboBoxItemChangedHandler;
-			m_comboBox.SelectedIndexChanged += new EventHandler(onProcedureTypeChanged);
+			m_comboBox.SelectedIndexChanged += m_comboBoxItemChangedHandler = new EventHandler(onProcedureTypeChanged);
 			// regular comboBoxItemChangedHandler in GenericComboBox not called,so add separately
 
 			// add even if label AutoSized to take space
