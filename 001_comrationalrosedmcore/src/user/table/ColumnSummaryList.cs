@@ -203,18 +203,17 @@ namespace com.rational.rose.dm.core.user.table
 			ColumnHeader[] headers = new ColumnHeader[Columns.Count];
 			for (int i = 0; i < Columns.Count; i++)
 				headers[i] = Columns[i];
-			// Widths are fortieths of the given width; the seven shares add up to exactly 100, so
-			// the widths total two and a half times the control width. For example, with width 400
-			// the key column gets 10 * 400 / 40 = 100 pixels.
-			headers[FK_PK_ATTRIBUTE].Width = FK_PK_COLUMN_WIDTH * width / 40;
-			headers[DATA_TYPE_ATTRIBUTE].Width = DATA_TYPE_COLUMN_WIDTH * width / 40;
-			headers[DOMAIN_ATTRIBUTE].Width = DOMAIN_COLUMN_WIDTH * width / 40;
-			headers[DEFAULT_VALUE_ATTRIBUTE].Width = DEFAULT_VALUE_COLUMN_WIDTH * width / 40;
-			headers[NAME_COLUMN].Width = NAME_COLUMN_WIDTH * width / 40;
+			// Widths are percentages of the given width; the seven shares add up to exactly 100.
+			// For example, with width 400 the key column gets 10 * 400 / 100 = 40 pixels.
+			headers[FK_PK_ATTRIBUTE].Width = FK_PK_COLUMN_WIDTH * width / 100;
+			headers[DATA_TYPE_ATTRIBUTE].Width = DATA_TYPE_COLUMN_WIDTH * width / 100;
+			headers[DOMAIN_ATTRIBUTE].Width = DOMAIN_COLUMN_WIDTH * width / 100;
+			headers[DEFAULT_VALUE_ATTRIBUTE].Width = DEFAULT_VALUE_COLUMN_WIDTH * width / 100;
+			headers[NAME_COLUMN].Width = NAME_COLUMN_WIDTH * width / 100;
 			// The two check-style columns lose one pixel each, which trims the total by two
 			// pixels.
-			headers[NOT_NULL_ATTRIBUTE].Width = (NOT_NULL_COLUMN_WIDTH * width / 40) - 1;
-			headers[UNIQUE_ATTRIBUTE].Width = (UNIQUE_COLUMN_WIDTH * width / 40) - 1;
+			headers[NOT_NULL_ATTRIBUTE].Width = (NOT_NULL_COLUMN_WIDTH * width / 100) - 1;
+			headers[UNIQUE_ATTRIBUTE].Width = (UNIQUE_COLUMN_WIDTH * width / 100) - 1;
 			// Column geometry changes here, so listeners are told before the control takes its
 			// final size.
 			fireColumnsResized();
@@ -394,7 +393,7 @@ namespace com.rational.rose.dm.core.user.table
 		private void updateColumnSelectionStatus()
 		{
 			// Every column is deselected first; the one still selected in the list view is then
-			// reported to the event handler, which may be null.
+			// reported to the event handler, the viewer that made the list.
 			int i = 0, count = m_columnInfos.NumColumnInfos;
 			while (i < count)
 			{
