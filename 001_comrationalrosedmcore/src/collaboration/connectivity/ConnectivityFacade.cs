@@ -811,8 +811,8 @@ namespace com.rational.rose.dm.core.collaboration.connectivity
 
       /// <summary>
       /// The user ID and password are parsed from the current connection string on every call, and
-      /// reconnecting depends on this. When the open fails and no ErrorHandler is set, the method
-      /// still returns true.
+      /// reconnecting depends on this. When the open fails the method returns false, and the
+      /// message goes to the ErrorHandler when one is set.
       /// </summary>
       protected internal virtual bool initDataServiceConsumer()
       {
@@ -842,8 +842,8 @@ namespace com.rational.rose.dm.core.collaboration.connectivity
                if(ErrorHandler!= null)
                {
                   ErrorHandler.writeLogMessage(ce.Message);
-                  toReturn = false;
                }
+               toReturn = false;
             }
          }
          else
