@@ -438,8 +438,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 			{
 				startShortenNameMode();
 				// With quoted identifiers, the stored SQL is reparsed so the statement can be
-				// rebuilt from the model. If parsing fails, no view statement is produced, and
-				// shortenNameMode is left set.
+				// rebuilt from the model. SQL the parser cannot read is marked not decomposeable, as
+				// View.parseSQLStatement does, so it is emitted as it stands.
 				if(callback.generateQuotedIdentifiers())
 				{
 					IDdlParser parser = DdlParserFactory.createDdlParser(view.getOwningSchema().OwningDatabase);
@@ -449,7 +449,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 					}
 					catch (ParseException)
 					{
-						return null;
+						view.setSqlStatementDecomposeable(false);
 					}
 					// The SQL is rebuilt only when it can be decomposed into the model's parts.
 					// Otherwise the user's SQL text is emitted as it stands.
