@@ -52,7 +52,7 @@ namespace com.rational.rose.dm.core.user.reverseEngineerWizard
 			
 		}
 		/// <summary>
-		/// Returning -1 here gives no page index to go back to from this page.
+		/// -1 is WizardSheet.WELCOME_PAGE: Back from this page returns to the welcome page.
 		/// </summary>
 		virtual public int PreviousPage
 		{

@@ -667,9 +667,10 @@ namespace com.rational.rose.dm.core.collaboration.model.store.transitory.graph.m
 		}
 		
 		/// <summary>
-		/// When a column first becomes associated with a domain, its current nullability is
-		/// snapshotted into the column-level field. The domain's shared type cannot carry a
-		/// per-column value. Later true assignments do not overwrite the snapshot.
+		/// When a column first becomes associated with a domain, the domain's nullability (from the
+		/// type the column now shares) is copied into the column-level field as the column's own,
+		/// since the shared type cannot carry a per-column value. Later true assignments do not
+		/// overwrite the copy.
 		/// </summary>
 		public virtual bool AsAccoiatedWithDomain
 		{
