@@ -84,7 +84,7 @@ namespace DataModeler.Tests
             public bool generateTablespaces() { return false; }
             public bool generateIndexes() { return true; }
             public bool generateStoredProcedures() { return Units; }
-            public bool generateViews() { return false; }
+            public bool generateViews() { return Units; }
             public bool generateTriggers() { return Units; }
             public bool generateConsFromOtherSchemas() { return true; }
             public void update(int percentComplete) { }
@@ -250,6 +250,8 @@ namespace DataModeler.Tests
             IStoredProcedureParameter count = procedure.addStoredProcedureParameter("CNT");
             count.NativeDataType = schema.OwningDatabase.getDatabaseDataTypeResolver().createNativeDataType("INT");
             count.ParameterDirectionType = 1;
+            // A view whose SQL the parser does not read (a JOIN in parentheses) is written as it stands.
+            schema.addView("V_JOIN").SQLStatement = "SELECT E.EMPNO FROM (S.EMP E JOIN S.DEPT D ON E.DEPTNO = D.DEPTNO)";
             string ddl = forwardEngineer(schema, new Options { Quoted = true, Qualified = true, Units = true });
             Assert.StartsWith("CREATE TABLE \"S\".\"DEPT\" (\r\n\t\"DEPTNO\" INTEGER NOT NULL,\r\n\tCONSTRAINT \"PK_DEPT\" PRIMARY KEY (\"DEPTNO\")", ddl);
             Assert.Contains("\"EMPNO\" INTEGER IDENTITY(1, 1) NOT NULL,", ddl);
@@ -257,6 +259,7 @@ namespace DataModeler.Tests
             Assert.Contains("CREATE TRIGGER \"S\".\"EMP_TU\" ON \"S\".\"EMP\" FOR INSERT, UPDATE AS\r\nRETURN;", ddl);
             Assert.Contains("\n/*Counts*/\nCREATE PROCEDURE \"S\".\"EMP_COUNT\" @CNT INT OUTPUT AS\r\nSELECT @CNT = COUNT(*) FROM S.EMP;", ddl);
             Assert.DoesNotContain("COMMENT ON", ddl);
+            Assert.Contains("SELECT E.EMPNO FROM (S.EMP E JOIN S.DEPT D ON E.DEPTNO = D.DEPTNO)", ddl);
         }
 
         [Fact]
