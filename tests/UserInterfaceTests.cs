@@ -131,9 +131,12 @@ namespace DataModeler.Tests
             var table = new Fake(typeof(ITableInteraction));
             table.Values["Name"] = "CUSTOMER";
             string title = null; string[] tabs = null, editable = null;
+            int columnsWidth = 0, listWidth = 0;
             Drive(() => new EditTableUI().display(table.As<IInteraction>(), 0, false), f =>
             {
                 title = f.Text; tabs = Tabs(f);
+                var list = All(f.Controls.OfType<TabControl>().Single().TabPages[1]).OfType<ListView>().First();
+                columnsWidth = list.Columns.Cast<ColumnHeader>().Sum(c => c.Width); listWidth = list.Width;
                 editable = All(f).OfType<Button>().Where(b => b.Enabled && (b.Text == Texts().queryString("RENAME_BUTTON_TEXT") || b.Text == Texts().queryString("DELETE_BUTTON_TEXT"))).Select(b => b.Parent.Text).ToArray();
                 ((Button) f.CancelButton).PerformClick();
                 return false;
@@ -142,6 +145,8 @@ namespace DataModeler.Tests
             Assert.Equal(new[] { "General", "Columns", "Key Constraints", "Index", "Relationships", "Triggers" }, tabs);
             // The table has no key constraint, index or trigger, so there is nothing to rename or delete.
             Assert.Empty(editable);
+            // The Columns page shows all its columns side by side in the list's width.
+            Assert.InRange(columnsWidth, 1, listWidth);
         }
 
         [Fact]
