@@ -250,6 +250,9 @@ namespace DataModeler.Tests
             implicitRelationship.setUniqueConstraintRoleName("owner");
             implicitRelationship.setReferenceConstraintRoleMultiplicity(0, 5);
             implicitRelationship.setUniqueConstraintMultiplicityToZeroToOne();
+            // A unique key added beside the primary key leaves the relationship to the primary key.
+            m.Parent.addUniqueKeyConstraint("UK_PARENT", m.Parent.addColumn("CODE"));
+            Assert.True(implicitRelationship.Existent, "still implicit");
 
             IExplicitRelationship explicitRelationship = m.DataModel.promoteRelationship(implicitRelationship, m.PrimaryKey);
             Assert.Same(other, explicitRelationship.getReferenceConstraintOwningTable());
