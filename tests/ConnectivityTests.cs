@@ -241,49 +241,36 @@ namespace DataModeler.Tests
             Assert.Equal(new[] { "to_region", "to_code" }, Array.ConvertAll(move.getForeignKeyConstraint("move_to_fk").Columns, c => c.getName()));
         }
 
-        /// <summary>DB2 OS/390: a foreign key to a table of another creator, whose keys the reader
-        /// does not load, is left out, and the rest is read.</summary>
+        /// <summary>DB2 OS/390 reads the schema named as its database with its procedures: a foreign
+        /// key to a table of another creator, whose keys the reader does not load, is left out, and
+        /// a character parameter is not for bit data.</summary>
         [Fact]
-        public void ReverseEngineeringDb2Os390LeavesOutAForeignKeyToAnotherCreatorsTable()
-        {
-            var con = new ConnectivityFacade(ORACLE, null, ADOConnection.ORA80);
-            try
-            {
-                Assert.NotNull(con.executeSQL("CREATE SCHEMA dmcp"));
-                Assert.NotNull(con.executeSQL("CREATE TABLE dmcp.grade (code INTEGER CONSTRAINT grade_pk PRIMARY KEY)"));
-                Assert.NotNull(con.executeSQL("ALTER TABLE dmct.emp ADD grade INTEGER CONSTRAINT emp_grade_fk REFERENCES dmcp.grade"));
-                var wizard = new ReverseEngineeringWizardInteraction(null);
-                wizard.Target = new Target(DatabaseTypeNames_Fields.IBM_DB2_OS390_6x_7x) { UserName = OWNER, Password = "dm", Server = "127.0.0.1", DataSource = "DM", TableCreator = "" };
-                IDatabase database = newDatabase(wizard.Target.ID);
-                loadOwner(database, wizard);
-                ITable emp = database.getSchema(DATABASE.ToUpperInvariant()).getTable("EMP");
-                Assert.NotNull(emp.getForeignKeyConstraint("EMP_DEPT_FK"));
-                Assert.Null(emp.getForeignKeyConstraint("EMP_GRADE_FK"));
-            }
-            finally { con.executeSQL("DROP SCHEMA IF EXISTS dmcp CASCADE"); }
-        }
-
-        /// <summary>DB2 OS/390 reads the procedures of the schema named as its database; a character
-        /// parameter is not for bit data.</summary>
-        [Fact]
-        public void ReverseEngineeringDb2Os390ReadsTheProceduresOfTheSchemaNamedAsItsDatabase()
+        public void ReverseEngineeringDb2Os390ReadsTheSchemaNamedAsItsDatabaseWithItsProcedures()
         {
             var con = new ConnectivityFacade(ORACLE, null, ADOConnection.ORA80);
             string schema = DATABASE.ToUpperInvariant();
             try
             {
-                Assert.NotNull(con.executeSQL("CREATE SCHEMA " + schema));
-                Assert.NotNull(con.executeSQL("CREATE TABLE " + schema + ".note (id INTEGER PRIMARY KEY)"));
-                Assert.NotNull(con.executeSQL("CREATE PROCEDURE " + schema + ".put_note(p_text VARCHAR, p_id INTEGER) LANGUAGE plpgsql AS $$ BEGIN NULL; END; $$"));
+                foreach (var ddl in new[] {
+                    "CREATE SCHEMA " + schema,
+                    "CREATE SCHEMA dmcp",
+                    "CREATE TABLE dmcp.grade (code INTEGER CONSTRAINT grade_pk PRIMARY KEY)",
+                    "CREATE TABLE " + schema + ".note (id INTEGER PRIMARY KEY, grade INTEGER CONSTRAINT note_grade_fk REFERENCES dmcp.grade)",
+                    "CREATE TABLE " + schema + ".line (note_id INTEGER CONSTRAINT line_note_fk REFERENCES " + schema + ".note)",
+                    "CREATE PROCEDURE " + schema + ".put_note(p_text VARCHAR, p_id INTEGER) LANGUAGE plpgsql AS $$ BEGIN NULL; END; $$" })
+                    Assert.NotNull(con.executeSQL(ddl));
                 var wizard = new ReverseEngineeringWizardInteraction(null);
                 wizard.Target = new Target(DatabaseTypeNames_Fields.IBM_DB2_OS390_6x_7x) { UserName = schema, Password = "dm", Server = "127.0.0.1", DataSource = "DM", TableCreator = "" };
                 wizard.Target.HasStoredProcedure = true;
                 IDatabase database = newDatabase(wizard.Target.ID);
                 loadOwner(database, wizard, schema);
-                IStoredProcedure procedure = database.getSchema(schema).getStoredProcedurePackage("DB2 Stored Procedures").getStoredProcedure("PUT_NOTE");
+                ISchema read = database.getSchema(schema);
+                Assert.NotNull(read.getTable("LINE").getForeignKeyConstraint("LINE_NOTE_FK"));
+                Assert.Null(read.getTable("NOTE").getForeignKeyConstraint("NOTE_GRADE_FK"));
+                IStoredProcedure procedure = read.getStoredProcedurePackage("DB2 Stored Procedures").getStoredProcedure("PUT_NOTE");
                 Assert.False(procedure.getStoredProcedureParameter("P_TEXT").ForBitData);
             }
-            finally { con.executeSQL("DROP SCHEMA IF EXISTS " + schema + " CASCADE"); }
+            finally { con.executeSQL("DROP SCHEMA IF EXISTS " + schema + " CASCADE"); con.executeSQL("DROP SCHEMA IF EXISTS dmcp CASCADE"); }
         }
 
         internal class Events : IInteractionEvents
