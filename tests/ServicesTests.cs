@@ -311,9 +311,11 @@ namespace DataModeler.Tests
             IDMColumn id = ordersTable.addColumn("ID");
             id.Type = "INT";
             ordersTable.addPKConstraint("PK_ORDERS").addKey(id.UniqueId, 1);
+            sales.addStoredProcedurePackage("SPP").addStoredProcedure("OLDPROC");
             RoseCategory schema = host.CurrentModelObject.FindCategories("S").GetAt(1);
             string script = System.IO.Path.GetTempFileName();
-            System.IO.File.WriteAllText(script, "CREATE TABLE " + tableName + " (ID INT NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, NOTE VARCHAR(20));\n");
+            System.IO.File.WriteAllText(script, "CREATE TABLE " + tableName + " (ID INT NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, NOTE VARCHAR(20));\n"
+                + "CREATE PROCEDURE NEWPROC (P_X IN INTEGER) IS BEGIN NULL; END;\n/\n");
             var user = new User();
             var progress = new Progress();
             var compared = new List<string>();
@@ -321,8 +323,8 @@ namespace DataModeler.Tests
             user.OnCompare = delegate(ICompareAndSyncDMAndDatabaseWizardInteraction wizard)
             {
                 // The wizard's pages: a DDL script of the chosen DBMS (ANSI SQL-92, which has no
-                // server), compared, then every difference ignored but the new column, which is
-                // imported.
+                // server), compared, then every difference ignored but the new column and the new
+                // procedure, which are imported.
                 wizard.ReverseEngineerType = 1;
                 var engineering = (com.rational.rose.dm.core.feature.invocation.construction.adapters.EngineeringWizardInteractionAdapter) wizard;
                 ITargetIterator targets = engineering.querySupportedTargets();
@@ -341,7 +343,8 @@ namespace DataModeler.Tests
                     ISyncItemInteraction item = items.next();
                     compared.Add(item.AttributeType + ":" + item.ModelValue + "/" + item.DatabaseValue);
                     bool newColumn = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME && item.DatabaseValue == "NOTE";
-                    item.SyncAction = newColumn ? ISyncAction_Fields.IMPORT : ISyncAction_Fields.IGNORE;
+                    bool newProcedure = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_STOREDPROCEDURE_NAME && item.DatabaseValue == "NEWPROC";
+                    item.SyncAction = newColumn || newProcedure ? ISyncAction_Fields.IMPORT : ISyncAction_Fields.IGNORE;
                 }
                 summary = wizard.ChangeSummary;
                 Assert.False(wizard.hasGeneratedDDL());
@@ -360,6 +363,9 @@ namespace DataModeler.Tests
             // The script's types are ANSI SQL-92's as written, not the Oracle layer's.
             Assert.DoesNotContain(compared, c => c.StartsWith(ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_DATATYPE + ":INT/"));
             Assert.Contains("NOTE", summary);
+            // The new procedure gets a package of its own, not the model's unrelated one.
+            Assert.Equal(1, schema.Classes.GetAt(2).Operations.Count);
+            Assert.Equal("NEWPROC", schema.Classes.GetAt(3).Operations.GetAt(1).Name);
             RoseClass orders = schema.Classes.GetAt(1);
             Assert.Equal(2, orders.Attributes.Count);
             Assert.Equal("NOTE", orders.Attributes.GetAt(2).Name);
