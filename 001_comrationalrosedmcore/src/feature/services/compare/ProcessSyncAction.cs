@@ -2759,9 +2759,8 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			for (int i = 0; i < icCols.Length; i++)
 			{
 				System.String colName = null;
-				// The index at i assumes both column lists have the same length and order. A
-				// shorter target list raises IndexOutOfRange.
-				if ((tIcCols != null) && icCols[i].ShortenName.Equals(tIcCols[i].getName()))
+				// The target's column at the same position is used when it is the shortened name.
+				if ((tIcCols != null) && i < tIcCols.Length && icCols[i].ShortenName.Equals(tIcCols[i].getName()))
 					colName = tIcCols[i].getName();
 				else
 					colName = icCols[i].getName();
