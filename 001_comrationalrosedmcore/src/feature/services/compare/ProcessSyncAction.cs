@@ -2355,9 +2355,6 @@ namespace com.rational.rose.dm.core.feature.services.compare
 				if (c != null)
 				{
 					c.removeFromPrimaryKeyConstraint();
-					// Removing a column from the key list also removes the column itself from the
-					// table, not just its key membership.
-					t.removeColumn(c.getName());
 				}
 			}
 			return valueOfReturnFlag;
@@ -2387,7 +2384,6 @@ namespace com.rational.rose.dm.core.feature.services.compare
 							if (c != null)
 							{
 								c.removeFromPrimaryKeyConstraint();
-								t.removeColumn(c.getName());
 							}
 						}
 					}
