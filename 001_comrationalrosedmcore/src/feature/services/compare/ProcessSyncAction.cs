@@ -2077,7 +2077,7 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			IPrimaryKeyConstraint valueOfReturnFlag = null;
 			
 			ITable t = getTargetTable(si);
-			if (t == null)
+			if (t == null || !t.containsPrimaryKeyConstraint())
 				return valueOfReturnFlag;
 			
 			valueOfReturnFlag = t.removePrimaryKeyConstraint();
