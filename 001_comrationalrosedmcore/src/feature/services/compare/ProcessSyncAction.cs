@@ -222,6 +222,7 @@ namespace com.rational.rose.dm.core.feature.services.compare
 							case IXMLConstants_Fields.ATTRIBUTE_COLUMN_NOTNULL: 
 							case IXMLConstants_Fields.ATTRIBUTE_COLUMN_DATATYPE: 
 							case IXMLConstants_Fields.ATTRIBUTE_COLUMN_COMPUTE_EXP: 
+							case IXMLConstants_Fields.ATTRIBUTE_COLUMN_IDENTITY: 
 								valueOfReturnFlag = addDMColumnAttribute(s_item);
 								break;
 							
@@ -487,6 +488,7 @@ namespace com.rational.rose.dm.core.feature.services.compare
 							case IXMLConstants_Fields.ATTRIBUTE_COLUMN_NOTNULL: 
 							case IXMLConstants_Fields.ATTRIBUTE_COLUMN_DATATYPE: 
 							case IXMLConstants_Fields.ATTRIBUTE_COLUMN_COMPUTE_EXP: 
+							case IXMLConstants_Fields.ATTRIBUTE_COLUMN_IDENTITY: 
 								IColumn tempColAttrib = null;
 								tempColAttrib = addDBColumnAttribute(s_item);
 								break;
