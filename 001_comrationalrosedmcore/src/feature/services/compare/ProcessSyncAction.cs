@@ -101,6 +101,7 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			// the model before the FK is rebuilt.
 			System.Collections.ArrayList FKConstraintDMSyncItems = new System.Collections.ArrayList();
 			bool isFKConstraintItem = false;
+			bool commitModel = false;
             
             for (int i = 0; i < dmSyncItems.Count; i++)
             {
@@ -314,9 +315,11 @@ namespace com.rational.rose.dm.core.feature.services.compare
 					// the model commit below.
 					if (s_item.Action == IXMLConstants_Fields.ACTION_ADD)
 						valueOfReturnFlag = true;
+					commitModel |= valueOfReturnFlag;
 				} // End of For
 
-				if (valueOfReturnFlag)
+				// The model is committed when any item succeeded, not only the last one.
+				if (commitModel)
 					executive.Service.commitDataModel();
 			}
 
