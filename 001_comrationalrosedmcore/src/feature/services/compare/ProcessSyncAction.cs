@@ -3325,7 +3325,7 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			for (int i = 0; i < syncItems.Length; i++)
 			{
 				ISyncItem s = syncItems[i];
-				if (s.TableName.Equals(tableName) && s.AttributeType == IXMLConstants_Fields.ATTRIBUTE_COLUMN && s.Name.Equals(columnName))
+				if (tableName.Equals(s.TableName) && s.AttributeType == IXMLConstants_Fields.ATTRIBUTE_COLUMN && s.Name.Equals(columnName))
 				{
 					if (s.Action == IXMLConstants_Fields.ACTION_QUERY_EQUIVALENT)
 						valueOfReturnFlag = true;
@@ -3341,7 +3341,7 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			for (int i = 0; i < syncItems.Length; i++)
 			{
 				ISyncItem s = syncItems[i];
-				if (s.TableName.Equals(tableName) && s.AttributeType == IXMLConstants_Fields.ATTRIBUTE_COLUMN && s.Name.Equals(columnName))
+				if (tableName.Equals(s.TableName) && s.AttributeType == IXMLConstants_Fields.ATTRIBUTE_COLUMN && s.Name.Equals(columnName))
 				{
 					if (s.Action == IXMLConstants_Fields.ACTION_ADD)
 						valueOfReturnFlag = true;
@@ -3357,7 +3357,7 @@ namespace com.rational.rose.dm.core.feature.services.compare
 			for (int i = 0; i < syncItems.Length; i++)
 			{
 				ISyncItem s = syncItems[i];
-				if (s.TableName.Equals(tableName) && s.AttributeType == IXMLConstants_Fields.ATTRIBUTE_CONSTRAINT_FOREIGN_KEY && s.Name.Equals(constName))
+				if (tableName.Equals(s.TableName) && s.AttributeType == IXMLConstants_Fields.ATTRIBUTE_CONSTRAINT_FOREIGN_KEY && s.Name.Equals(constName))
 				{
 					if (s.Action == IXMLConstants_Fields.ACTION_ADD)
 						valueOfReturnFlag = true;
