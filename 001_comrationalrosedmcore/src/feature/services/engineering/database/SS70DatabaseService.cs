@@ -77,7 +77,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				// connection before any populate call.
 				if (!schemaInitialized)
 					schemaInitialized = schemaInit();
-				allCatalogs = ss70Schema.AllCatalogs;
+				allCatalogs = (ss70Schema != null ? ss70Schema : ss65Schema).AllCatalogs;
 				return allCatalogs;
 			}
 		}
@@ -86,12 +86,13 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			set
 			{
 				// Before initialisation the value is only stored. schemaInit passes it to the new
-				// reader later.
+				// reader later; after it, the reader that schemaInit made takes it.
 				catalogName = value;
 				if (schemaInitialized)
 				{
-					ss70Schema.catalogName = value;
-					ss70Schema.con.CatalogName = value;
+					SS70Schema schema = ss70Schema != null ? ss70Schema : ss65Schema;
+					schema.catalogName = value;
+					schema.con.CatalogName = value;
 				}
 			}
 			
