@@ -1006,7 +1006,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 					System.String columnName = colString.Substring(n + 1, (colString.Length) - (n + 1)).Trim();
 					// Looks the qualifier up first as a table, then as a view, and finally as an
 					// implicit view dependency, for example an alias. If none of these match, the
-					// item is dropped from the result.
+					// item is copied unchanged.
 					IEntity entity = view.getOwningSchema().getTable(entityName);
 					if (entity == null)
 						entity = view.getOwningSchema().getView(entityName);
@@ -1035,6 +1035,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 							else
 								result = result + entityName + "." + columnName;
 						}
+						else
+							result += colString;
 					}
 				}
 				else
@@ -1044,8 +1046,8 @@ namespace com.rational.rose.dm.core.feature.services.engineering.language.builde
 					result += ",";
 			}
 			
-			// If every item was dropped or the list was empty, the unshortened list is returned so
-			// the view still gets a select list.
+			// If the list was empty, the unshortened list is returned so the view still gets a
+			// select list.
 			if (result.Length > 0)
 				return result;
 			else
