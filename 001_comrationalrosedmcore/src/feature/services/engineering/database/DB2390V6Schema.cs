@@ -1536,7 +1536,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					for (int i = 0; i < foreignKeyNames.Length; i++)
 					{
 						string[] foreignKeyColumns = null;
-						foreignKeyColumns = getForeignKeyConstraintColumnsForDB2(foreignKeyNames[i]);
+						foreignKeyColumns = getForeignKeyConstraintColumnsForDB2(foreignKeyNames[i], tableName);
 						foreignKeyParentTableName = getForeignKeyConstraintParentTableNameForDB2(tableName, foreignKeyNames[i]);
 						SupportClass.PutElement(theConstraintList, foreignKeyNames[i], new DB261Constraint(foreignKeyNames[i], foreignKeyColumns, foreignKeyParentTableName, DB261Constraint.IConstraintTypeEnum_Fields.REFERENTIAL_CONSTRAINT, tableName));
 					}
@@ -1745,11 +1745,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 			return allFKNames;
 		}
 		/// <summary>
-		/// Matches on RELNAME alone across all tables and stops after the first contiguous run of
+		/// Matches on the table's TBNAME and RELNAME and stops after the first contiguous run of
 		/// matches. The rows are ordered by TBNAME, so this assumes a relationship's columns are
 		/// adjacent.
 		/// </summary>
-		protected internal virtual string[] getForeignKeyConstraintColumnsForDB2(string constraintName)
+		protected internal virtual string[] getForeignKeyConstraintColumnsForDB2(string constraintName, string tableName)
 		{
 			string[] columnNames = null;
 			ArrayList theElts = new ArrayList(10);
@@ -1773,7 +1773,7 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 				while (!rs.EOF)
 				{
 					ADODB.Field field = rs.Fields["RELNAME"];
-					if (((System.Object) field.Value).ToString().Trim().Equals(constraintName))
+					if (((System.Object) field.Value).ToString().Trim().Equals(constraintName) && ((System.Object) rs.Fields["TBNAME"].Value).ToString().Trim().Equals(tableName))
 					{
 						theElts.Add(((System.Object) rs.Fields["COLNAME"].Value).ToString());
 						oCount++;
