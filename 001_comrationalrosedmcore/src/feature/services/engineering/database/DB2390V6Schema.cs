@@ -2552,14 +2552,11 @@ namespace com.rational.rose.dm.core.feature.services.engineering.database
 					name = ((System.Object) field.Value).ToString().Trim();
 					
 					string dataTypeName = null;
-					// Only unnamed parameters take their type from TYPENAME. Named parameters, and
-					// unnamed ones with an empty TYPENAME, resolve DATATYPEID below.
-					if (name.Equals(""))
-					{
-						dataTypeName = ((System.Object) paramsRS.Fields["TYPENAME"].Value).ToString().Trim();
-						if (dataTypeName.Equals(""))
-							dataTypeName = null;
-					}
+					// Every parameter takes its type from TYPENAME. One with an empty TYPENAME
+					// resolves DATATYPEID below.
+					dataTypeName = ((System.Object) paramsRS.Fields["TYPENAME"].Value).ToString().Trim();
+					if (dataTypeName.Equals(""))
+						dataTypeName = null;
 					
 					if (dataTypeName == null)
 					{
