@@ -311,10 +311,15 @@ namespace DataModeler.Tests
             IDMColumn id = ordersTable.addColumn("ID");
             id.Type = "INT";
             ordersTable.addPKConstraint("PK_ORDERS").addKey(id.UniqueId, 1);
+            IDMTable itemsTable = sales.addTable("ITEMS");
+            IDMColumn code = itemsTable.addColumn("CODE");
+            code.Type = "INT";
+            itemsTable.addPKConstraint("PK_ITEMS").addKey(code.UniqueId, 1);
             sales.addStoredProcedurePackage("SPP").addStoredProcedure("OLDPROC");
             RoseCategory schema = host.CurrentModelObject.FindCategories("S").GetAt(1);
             string script = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(script, "CREATE TABLE " + tableName + " (ID INT NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, NOTE VARCHAR(20));\n"
+                + "CREATE TABLE ITEMS (CODE INT NOT NULL);\n"
                 + "CREATE PROCEDURE NEWPROC (P_X IN INTEGER) IS BEGIN NULL; END;\n/\n");
             var user = new User();
             var progress = new Progress();
@@ -344,7 +349,9 @@ namespace DataModeler.Tests
                     compared.Add(item.AttributeType + ":" + item.ModelValue + "/" + item.DatabaseValue);
                     bool newColumn = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME && item.DatabaseValue == "NOTE";
                     bool newProcedure = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_STOREDPROCEDURE_NAME && item.DatabaseValue == "NEWPROC";
-                    item.SyncAction = newColumn || newProcedure ? ISyncAction_Fields.IMPORT : ISyncAction_Fields.IGNORE;
+                    // ITEMS' key without its column, as the script has it.
+                    bool itemsChange = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_COLUMNLIST;
+                    item.SyncAction = newColumn || newProcedure || itemsChange ? ISyncAction_Fields.IMPORT : ISyncAction_Fields.IGNORE;
                 }
                 summary = wizard.ChangeSummary;
                 Assert.False(wizard.hasGeneratedDDL());
@@ -364,12 +371,87 @@ namespace DataModeler.Tests
             Assert.DoesNotContain(compared, c => c.StartsWith(ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_DATATYPE + ":INT/"));
             Assert.Contains("NOTE", summary);
             // The new procedure gets a package of its own, not the model's unrelated one.
-            Assert.Equal(1, schema.Classes.GetAt(2).Operations.Count);
-            Assert.Equal("NEWPROC", schema.Classes.GetAt(3).Operations.GetAt(1).Name);
+            Assert.Equal(1, schema.Classes.GetAt(3).Operations.Count);
+            Assert.Equal("NEWPROC", schema.Classes.GetAt(4).Operations.GetAt(1).Name);
             RoseClass orders = schema.Classes.GetAt(1);
             Assert.Equal(2, orders.Attributes.Count);
             Assert.Equal("NOTE", orders.Attributes.GetAt(2).Name);
             Assert.Equal("VARCHAR(20)", orders.Attributes.GetAt(2).Type);
+            // The column leaves the key and stays in its table.
+            Assert.Equal("CODE", schema.Classes.GetAt(2).Attributes.GetAt(1).Name);
+        }
+
+        /// <summary>Exporting to a SQL Server script, every difference or only the identity, the index
+        /// and the key: the model's identity column, its two-column index over the script's one-column
+        /// one, and no key where the script has one, which keeps its column.</summary>
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ComparingASchemaWithAScriptAndExportingWritesTheModelAsDdl(bool everything)
+        {
+            AddInInfo.queryAddInInfo().Platform = AddInInfo.ROSE_DUBLIN;
+            var host = new RoseApplicationClass();
+            var application = new DublinApplication(host);
+            var factory = new DMFactory(new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events())));
+            IDMDatabase database = factory.addDatabase("DB");
+            database.setTargetDatabase(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x);
+            IDMPackage sales = factory.SchemaRoot.addPackage("S");
+            sales.setDatabaseId(database.UniqueId.Identifier);
+            IDMTable table = sales.addTable("T");
+            IDMColumn id = table.addColumn("ID");
+            id.Type = "INT";
+            id.setIdentity(true);
+            IDMColumn name = table.addColumn("NAME");
+            name.Type = "INT";
+            IDMIndex index = table.addIndex("IX_T");
+            index.addKey(id.UniqueId);
+            index.addKey(name.UniqueId);
+            RoseCategory schema = host.CurrentModelObject.FindCategories("S").GetAt(1);
+            string script = System.IO.Path.GetTempFileName(), ddl = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(script, "CREATE TABLE T (ID INT NOT NULL, NAME INT NULL, CONSTRAINT PK_T PRIMARY KEY (ID))\nGO\nCREATE INDEX IX_T ON T (ID)\nGO\n");
+            var compared = new List<string>();
+            var user = new User();
+            user.OnCompare = delegate(ICompareAndSyncDMAndDatabaseWizardInteraction wizard)
+            {
+                wizard.ReverseEngineerType = 1;
+                var engineering = (com.rational.rose.dm.core.feature.invocation.construction.adapters.EngineeringWizardInteractionAdapter) wizard;
+                ITargetIterator targets = engineering.querySupportedTargets();
+                while (targets.hasMore())
+                {
+                    ITargetInteraction target = targets.next();
+                    if (target.Name == DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x)
+                        engineering.setTarget(target);
+                }
+                wizard.Target.DataSource = script;
+                wizard.CompareIndexes = true;
+                wizard.SaveDDLScriptPath = ddl;
+                if (!wizard.commitCompare(new Progress()))
+                    return UserInteractionResult_Fields.cancel;
+                ISyncItemIterator items = wizard.SyncItems;
+                while (items.hasMore())
+                {
+                    ISyncItemInteraction item = items.next();
+                    compared.Add(item.AttributeType + ":" + item.ModelValue + "/" + item.DatabaseValue);
+                    int type = item.AttributeType;
+                    bool chosen = type == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_IDENTITY || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_INDEX_NAME
+                        || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_NAME || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_COLUMNLIST;
+                    item.SyncAction = everything || chosen ? ISyncAction_Fields.EXPORT : ISyncAction_Fields.IGNORE;
+                }
+                Assert.NotNull(wizard.ChangeSummary);
+                Assert.True(wizard.hasGeneratedDDL());
+                Assert.True(wizard.commit());
+                return UserInteractionResult_Fields.ok;
+            };
+            string written;
+            try
+            {
+                run(application, user, EntityType_Fields.schema, EntityOperation_Fields.compareDB, application.fromRoseItem(schema));
+                written = System.IO.File.ReadAllText(ddl);
+            }
+            finally { System.IO.File.Delete(script); System.IO.File.Delete(ddl); }
+            Console.WriteLine(written);
+            Assert.Contains("ID INT IDENTITY(1, 1) NOT NULL", written);
+            Assert.DoesNotContain("PRIMARY KEY", written);
         }
 
         private static string toDatabase(int language, string languageType, int databaseCategory)
