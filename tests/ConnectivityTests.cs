@@ -269,6 +269,7 @@ namespace DataModeler.Tests
                 Assert.Null(read.getTable("NOTE").getForeignKeyConstraint("NOTE_GRADE_FK"));
                 IStoredProcedure procedure = read.getStoredProcedurePackage("DB2 Stored Procedures").getStoredProcedure("PUT_NOTE");
                 Assert.False(procedure.getStoredProcedureParameter("P_TEXT").ForBitData);
+                Assert.Equal("INTEGER", database.getDatabaseDataTypeResolver().renderNativeDataType(procedure.getStoredProcedureParameter("P_ID").NativeDataType));
             }
             finally { con.executeSQL("DROP SCHEMA IF EXISTS " + schema + " CASCADE"); con.executeSQL("DROP SCHEMA IF EXISTS dmcp CASCADE"); }
         }
