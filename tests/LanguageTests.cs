@@ -252,6 +252,7 @@ namespace DataModeler.Tests
             count.ParameterDirectionType = 1;
             // A view whose SQL the parser does not read (a JOIN in parentheses) is written as it stands.
             schema.addView("V_JOIN").SQLStatement = "SELECT E.EMPNO FROM (S.EMP E JOIN S.DEPT D ON E.DEPTNO = D.DEPTNO)";
+            schema.addView("V_ABS").SQLStatement = "SELECT E.EMPNO, ABS(E.DEPTNO) FROM S.EMP E";
             string ddl = forwardEngineer(schema, new Options { Quoted = true, Qualified = true, Units = true });
             Assert.StartsWith("CREATE TABLE \"S\".\"DEPT\" (\r\n\t\"DEPTNO\" INTEGER NOT NULL,\r\n\tCONSTRAINT \"PK_DEPT\" PRIMARY KEY (\"DEPTNO\")", ddl);
             Assert.Contains("\"EMPNO\" INTEGER IDENTITY(1, 1) NOT NULL,", ddl);
@@ -260,6 +261,8 @@ namespace DataModeler.Tests
             Assert.Contains("\n/*Counts*/\nCREATE PROCEDURE \"S\".\"EMP_COUNT\" @CNT INT OUTPUT AS\r\nSELECT @CNT = COUNT(*) FROM S.EMP;", ddl);
             Assert.DoesNotContain("COMMENT ON", ddl);
             Assert.Contains("SELECT E.EMPNO FROM (S.EMP E JOIN S.DEPT D ON E.DEPTNO = D.DEPTNO)", ddl);
+            // A select item qualified inside a function call keeps its place in the list.
+            Assert.Contains("SELECT E.EMPNO, ABS(E.DEPTNO) FROM", ddl);
         }
 
         [Fact]
