@@ -330,16 +330,7 @@ namespace DataModeler.Tests
                 // The wizard's pages: a DDL script of the chosen DBMS (ANSI SQL-92, which has no
                 // server), compared, then every difference ignored but the new column and the new
                 // procedure, which are imported.
-                wizard.ReverseEngineerType = 1;
-                var engineering = (com.rational.rose.dm.core.feature.invocation.construction.adapters.EngineeringWizardInteractionAdapter) wizard;
-                ITargetIterator targets = engineering.querySupportedTargets();
-                while (targets.hasMore())
-                {
-                    ITargetInteraction target = targets.next();
-                    if (target.Name == DatabaseTypeNames_Fields.ANSI_SQL_92)
-                        engineering.setTarget(target);
-                }
-                wizard.Target.DataSource = script;
+                chooseScript(wizard, DatabaseTypeNames_Fields.ANSI_SQL_92, script);
                 if (!wizard.commitCompare(progress))
                     return UserInteractionResult_Fields.cancel;
                 ISyncItemIterator items = wizard.SyncItems;
@@ -409,20 +400,10 @@ namespace DataModeler.Tests
             RoseCategory schema = host.CurrentModelObject.FindCategories("S").GetAt(1);
             string script = System.IO.Path.GetTempFileName(), ddl = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(script, "CREATE TABLE T (ID INT NOT NULL, NAME INT NULL, CONSTRAINT PK_T PRIMARY KEY (ID))\nGO\nCREATE INDEX IX_T ON T (ID)\nGO\n");
-            var compared = new List<string>();
             var user = new User();
             user.OnCompare = delegate(ICompareAndSyncDMAndDatabaseWizardInteraction wizard)
             {
-                wizard.ReverseEngineerType = 1;
-                var engineering = (com.rational.rose.dm.core.feature.invocation.construction.adapters.EngineeringWizardInteractionAdapter) wizard;
-                ITargetIterator targets = engineering.querySupportedTargets();
-                while (targets.hasMore())
-                {
-                    ITargetInteraction target = targets.next();
-                    if (target.Name == DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x)
-                        engineering.setTarget(target);
-                }
-                wizard.Target.DataSource = script;
+                chooseScript(wizard, DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x, script);
                 wizard.CompareIndexes = true;
                 wizard.SaveDDLScriptPath = ddl;
                 if (!wizard.commitCompare(new Progress()))
@@ -431,7 +412,6 @@ namespace DataModeler.Tests
                 while (items.hasMore())
                 {
                     ISyncItemInteraction item = items.next();
-                    compared.Add(item.AttributeType + ":" + item.ModelValue + "/" + item.DatabaseValue);
                     int type = item.AttributeType;
                     bool chosen = type == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_IDENTITY || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_INDEX_NAME
                         || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_NAME || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_COLUMNLIST;
@@ -449,9 +429,23 @@ namespace DataModeler.Tests
                 written = System.IO.File.ReadAllText(ddl);
             }
             finally { System.IO.File.Delete(script); System.IO.File.Delete(ddl); }
-            Console.WriteLine(written);
             Assert.Contains("ID INT IDENTITY(1, 1) NOT NULL", written);
             Assert.DoesNotContain("PRIMARY KEY", written);
+        }
+
+        /// <summary>The wizard's first pages: a DDL script of the chosen DBMS.</summary>
+        private static void chooseScript(ICompareAndSyncDMAndDatabaseWizardInteraction wizard, string targetName, string script)
+        {
+            wizard.ReverseEngineerType = 1;
+            var engineering = (com.rational.rose.dm.core.feature.invocation.construction.adapters.EngineeringWizardInteractionAdapter) wizard;
+            ITargetIterator targets = engineering.querySupportedTargets();
+            while (targets.hasMore())
+            {
+                ITargetInteraction target = targets.next();
+                if (target.Name == targetName)
+                    engineering.setTarget(target);
+            }
+            wizard.Target.DataSource = script;
         }
 
         private static string toDatabase(int language, string languageType, int databaseCategory)
