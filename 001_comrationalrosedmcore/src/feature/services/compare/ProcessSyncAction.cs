@@ -3145,12 +3145,15 @@ namespace com.rational.rose.dm.core.feature.services.compare
 					if (col == null)
 						return col;
 					INativeDataType ndt = null;
-					// Only length-configurable, or precision-and-scale-configurable, types are
-					// rebuilt. For other types ndt stays null and the datatype is left unchanged.
+					// Length-configurable, precision-and-scale-configurable and plain types are
+					// rebuilt. For a type with a precision alone ndt stays null and the datatype is
+					// left unchanged.
 					if (col.queryIsLengthConfigurable())
 						ndt = typeResolver.createNativeDataType(col.DataTypeName, col.DataTypeSize);
 					else if (col.queryIsPrecisionConfigurable() && (col.queryIsScaleConfigurable()))
 						ndt = typeResolver.createNativeDataType(col.DataTypeName, col.DataTypePrecision, col.DataTypeScale);
+					else if (!col.queryIsPrecisionConfigurable())
+						ndt = typeResolver.createNativeDataType(col.DataTypeName);
 					if (ndt == null)
 						return valueOfReturnFlag;
 					valueOfReturnFlag.NativeDataType = ndt;
@@ -3225,6 +3228,8 @@ namespace com.rational.rose.dm.core.feature.services.compare
 							ndt = typeResolver.createNativeDataType(dbCol.DataTypeName, dbCol.DataTypeSize);
 						else if (dbCol.queryIsPrecisionConfigurable() && (dbCol.queryIsScaleConfigurable()))
 							ndt = typeResolver.createNativeDataType(dbCol.DataTypeName, dbCol.DataTypePrecision, dbCol.DataTypeScale);
+						else if (!dbCol.queryIsPrecisionConfigurable())
+							ndt = typeResolver.createNativeDataType(dbCol.DataTypeName);
 						if (ndt == null)
 						{
 							valueOfReturnFlag = false;
