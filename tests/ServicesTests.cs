@@ -313,13 +313,13 @@ namespace DataModeler.Tests
             ordersTable.addPKConstraint("PK_ORDERS").addKey(id.UniqueId, 1);
             IDMTable itemsTable = sales.addTable("ITEMS");
             IDMColumn code = itemsTable.addColumn("CODE");
-            code.Type = "INT";
+            code.Type = "SMALLINT";
             itemsTable.addPKConstraint("PK_ITEMS").addKey(code.UniqueId, 1);
             sales.addStoredProcedurePackage("SPP").addStoredProcedure("OLDPROC");
             RoseCategory schema = host.CurrentModelObject.FindCategories("S").GetAt(1);
             string script = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(script, "CREATE TABLE " + tableName + " (ID INT NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, NOTE VARCHAR(20));\n"
-                + "CREATE TABLE ITEMS (CODE INT NOT NULL);\n"
+                + "CREATE TABLE ITEMS (CODE INTEGER NOT NULL);\n"
                 + "CREATE PROCEDURE NEWPROC (P_X IN INTEGER) IS BEGIN NULL; END;\n/\n");
             var user = new User();
             var progress = new Progress();
@@ -340,8 +340,8 @@ namespace DataModeler.Tests
                     compared.Add(item.AttributeType + ":" + item.ModelValue + "/" + item.DatabaseValue);
                     bool newColumn = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_NAME && item.DatabaseValue == "NOTE";
                     bool newProcedure = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_STOREDPROCEDURE_NAME && item.DatabaseValue == "NEWPROC";
-                    // ITEMS' key without its column, as the script has it.
-                    bool itemsChange = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_COLUMNLIST;
+                    // ITEMS' key without its column and CODE's type, as the script has them.
+                    bool itemsChange = item.AttributeType == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_COLUMNLIST || item.DatabaseValue == "INTEGER";
                     item.SyncAction = newColumn || newProcedure || itemsChange ? ISyncAction_Fields.IMPORT : ISyncAction_Fields.IGNORE;
                 }
                 summary = wizard.ChangeSummary;
@@ -368,13 +368,14 @@ namespace DataModeler.Tests
             Assert.Equal(2, orders.Attributes.Count);
             Assert.Equal("NOTE", orders.Attributes.GetAt(2).Name);
             Assert.Equal("VARCHAR(20)", orders.Attributes.GetAt(2).Type);
-            // The column leaves the key and stays in its table.
+            // The column leaves the key and stays in its table, with the script's type.
             Assert.Equal("CODE", schema.Classes.GetAt(2).Attributes.GetAt(1).Name);
+            Assert.Equal("INTEGER", schema.Classes.GetAt(2).Attributes.GetAt(1).Type);
         }
 
-        /// <summary>Exporting to a SQL Server script, every difference or only the identity, the index
-        /// and the key: the model's identity column, its two-column index over the script's one-column
-        /// one, and no key where the script has one, which keeps its column.</summary>
+        /// <summary>Exporting to a SQL Server script, every difference or only the identity, a type, the
+        /// index and the key: the model's identity column and type, its two-column index over the
+        /// script's one-column one, and no key where the script has one, which keeps its column.</summary>
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
@@ -399,7 +400,7 @@ namespace DataModeler.Tests
             index.addKey(name.UniqueId);
             RoseCategory schema = host.CurrentModelObject.FindCategories("S").GetAt(1);
             string script = System.IO.Path.GetTempFileName(), ddl = System.IO.Path.GetTempFileName();
-            System.IO.File.WriteAllText(script, "CREATE TABLE T (ID INT NOT NULL, NAME INT NULL, CONSTRAINT PK_T PRIMARY KEY (ID))\nGO\nCREATE INDEX IX_T ON T (ID)\nGO\n");
+            System.IO.File.WriteAllText(script, "CREATE TABLE T (ID INT NOT NULL, NAME SMALLINT NULL, CONSTRAINT PK_T PRIMARY KEY (ID))\nGO\nCREATE INDEX IX_T ON T (ID)\nGO\n");
             var user = new User();
             user.OnCompare = delegate(ICompareAndSyncDMAndDatabaseWizardInteraction wizard)
             {
@@ -413,7 +414,7 @@ namespace DataModeler.Tests
                 {
                     ISyncItemInteraction item = items.next();
                     int type = item.AttributeType;
-                    bool chosen = type == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_IDENTITY || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_INDEX_NAME
+                    bool chosen = type == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_IDENTITY || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_COLUMN_DATATYPE || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_INDEX_NAME
                         || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_NAME || type == ISynchItemTypeEnumeration_Fields.SYNCITEM_PRIMARYKEY_CONSTRAINT_COLUMNLIST;
                     item.SyncAction = everything || chosen ? ISyncAction_Fields.EXPORT : ISyncAction_Fields.IGNORE;
                 }
@@ -430,6 +431,7 @@ namespace DataModeler.Tests
             }
             finally { System.IO.File.Delete(script); System.IO.File.Delete(ddl); }
             Assert.Contains("ID INT IDENTITY(1, 1) NOT NULL", written);
+            Assert.Contains("NAME INT", written);
             Assert.DoesNotContain("PRIMARY KEY", written);
         }
 
