@@ -154,9 +154,7 @@ namespace DataModeler.Tests
             var application = new DublinApplication(host);
             var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
             var factory = new DMFactory(seed);
-            IDMDatabase database = factory.addDatabase("DB");
-            database.setTargetDatabase(DatabaseTypeNames_Fields.ANSI_SQL_92);
-            factory.SchemaRoot.addPackage("SALES").setDatabaseId(database.UniqueId.Identifier);
+            addSchema(factory, DatabaseTypeNames_Fields.ANSI_SQL_92, "SALES");
             host.CurrentModelObject.DefaultLanguage = "Java";
             RoseCategory package = host.CurrentModelObject.RootCategory.AddCategory("Orders");
             RoseClass customer = package.AddClass("Customer");
@@ -232,10 +230,7 @@ namespace DataModeler.Tests
             var application = new DublinApplication(host);
             var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
             var factory = new DMFactory(seed);
-            IDMDatabase database = factory.addDatabase("DB");
-            database.setTargetDatabase(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x);
-            IDMPackage sales = factory.SchemaRoot.addPackage("SALES");
-            sales.setDatabaseId(database.UniqueId.Identifier);
+            IDMPackage sales = addSchema(factory, DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x, "SALES");
             IDMTable customers = sales.addTable("CUSTOMERS");
             IDMColumn id = customers.addColumn("ID");
             id.Type = "INT";
@@ -303,10 +298,7 @@ namespace DataModeler.Tests
             var application = new DublinApplication(host);
             var seed = new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events()));
             var factory = new DMFactory(seed);
-            IDMDatabase database = factory.addDatabase("DB");
-            database.setTargetDatabase(DatabaseTypeNames_Fields.ANSI_SQL_92);
-            IDMPackage sales = factory.SchemaRoot.addPackage("S");
-            sales.setDatabaseId(database.UniqueId.Identifier);
+            IDMPackage sales = addSchema(factory, DatabaseTypeNames_Fields.ANSI_SQL_92, "S");
             IDMTable ordersTable = sales.addTable("ORDERS");
             IDMColumn id = ordersTable.addColumn("ID");
             id.Type = "INT";
@@ -385,10 +377,7 @@ namespace DataModeler.Tests
             var host = new RoseApplicationClass();
             var application = new DublinApplication(host);
             var factory = new DMFactory(new PersistentModelStoreSeed(host, null, new InteractionEventController(new Events())));
-            IDMDatabase database = factory.addDatabase("DB");
-            database.setTargetDatabase(DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x);
-            IDMPackage sales = factory.SchemaRoot.addPackage("S");
-            sales.setDatabaseId(database.UniqueId.Identifier);
+            IDMPackage sales = addSchema(factory, DatabaseTypeNames_Fields.MICROSOFT_SQL_SERVER_2000x, "S");
             IDMTable table = sales.addTable("T");
             IDMColumn id = table.addColumn("ID");
             id.Type = "INT";
@@ -433,6 +422,16 @@ namespace DataModeler.Tests
             Assert.Contains("ID INT IDENTITY(1, 1) NOT NULL", written);
             Assert.Contains("NAME INT", written);
             Assert.DoesNotContain("PRIMARY KEY", written);
+        }
+
+        /// <summary>A schema on a database "DB" of the given target DBMS.</summary>
+        private static IDMPackage addSchema(DMFactory factory, string targetDatabase, string name)
+        {
+            IDMDatabase database = factory.addDatabase("DB");
+            database.setTargetDatabase(targetDatabase);
+            IDMPackage schema = factory.SchemaRoot.addPackage(name);
+            schema.setDatabaseId(database.UniqueId.Identifier);
+            return schema;
         }
 
         /// <summary>The wizard's first pages: a DDL script of the chosen DBMS.</summary>
