@@ -242,8 +242,8 @@ namespace DataModeler.Tests
         }
 
         /// <summary>DB2 OS/390 reads the schema named as its database with its procedures: a foreign
-        /// key to a table of another creator, whose keys the reader does not load, is left out, and
-        /// a character parameter is not for bit data.</summary>
+        /// key to a table of another creator, whose keys the reader does not load, is left out, a
+        /// character parameter is not for bit data, and a named parameter has its type.</summary>
         [Fact]
         public void ReverseEngineeringDb2Os390ReadsTheSchemaNamedAsItsDatabaseWithItsProcedures()
         {
